@@ -1,0 +1,11 @@
+namespace torneTec.BusNavigator.BusConfigurationDocument
+{
+    /// <summary>
+    /// Activate or deactivate.
+    /// </summary>
+    public enum ActivateAction
+    {
+        Activate,
+        DeActivate
+    };
+}

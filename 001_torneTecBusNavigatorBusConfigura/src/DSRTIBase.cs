@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+using BusNavigator.Tools.BusConfigurationDocument.resources;
+
+namespace torneTec.BusNavigator.BusConfigurationDocument;
+
+/// <summary>
+/// Root holder for the RTICANMM element. It stays null unless it is assigned or deserialized.
+/// </summary>
+public class DSRTIBase
+{
+    DSRTICANMMContainer rtiCANMMContainer;
+
+    [XmlElement("RTICANMM")]
+    public DSRTICANMMContainer RTICANMMContainer
+    {
+        get => rtiCANMMContainer;
+
+        set => rtiCANMMContainer = value;
+    }
+}

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace torneTec.BusNavigator.BusConfigurationDocument
+{
+	/// <summary>
+	/// Setting the list to null is ignored, so the list is never null. A non-null list is stored as
+	/// given.
+	/// </summary>
+	public class DSSignalVNPContainer
+	{
+		private List<DSSignalValueNamePair> vpnList;
+		
+		public DSSignalVNPContainer()
+		{
+			vpnList = new List<DSSignalValueNamePair>();
+		}
+		
+		[XmlElement("VNP")]
+		public List<DSSignalValueNamePair> VNPList
+		{
+			get { return vpnList; }
+			set 
+			{
+				if (value == null)
+				{
+					return;
+				}
+				vpnList = value;
+			}
+		}
+	}
+}

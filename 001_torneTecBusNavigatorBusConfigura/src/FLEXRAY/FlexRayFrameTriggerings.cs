@@ -1,0 +1,28 @@
+using torneTec.BusNavigator.Data.Model.Base.Attributes;
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces.FlexRay;
+using torneTec.BusNavigator.Data.Model.Extensions;
+using torneTec.BusNavigator.Data.Model.Analyzers.Common.LocalizedStrings;
+using torneTec.BusNavigator.Data.Model.Features.Extensions;
+using torneTec.BusNavigator.Localization;
+
+namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
+{
+    /// <summary>
+    /// Represents a collection of FlexRay Frame Triggerings.
+    /// </summary>
+    /// <seealso cref="BnCollection{IFlexRayFrameTriggering}" />
+    /// <seealso cref="IFlexRayFrameTriggerings" />
+    public class FlexRayFrameTriggerings : BnCollection<IFlexRayFrameTriggering>, IFlexRayFrameTriggerings
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="FlexRayFrameTriggerings"/> class.
+        /// </summary>
+        /// <param name="parent">The parent object of the collection.</param>
+        public FlexRayFrameTriggerings(object parent) : base(parent)
+        {
+        }
+    }
+
+}

@@ -1,0 +1,68 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
+using torneTec.BusNavigator.Data.Model.Extensions;
+using torneTec.BusNavigator.Data.Model.UserObjects;
+using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
+using cInternal = torneTec.BusNavigator.Internal;
+
+namespace torneTec.BusNavigator.BusConfigurationDocument.Helper
+{
+    /// <summary>
+    /// Helper class to create business object (monitoring filter)
+    /// </summary>
+    public static class UserObjectCreator
+    {
+        /// <summary>
+        /// Adds a filter for the given protocol to this object's filter collection and returns what
+        /// that collection's Add returns.
+        /// </summary>
+        public static IMonitoringFilter CreateFilter(this IMonitoringFilterSupport filterSupport,
+            ProtocolType protocol)
+        {
+            return filterSupport.Filters.Add(protocol);
+        }
+
+        /// <summary>
+        /// Derives the protocol from the nearest hardware ancestor; returns null when the object is
+        /// not an IBnObject or has no IHardwareInternal parent.
+        /// </summary>
+        public static IMonitoringFilter CreateFilter(this IMonitoringFilterSupport filterSupport)
+        {
+            var obj = filterSupport as IBnObject;
+            if (obj is not null)
+            {
+                var converter = obj.GetParent<IHardwareInternal>();
+                if (converter != null)
+                {
+                    var protocol = converter.HardwareType;
+                    return filterSupport.CreateFilter(protocol);
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// CAN and both XL CAN variants share one dialog; any protocol not listed returns null, so
+        /// callers must handle a null dialog.
+        /// </summary>
+        public static cInternal.IFilterSettingsDialog CreateFilterDialogByProtocol(ProtocolType protocolType)
+        {
+            cInternal.IFilterSettingsDialog dialog = null;
+            switch (protocolType)
+            {
+                case ProtocolType.CAN:
+                case ProtocolType.XLCAN:
+                case ProtocolType.XLCANFD:
+                    {
+                        dialog = new Wizards.Filter.CAN.FilterSettingDialog();
+                        break;
+                    }
+                case ProtocolType.Ethernet:
+                    dialog = new Wizards.Filter.Ethernet.EthernetFilterSettingDialog();
+                    break;
+            }
+            return dialog;
+
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using torneTec.BusNavigator.BusConfigurationDocument.Helper.BusMessage;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can;
+using torneTec.BusNavigator.Data.Model.Features.Interfaces;
+using Data.Model.Bus.Interfaces;
+
+namespace torneTec.BusNavigator.BusConfigurationDocument
+{
+    /// <summary>
+    /// Presents a CAN message while also exposing the internal message members, so callers can
+    /// reach the wrapped message behind the alias.
+    /// </summary>
+    public interface IAliasBusMessage : ICanMessage, IMessageInternal
+    {
+        /// <summary>
+        /// The wrapped message that this alias stands in for.
+        /// </summary>
+        ICanMessage InternalMessage { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace torneTec.BusNavigator.BusConfigurationDocument
+{
+    public interface IContextMenuStrip
+    {
+        /// <summary>
+        /// Object the menu acts on.
+        /// </summary>
+        object Tag { get; set; }
+    }
+}

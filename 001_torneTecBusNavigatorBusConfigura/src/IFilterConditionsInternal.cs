@@ -1,0 +1,17 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
+
+#pragma warning disable 1591
+
+namespace torneTec.BusNavigator.BusConfigurationDocument
+{
+    /// <summary>
+    /// Fills the given monitoring configuration with monitoring infos derived from the filter
+    /// conditions.
+    /// </summary>
+    public interface IFilterConditionsInternal
+    {
+        void CreateMonitoringInfos(IMonitoringConfiguration monitoringConfig, IFilterConditions filterConditions);
+    } 
+}
+#pragma warning restore 1591

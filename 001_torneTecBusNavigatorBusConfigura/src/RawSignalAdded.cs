@@ -1,0 +1,4 @@
+namespace torneTec.BusNavigator.BusConfigurationDocument
+{
+    public delegate void RawSignalAdded(object sender, RawSignalEventArgs e);
+}

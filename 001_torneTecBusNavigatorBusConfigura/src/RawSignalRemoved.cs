@@ -1,0 +1,4 @@
+namespace torneTec.BusNavigator.BusConfigurationDocument
+{
+    public delegate void RawSignalRemoved(object sender, RawSignalEventArgs e);
+}
