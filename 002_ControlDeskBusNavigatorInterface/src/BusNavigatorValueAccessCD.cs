@@ -1112,26 +1112,26 @@ namespace ControlDesk.BusNavigatorInterfacesCD
                         tmrCheckValues = null;
                     }
                     
-                    // The COM references are released explicitly. GC.Collect then finalises any
+                    // The references that are COM objects are released explicitly. GC.Collect then finalises any
                     // remaining runtime-callable wrappers.
                     if (m_VariableBrowser != null)
                     {
-                        Marshal.ReleaseComObject(m_VariableBrowser);
+                        if (Marshal.IsComObject(m_VariableBrowser)) Marshal.ReleaseComObject(m_VariableBrowser);
                         m_VariableBrowser = null;
                     }
                     if (m_DSIComponent != null)
                     {
-                        Marshal.ReleaseComObject(m_DSIComponent);
+                        if (Marshal.IsComObject(m_DSIComponent)) Marshal.ReleaseComObject(m_DSIComponent);
                         m_DSIComponent = null;
                     }
                     if (m_DSIParserInterface != null)
                     {
-                        Marshal.ReleaseComObject(m_DSIParserInterface);
+                        if (Marshal.IsComObject(m_DSIParserInterface)) Marshal.ReleaseComObject(m_DSIParserInterface);
                         m_DSIParserInterface = null;
                     }
                     if (m_iDSParAccess != null)
                     {
-                        Marshal.ReleaseComObject(m_iDSParAccess);
+                        if (Marshal.IsComObject(m_iDSParAccess)) Marshal.ReleaseComObject(m_iDSParAccess);
                         m_iDSParAccess = null;
                     }
                     GC.Collect();

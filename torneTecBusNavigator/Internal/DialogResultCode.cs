@@ -1,0 +1,9 @@
+namespace torneTec.BusNavigator.Internal
+{
+    /// <summary>
+    /// The user's answer to a message; 0 means no answer.
+    /// </summary>
+    public enum DialogResultCode
+    {
+    }
+}

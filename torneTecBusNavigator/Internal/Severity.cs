@@ -1,0 +1,18 @@
+namespace torneTec.BusNavigator.Internal
+{
+    /// <summary>
+    /// Severity of a message for the error handler.
+    /// </summary>
+    public enum Severity
+    {
+        Information,
+        Warning,
+        Error,
+        Question,
+
+        /// <summary>
+        /// The name the value access uses for Error.
+        /// </summary>
+        BN_SEVERITY_ERROR = Error
+    }
+}
