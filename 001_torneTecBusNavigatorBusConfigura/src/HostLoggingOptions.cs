@@ -135,7 +135,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                                         // CAN and LIN accept ASC, CSV or MF4, compared without
                                         // regard to case, so ".Asc" passes as well.
                                         if (extension.Equals(LogFileFormatHelper.SupportedLogFileTypesDictionary[LogFileExtension.ASC].Extension, StringComparison.OrdinalIgnoreCase) ||
-                                            extension.Equals(LogFileFormatHelper.SupportedLogFileTypesDictionary[LogFileExtension.CSV].Extension, StringComparison.OrdinalIgnoreCase) ||
+                                            extension.Equals(LogFileFormatHelper.SupportedLogFileTypesDictionary[LogFileExtension.Csv].Extension, StringComparison.OrdinalIgnoreCase) ||
                                             extension.Equals(LogFileFormatHelper.SupportedLogFileTypesDictionary[LogFileExtension.MF4].Extension, StringComparison.OrdinalIgnoreCase))
                                         {
                                             // Leaves the switch with the path still valid.
@@ -150,7 +150,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                                 case Data.Model.Bus.Enums.ProtocolType.FlexRay:
                                     {
                                         if (extension.Equals(LogFileFormatHelper.SupportedLogFileTypesDictionary[LogFileExtension.ASC].Extension, StringComparison.OrdinalIgnoreCase) ||
-                                            extension.Equals(LogFileFormatHelper.SupportedLogFileTypesDictionary[LogFileExtension.CSV].Extension, StringComparison.OrdinalIgnoreCase))
+                                            extension.Equals(LogFileFormatHelper.SupportedLogFileTypesDictionary[LogFileExtension.Csv].Extension, StringComparison.OrdinalIgnoreCase))
                                         {
                                             break;
                                         }

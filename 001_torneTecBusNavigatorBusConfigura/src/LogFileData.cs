@@ -34,8 +34,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument {
                 // Overwrites the stored cookie, so Cookie reflects the file parsed most recently.
                 logFileCookie = LogFileHelper.CreateReadCookie(logFilePath);
                 switch (logFileCookie.BusType) {
-                    case LogFileBusType.LOG_FILE_BUS_TYPE_CAN:
-                    case LogFileBusType.LOG_FILE_BUS_TYPE_LIN:
+                    case LogFileBusType.CAN:
+                    case LogFileBusType.LIN:
                         var canLines = LogFileHelper.LineIterator(logFileCookie, activeSection, 0.0);                       
                         // Frames per controller are made distinct and sorted by Id, and the
                         // controllers are sorted by ID; the query runs lazily when enumerated. The
@@ -67,10 +67,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument {
                 var file = LogFilePath.Trim();
                 
                 logFileCookie = LogFileHelper.CreateReadCookie(file);
-                if (logFileCookie.State != LogFileCookie.LogFileCookieStateEnum.READ_ERROR) {
+                if (logFileCookie.State != LogFileCookie.LogFileCookieStateEnum.Error) {
                     switch (logFileCookie.BusType) {
-                        case LogFileBusType.LOG_FILE_BUS_TYPE_LIN:
-                        case LogFileBusType.LOG_FILE_BUS_TYPE_CAN:
+                        case LogFileBusType.LIN:
+                        case LogFileBusType.CAN:
                             numberOfSections = logFileCookie.NumSections;
                             // One SessionData per section, numbered from 0; with three sections
                             // the numbers are 0, 1 and 2.

@@ -969,8 +969,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Replay.ViewMode
                         SessionData[] sections = logData.GetSections();
 
                         // Non-Ethernet files must contain CAN or LIN traffic.
-                        if (logData.Cookie.BusType !=  LogFileBusType.BusCan
-                            && logData.Cookie.BusType != LogFileBusType.BusLin)
+                        if (logData.Cookie.BusType !=  LogFileBusType.CAN
+                            && logData.Cookie.BusType != LogFileBusType.LIN)
                         {
                             errMsg = Resource.OnlyCanIsSupported;
                             isValid = false;
