@@ -95,5 +95,23 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         IDS_REPLAY_INVALIDRTTVERSION = 1167,
         IDS_REPLAY_CREATESEQERROR = 1168,
         IDS_REPLAY_ACCESSBOARDERROR = 1169,
+        BusDocumentNotParsed = 1170,
+        WRN_RESTART_MONITORING = 1171,
+        DropError = 1172,
+        ConfigFileCreatingFailed = 1173,
+        EthernetErrorMessageProcessingIoException = 1174,
+
+        // The names of the newer files for the codes above.
+        ERR_UNDEFINED = IDS_UNEXP_INT_ERROR,
+        INT_EXCEPTION_OCCURRED = IDS_UNEXP_INT_ERROR,
+        UnknownError = IDS_UNEXP_INT_ERROR,
+        OtherError = IDS_UNEXP_INT_ERROR,
+        InvalidDragType = DropError,
+        InvalidLoggingDuration = IDS_LOGGING_DURATION_ERROR,
+        LoggerFilePathNotValid = IDS_INVALID_LOGFILEPATH,
+        FolderNotFound = IDS_INVALID_LOGFILEPATH,
+        FileAccessDenied = IDS_LOGFILEACCESS_ERROR,
+        ReplayCreationError = IDS_REPLAY_ADD_ERROR,
+        EthernetMessageProcessingXsdValidationFailed = IDS_XSD_FILEWITHINVALIDCONTENTS,
     }
 }

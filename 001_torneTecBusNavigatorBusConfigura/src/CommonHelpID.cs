@@ -18,5 +18,16 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         HIDD_UDDB_CONFIGURE_MESSAGE_DIALOG = 2011,
         HIDD_HOST_CANMONITORINGDATA_DIALOG = 2012,
         HIDD_GLOBAL_CANMONITORINGDATA_DIALOG = 2013,
+        Help_ID_2019 = 2019,
+
+        // The names of the newer dialogs for the pages above.
+        CdhRtpFilter = HIDD_FILTERSETTINGS_DIALOG,
+        ConfigLimitsInvalid = HIDD_FILTERSETTINGS_DIALOG,
+        FILTER_ETHERNET_GENERAL_CONFIGURE_THE_CRITERIA = HIDD_FILTERSETTINGS_DIALOG,
+        BusConfigurationOverview_LoggerDialog = HIDD_LOGGING_DIALOG,
+        CanProperties = HIDD_LOGGING_DIALOG,
+        CdhRtpReplayFilter = HIDD_REPLAY_DIALOG,
+        ConfigureReplay = HIDD_REPLAY_DIALOG,
+        CfgMonitor = HIDD_HOST_CANMONITORINGDATA_DIALOG,
     }
 }

@@ -834,7 +834,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IOperationRequestService operationRequestService = BusNavigatorServiceProvider.GetService<IOperationRequestService>();
             // Silent mode lets the dialog still open read-only when editing is not allowed. It is
             // then treated as offline.
-            bool isEditAllowed = operationRequestService.RequestOperation(this, feature, ConfigurationHelper.ToBusType(ProtocolType), UserObjectOperation.Open, useSilentMode: true);
+            bool isEditAllowed = operationRequestService.RequestOperation(this, feature, ConfigurationHelper.ToBusType(ProtocolType), UserObjectOperation.Open, initial: true);
 
             IBusConfigurationInternal parent = this.GetParent<IBusConfigurationInternal>();
             bool isOnline = isEditAllowed && (parent != null && parent.IsOnline);

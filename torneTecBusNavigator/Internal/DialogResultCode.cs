@@ -5,5 +5,9 @@ namespace torneTec.BusNavigator.Internal
     /// </summary>
     public enum DialogResultCode
     {
+        /// <summary>
+        /// The user answered Yes (the number of System.Windows.Forms.DialogResult.Yes).
+        /// </summary>
+        Yes = 6
     }
 }

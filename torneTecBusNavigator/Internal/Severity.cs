@@ -11,8 +11,18 @@ namespace torneTec.BusNavigator.Internal
         Question,
 
         /// <summary>
+        /// A finished job, logged as such.
+        /// </summary>
+        Success,
+
+        /// <summary>
         /// The name the value access uses for Error.
         /// </summary>
-        BN_SEVERITY_ERROR = Error
+        BN_SEVERITY_ERROR = Error,
+
+        /// <summary>
+        /// The name the UDDB wizard uses for Warning.
+        /// </summary>
+        WARNING = Warning
     }
 }

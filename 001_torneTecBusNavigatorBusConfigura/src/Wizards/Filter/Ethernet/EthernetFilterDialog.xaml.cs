@@ -189,7 +189,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
       string errorMessage;
       if (NameValidator.IsValidName(this.FilterName.Trim(), (object) this.Model.Filter as IBnUniqueNamedObject, out errorMessage))
         return true;
-      BusNavigatorServiceProvider.GetService<IErrorMessageService>().ShowError(2058U, DialogFormat.MessageWindow, this.FilterName.Trim(), errorMessage);
+      BusNavigatorServiceProvider.GetService<IErrorMessageService>().ShowError(2058, DialogFormat.MessageWindow, this.FilterName.Trim(), errorMessage);
       return false;
     }
 

@@ -1,0 +1,11 @@
+namespace torneTec.BusNavigator.Internal.MonitoringViewSettings
+{
+    /// <summary>
+    /// How a monitor view scrolls when frames arrive.
+    /// </summary>
+    public enum ScrollModeType
+    {
+        Automatic,
+        Vec
+    }
+}
