@@ -10,6 +10,7 @@ using System.Runtime.InteropServices;
 using PublicAutomation = torneTec.BusNavigator.Automation;
 using torneTec.BusNavigator.Automation.Internal;
 using torneTec.BusNavigator.Internal;
+using torneTec.BusNavigator.Services.ErrorService;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
 using torneTec.BusNavigator.BusConfigurationDocument.InternalInterfaces;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;

@@ -4,6 +4,7 @@ using System.Linq;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
 using torneTec.BusNavigator.Internal;
+using torneTec.BusNavigator.Services.ErrorService;
 using internal_Interface = torneTec.BusNavigator.Automation.Internal;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument

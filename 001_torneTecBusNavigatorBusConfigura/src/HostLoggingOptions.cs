@@ -10,6 +10,7 @@ using torneTec.BusNavigator.Business.Enums;
 using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.Internal;
 using torneTec.Common.OsUtilities.FileSystem;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument

@@ -193,7 +193,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // with a relative time axis and bus statistics enabled is rejected, while the same
             // options with a ".blf" file pass.
             if (this.HostLoggingOptions.LogFileFullPath.ToUpper().EndsWith(".ASC")
-                && this.HostLoggingOptions.TimeAxis == TimeAxis.Relative
+                && this.HostLoggingOptions.TimeAxis == TimeAxis.RelativeTime
                 && this.HostLoggingOptions.EnableBusStatistics)
             {
                 return false;

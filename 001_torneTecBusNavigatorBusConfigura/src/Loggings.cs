@@ -13,6 +13,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.UserObjects.Eth;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.Internal;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;

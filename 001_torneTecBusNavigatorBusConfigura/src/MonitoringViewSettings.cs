@@ -1,4 +1,5 @@
 using torneTec.BusNavigator.Internal;
+using torneTec.BusNavigator.Internal.MonitoringViewSettings;
 using System.Collections.Generic;
 using System.ComponentModel;
 using torneTec.BusNavigator.Automation.Internal;

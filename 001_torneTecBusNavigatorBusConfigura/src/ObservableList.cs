@@ -56,6 +56,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             return innerList.GetEnumerator();
         }
 
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+
         /// <summary>
         /// Adds a range of items to the end of the list.
         /// </summary>

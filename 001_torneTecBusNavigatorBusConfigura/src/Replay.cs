@@ -22,6 +22,7 @@ using torneTec.BusNavigator.Data.Model.UserObjects;
 using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.Internal;
 using torneTec.Common.Automation;
 using torneTec.Common.OsUtilities.FileSystem;
 using IReplay = torneTec.BusNavigator.Data.Model.UserObjects.Interfaces.IReplay;

@@ -16,6 +16,7 @@ using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.UserObjects;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.Services.UniqueObjectIdentifierService;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument

@@ -15,6 +15,7 @@ using torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.Internal;
 using torneTec.Common.OsUtilities.FileSystem;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards

@@ -7,6 +7,7 @@ using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using torneTec.BusNavigator.BusConfigurationDocument.Wizards.WizardResources;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Helper;
 using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.BusConfigurationDocument.Properties;

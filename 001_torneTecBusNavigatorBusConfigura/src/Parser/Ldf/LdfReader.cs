@@ -5,6 +5,7 @@ using System.Linq;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
 using torneTec.BusNavigator.Internal;
+using torneTec.BusNavigator.Services.ErrorService;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
 {

@@ -14,6 +14,7 @@ using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.Internal;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
 {

@@ -5,6 +5,7 @@ using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.ResourceService;
 using torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet.Model;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.Internal;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -21,6 +21,7 @@ using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using torneTec.BusNavigator.Internal.MonitoringViewSettings;
 using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.Internal;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
 {

@@ -11,6 +11,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
     using BusNavigator.BusNavigatorCommonTypes;
     using BusNavigator.BusNavigatorCommonTypes.Ethernet;
     using BusNavigator.Services.ErrorService;
+    using torneTec.BusNavigator.Internal;
     using Properties;
 
     /// <summary>

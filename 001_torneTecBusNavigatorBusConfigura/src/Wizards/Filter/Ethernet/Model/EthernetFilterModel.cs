@@ -7,6 +7,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
     using BusNavigator.Data.Model.UserObjects;
     using BusNavigator.Data.Model.UserObjects.Interfaces;
     using BusNavigator.Services.ErrorService;
+    using torneTec.BusNavigator.Internal;
     using Common.OsUtilities;
 
     /// <summary>

@@ -13,6 +13,7 @@ using torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.Dialogs.ImportExport.Dia
 using torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.Dialogs.ImportExport.View;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.ViewModel.Messaging;
 using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.Internal;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

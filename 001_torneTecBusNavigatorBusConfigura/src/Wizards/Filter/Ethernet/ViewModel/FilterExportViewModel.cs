@@ -13,6 +13,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
     using Common.Types.Utilities;
     using Properties;
     using Services.ErrorService;
+    using torneTec.BusNavigator.Internal;
 
     /// <summary>
     /// Dialog model that lets the user pick which of the given filters to write to an export file.
