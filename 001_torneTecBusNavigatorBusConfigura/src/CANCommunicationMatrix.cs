@@ -1,5 +1,4 @@
 using torneTec.BusNavigator.Accessor;
-using torneTec.BusNavigator.Base;
 using torneTec.BusNavigator.Business.Enums;
 using torneTec.BusNavigator.BusConfigurationDocument.Properties;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;

@@ -11,7 +11,6 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can;
-using torneTec.BusNavigator.Internal.Enums;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.Services.ErrorService;
 using torneTec.BusNavigator.Business.Enums;

@@ -28,7 +28,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     using torneTec.BusNavigator.Data.Model.Features.Interfaces;
     using torneTec.BusNavigator.Data.Model.UserObjects;
     using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
-    using torneTec.BusNavigator.Interfaces;
     using torneTec.BusNavigator.Internal;
     using torneTec.BusNavigator.Services.ErrorService;
 

@@ -1,5 +1,6 @@
 using System;
 using torneTec.BusNavigator.Internal;
+using torneTec.BusNavigator.Business.Enums;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {

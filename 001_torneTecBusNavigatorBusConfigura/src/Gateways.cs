@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 
-using torneTec.BusNavigator.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;

@@ -5,7 +5,6 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
 using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
-using torneTec.BusNavigator.Interfaces;
 using torneTec.BusNavigator.Internal;
 using EventArgs = System.EventArgs;
 

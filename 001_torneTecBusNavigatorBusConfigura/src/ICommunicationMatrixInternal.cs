@@ -1,5 +1,4 @@
 using System.Collections;
-using torneTec.BusNavigator.BusNavigatorCommonTypes.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can.Ethernet;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Flexray;

@@ -2,7 +2,6 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
-using torneTec.BusNavigator.Interfaces;
 using torneTec.BusNavigator.Internal;
 using System;
 

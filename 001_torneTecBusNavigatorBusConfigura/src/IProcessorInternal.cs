@@ -1,4 +1,3 @@
-using torneTec.BusNavigator.BusNavigatorCommonTypes.Interfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {

@@ -9,7 +9,6 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Internal;
-using torneTec.BusNavigator.Service;
 using torneTec.BusNavigator.Services;
 using torneTec.BusNavigator.Services.ErrorService;
 

@@ -7,7 +7,6 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.UserObjects;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
-using torneTec.BusNavigator.Service;
 using torneTec.BusNavigator.Services;
 using torneTec.BusNavigator.Services.ErrorService;
 using IControllerVariableInfo = torneTec.BusNavigator.Data.Model.Features.Interfaces.IControllerVariableInfo;

@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 using torneTec.BusNavigator.Data.Model;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
-using torneTec.BusNavigator.Service;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {

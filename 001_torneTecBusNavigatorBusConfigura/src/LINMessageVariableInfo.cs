@@ -5,7 +5,6 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
-    using Interfaces;
     using System.Runtime.InteropServices;
 
     /// <summary>

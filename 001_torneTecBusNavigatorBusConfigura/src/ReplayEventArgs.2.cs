@@ -1,5 +1,4 @@
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
-using torneTec.BusNavigator.UI.Interaction.ProductInformation;
 using System;
 
 #pragma warning disable 1591

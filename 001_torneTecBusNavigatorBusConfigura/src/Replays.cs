@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.IO;
 
-using BusNav.HelpDoc;
 using torneTec.BusNavigator.BusConfigurationDocument.Wizards.Replay;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;

@@ -6,7 +6,7 @@ using torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
 {
-    using torneTec.BusNavigator.Internal.FlexRay;
+    using torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay;
     /// <summary>
     /// Holds the receive trace variables of one signal, built once from the database entry.
     /// </summary>

@@ -1,5 +1,5 @@
 using torneTec.BusNavigator.Automation.Internal;
-using torneTec.BusNavigator.Internal.FlexRay;
+using torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay;
 using torneTec.BusNavigator.BusConfigurationDocument.InternalInterfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
@@ -17,8 +17,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
         private torneTec.BusNavigator.Automation.Internal.IBnVariable dynamicValidty;
         private torneTec.BusNavigator.Automation.Internal.IBnVariable countDownValue;
         private torneTec.BusNavigator.Automation.Internal.IBnVariable sourceSwitch;
-        private torneTec.BusNavigator.Internal.FlexRay.ISignalTrcAliveCounterGroupTx aliveCounterGroup; // FlexRaySignalTrcAliveCounterGroupTx
-        private torneTec.BusNavigator.Internal.FlexRay.ISignalTrcTxInspectGroup txInspectGroup;         // FlexRaySignalTrcTxInspectGroup
+        private ISignalTrcAliveCounterGroupTx aliveCounterGroup; // FlexRaySignalTrcAliveCounterGroupTx
+        private ISignalTrcTxInspectGroup txInspectGroup;         // FlexRaySignalTrcTxInspectGroup
 
         private object parent;
         private BUSSYSTEMTYPE bussystemtype;

@@ -1,0 +1,9 @@
+namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Interfaces
+{
+    /// <summary>
+    /// Makes the host layouts (views) for the objects of a bus configuration.
+    /// </summary>
+    public interface ILayoutGenerator
+    {
+    }
+}
