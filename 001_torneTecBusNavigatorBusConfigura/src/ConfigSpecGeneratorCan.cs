@@ -1,4 +1,3 @@
-using torneTec.BusNavigator.Business.Extensions;
 using torneTec.BusNavigator.BusConfigurationDocument.Properties;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;

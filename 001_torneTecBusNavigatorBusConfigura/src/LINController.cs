@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using torneTec.BusNavigator.BusNavigatorCommonTypes.Utility;
 using torneTec.BusNavigator.Data.Model;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;

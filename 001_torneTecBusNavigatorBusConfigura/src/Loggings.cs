@@ -7,7 +7,6 @@ using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.MonitorService;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.MonitorService.FeatureValidator;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.MonitorService.FeatureValidator.Interfaces;
-using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.UndoRedoService;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.UserObjects.Eth;

@@ -9,7 +9,6 @@ using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.UserObjects;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
-using torneTec.BusNavigator.Localization;
 using System.Runtime.InteropServices;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY

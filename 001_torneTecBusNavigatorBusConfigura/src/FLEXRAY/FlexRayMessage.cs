@@ -11,7 +11,6 @@ using torneTec.BusNavigator.Data.Model.Features.Extensions;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay;
 using torneTec.BusNavigator.Internal;
-using torneTec.BusNavigator.Localization;
 using torneTec.ConfigurationIO;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,6 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Base.LocalizedStrings;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay;
-using torneTec.BusNavigator.Localization;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
 {

@@ -4,14 +4,10 @@ using torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet.Imp
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Ethernet;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Helper;
-using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.BusNavigatorDialogBorderService;
-using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.HelpService;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.ResourceService;
-using torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.AttachedProperties.FocusEngaging;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.Dialogs;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.Dialogs.ImportExport.DialogModel;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.Dialogs.ImportExport.View;
-using torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.ViewModel.Messaging;
 using torneTec.BusNavigator.Services.ErrorService;
 using torneTec.BusNavigator.Internal;
 using Microsoft.Win32;
