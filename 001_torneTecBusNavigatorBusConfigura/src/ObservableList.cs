@@ -56,11 +56,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             return innerList.GetEnumerator();
         }
 
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
-
         /// <summary>
         /// Adds a range of items to the end of the list.
         /// </summary>
