@@ -1,4 +1,3 @@
-using torneTec.BusNavigator.BusConfigurationDocument.Messages;
 using torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet.Model;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Helper;
@@ -82,6 +81,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
                 return true;
 
             return false;
+        }
+
+        // The filter dialogs are used in a using block; a WPF window holds nothing to release.
+        public void Dispose()
+        {
         }
 
         private void ButtonHelpClick(object sender, RoutedEventArgs e)
