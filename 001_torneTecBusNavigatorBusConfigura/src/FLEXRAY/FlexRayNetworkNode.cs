@@ -4,6 +4,7 @@ using torneTec.BusNavigator.Data.Model.Base.LocalizedStrings;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
+using torneTec.BusNavigator.Localization;
 using LocalizedStrings = torneTec.BusNavigator.Data.Model.Base.LocalizedStrings.LocalizedStrings;
 using System;
 using System.Collections.Generic;
