@@ -6,7 +6,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// <summary>
     /// The initialisers are overwritten by the only constructor, so they never take effect.
     /// </summary>
-    public class MonitoringInfo : IBnMonitoringInfo
+    public class MonitoringInfo : IBnMonitoringInfo, Internal.IBnMonitoringInfo
     {
         public int MaxId { get; } = 0x7fffffff;
         public int MinId { get; } = 0x7fffffff;
