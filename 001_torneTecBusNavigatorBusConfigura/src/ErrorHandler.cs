@@ -71,7 +71,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <summary>
         /// DialogFormat.None sends the message to the log view with no dialog.
         /// </summary>
-        public static DialogResultCode AddToLogView(int messageCode, Severity severity, string[] messageParameter)
+        public static DialogResultCode AddToLogView(int messageCode, Severity severity, params string[] messageParameter)
         {
             return Show(messageCode, severity, DialogFormat.None, messageParameter);
         }

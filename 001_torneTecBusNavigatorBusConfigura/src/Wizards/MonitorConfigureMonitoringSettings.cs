@@ -266,7 +266,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards
         {
             // WM_HELP is handled here and not passed to the base, so the help request opens the
             // same topic as the Help button.
-            if (m.Msg == UserDefaults.WM_HELP)
+            if (m.Msg == (int)WindowMessageType.Help)
             {
                 // Suppress the Action
                 m.Result = IntPtr.Zero;

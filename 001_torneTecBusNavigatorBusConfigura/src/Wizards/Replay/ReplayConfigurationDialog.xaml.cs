@@ -50,7 +50,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Replay
             string replayName = viewModel.Name;
             if (!String.IsNullOrEmpty(replayName))
             {
-                this.Title = FormExtensions.GetFormTitle(Resources.ReplayTitle, replayName, mode);
+                this.Title = FormExtensions.GetFormTitle(Properties.Resources.ReplayTitle, replayName, mode);
             }
 
             // Without an owner provider the dialog is shown with no native owner.
@@ -148,7 +148,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Replay
         {
             get
             {
-                return Resources.ChooseReplayLogFile;
+                return Properties.Resources.ChooseReplayLogFile;
             }
         }
 
