@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Windows.Forms;
+using torneTec.BusNavigator.Wizard;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
@@ -15,7 +16,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// It is expected that all steps will be inherited from this class
     /// </remarks>
     [DefaultEvent("ShowStep")]
-    public class BaseStep : System.Windows.Forms.UserControl
+    public class BaseStep : System.Windows.Forms.UserControl, IWizardStep
     {
         /// <summary>
         /// Gets/Sets the text that will be displayed in the white portion above the step
@@ -358,7 +359,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <summary>
         /// Fires the ShowStep event
         /// </summary>
-        internal void FireShowEvent()
+        public void FireShowEvent()
         {
             OnShowStep(EventArgs.Empty);
         }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using torneTec.BusNavigator.Wizard;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
