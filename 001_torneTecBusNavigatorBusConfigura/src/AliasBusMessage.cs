@@ -1,3 +1,4 @@
+using torneTec.BusNavigator.Automation;
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
     #region using directives
@@ -14,7 +15,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     using torneTec.BusNavigator.Base;
     using torneTec.BusNavigator.Base.Logging;
     using torneTec;
-    using torneTec.BusNavigator.Automation;
     using torneTec.BusNavigator.Internal;
     using System.Runtime.InteropServices;
     #endregion

@@ -259,11 +259,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
 
             //Variable Info
-            RXVariableInfo = new CANUDDBMessageVariableInfo(this, torneTec.BusNavigator.Automation.Direction.dirRX);
+            RXVariableInfo = new CANUDDBMessageVariableInfo(this, torneTec.BusNavigator.Automation.Direction.Rx);
             (RXVariableInfo as CANUDDBMessageVariableInfo).InitFromDSMessage(dsMessage);
             // RX and TX info are built separately from the same entry, each bound to this message
             // and its own direction.
-            TXVariableInfo = new CANUDDBMessageVariableInfo(this, torneTec.BusNavigator.Automation.Direction.dirTX);
+            TXVariableInfo = new CANUDDBMessageVariableInfo(this, torneTec.BusNavigator.Automation.Direction.Tx);
             (TXVariableInfo as CANUDDBMessageVariableInfo).InitFromDSMessage(dsMessage);
             
             //Physical Signals.
@@ -809,20 +809,20 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         #endregion
         #region IBnCANMessage Members
 
-        torneTec.BusNavigator.Automation.IBnVariable torneTec.BusNavigator.Automation.IBnCANMessage.FreeRawMessagePath
+        torneTec.BusNavigator.Automation.Internal.IBnVariable torneTec.BusNavigator.Automation.IBnCANMessage.FreeRawMessagePath
         {
             get
             {
-                torneTec.Common.Automation.STAInvoker.STACallWrapper<torneTec.BusNavigator.Automation.IBnVariable> call;
+                torneTec.Common.Automation.STAInvoker.STACallWrapper<torneTec.BusNavigator.Automation.Internal.IBnVariable> call;
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    call = new torneTec.Common.Automation.STAInvoker.STACallWrapper<torneTec.BusNavigator.Automation.IBnVariable>(
+                    call = new torneTec.Common.Automation.STAInvoker.STACallWrapper<torneTec.BusNavigator.Automation.Internal.IBnVariable>(
                         () => ((torneTec.BusNavigator.Automation.IBnCANMessage)this).FreeRawMessagePath);
-                    return m_STAInvoker.Call<torneTec.BusNavigator.Automation.IBnVariable>(call); // STA-call
+                    return m_STAInvoker.Call<torneTec.BusNavigator.Automation.Internal.IBnVariable>(call); // STA-call
                 }
                 using (new torneTec.Common.Automation.AutomationFlag(true))
                 {
-                    return (torneTec.BusNavigator.Automation.IBnVariable)((IBnCANMessage)(this)).FreeRawMessagePath;
+                    return (torneTec.BusNavigator.Automation.Internal.IBnVariable)((IBnCANMessage)(this)).FreeRawMessagePath;
                 }
             }
         }

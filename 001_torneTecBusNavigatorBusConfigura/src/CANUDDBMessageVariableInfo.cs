@@ -1,12 +1,12 @@
 using System;
 using RBS.MDF;
 using torneTec.BusNavigator.Automation;
-using torneTec.BusNavigator.Automation.Internal;
 using System.Runtime.InteropServices;
 using torneTec.BusNavigator.BusConfigurationDocument.InternalInterfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
+    using torneTec.BusNavigator.Automation.Internal;
     /// <summary>
     /// This class represents the CAN-Message-IO-Information.
     /// </summary>

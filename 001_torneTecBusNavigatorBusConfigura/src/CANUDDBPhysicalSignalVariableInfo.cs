@@ -1,13 +1,13 @@
 using System;
 using RBS.Model.Dbc.Decoding;
 using torneTec.BusNavigator.Automation;
-using torneTec.BusNavigator.Automation.Internal;
 using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.BusConfigurationDocument.InternalInterfaces;
 using RBS.MDF;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
+    using torneTec.BusNavigator.Automation.Internal;
     /// <summary>
     /// Builds the trace paths for one physical CAN signal. Its direction comes from
     /// InitFromDSSignal, not from the constructor.

@@ -1,10 +1,10 @@
 using System;
 using torneTec.BusNavigator.Automation;
-using torneTec.BusNavigator.Automation.Internal;
 using System.Globalization;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
+    using torneTec.BusNavigator.Automation.Internal;
     /// <summary>
     /// Singleton that links a CAN message's transmit and receive variables to hardware paths under
     /// a free raw message path, and writes their values on activation or resets them to zero on
@@ -63,11 +63,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         private void WriteTRCPathsForRXInstruments(ActivateAction action)
         {
             // Receive raw bytes take no action and are always relinked, even on deactivation.
-            WriteID(Direction.Receive, action);
-            WriteLength(Direction.Receive, action);
+            WriteID(Direction.Rx, action);
+            WriteLength(Direction.Rx, action);
             WriteRXTime(action);
             WriteRXDeltaTime(action);
-            WriteRawBytes(Direction.Receive);
+            WriteRawBytes(Direction.Rx);
         }
         private void WriteTRCPathsForTXInstruments(ActivateAction action)
         {
@@ -75,8 +75,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // been written, so the hardware gets its timing and ID before it is switched on.
             WriteCycleTime(action);
             WriteDelayTime(action);
-            WriteID(Direction.Transmit, action);
-            WriteLength(Direction.Transmit, action);
+            WriteID(Direction.Tx, action);
+            WriteLength(Direction.Tx, action);
             WriteDynamicMsgEnable(action);
             WriteDynamicMsgCyclic(action);
             // Kickout, CheckEnable and the raw bytes are relinked on every call, so they keep
@@ -84,12 +84,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             WriteKickout();
             WriteRXTime(action);
             WriteRXDeltaTime(action);
-            WriteRawBytes(Direction.Transmit);
+            WriteRawBytes(Direction.Tx);
             WriteCheckEnable();
         }
         private void WriteCheckEnable()
         {
-            string trcPath = GetFreeRawMessagePath(Direction.Transmit);
+            string trcPath = GetFreeRawMessagePath(Direction.Tx);
             string freeRawInstrument = TXFreeRawInstruments.CheckEnable.ToString();
             trcPath = trcPath + @"/" + freeRawInstrument;
 
@@ -97,7 +97,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
         private void WriteKickout()
         {
-            string trcPath = GetFreeRawMessagePath(Direction.Transmit);
+            string trcPath = GetFreeRawMessagePath(Direction.Tx);
             string freeRawInstrument = TXFreeRawInstruments.Kickout.ToString();
             trcPath = trcPath + @"/" + freeRawInstrument;
 
@@ -105,11 +105,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
         private void WriteRawBytes(Direction direction)
         {
-            if (direction == Direction.Transmit)
+            if (direction == Direction.Tx)
             {
                 WriteTXRawBytes();
             }
-            else if (direction == Direction.Receive)
+            else if (direction == Direction.Rx)
             {
                 WriteRXRawBytes();
             }
@@ -121,7 +121,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // RAW_Byte_1.
             for (int index = 0; index < 8; index++)
             {
-                trcPath = GetFreeRawMessagePath(Direction.Transmit);
+                trcPath = GetFreeRawMessagePath(Direction.Tx);
                 (m_Message.TXVariableInfo as IBnMessageVariableInfo).RawBytes[index].TrcPath = trcPath + @"/RAW_Byte_" + (index + 1).ToString(CultureInfo.InvariantCulture);
             }
         }
@@ -130,7 +130,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             string trcPath = string.Empty;
             for (int index = 0; index < 8; index++)
             {
-                trcPath = GetFreeRawMessagePath(Direction.Receive);
+                trcPath = GetFreeRawMessagePath(Direction.Rx);
                 (m_Message.RXVariableInfo as IBnMessageVariableInfo).RawBytes[index].TrcPath = trcPath + @"/RAW_Byte_" + (index + 1).ToString(CultureInfo.InvariantCulture);
             }
         }
@@ -140,7 +140,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             string trcPath = string.Empty;
             if (action == ActivateAction.Activate)
             {
-                trcPath = GetFreeRawMessagePath(Direction.Transmit);
+                trcPath = GetFreeRawMessagePath(Direction.Tx);
                 string freeRawInstrument = TXFreeRawInstruments.Cyclic.ToString();
                 trcPath = trcPath + @"/" + freeRawInstrument;
                 m_Message.TXVariableInfo.Cyclic.TrcPath = trcPath;
@@ -162,7 +162,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             string trcPath = string.Empty;
             if (action == ActivateAction.Activate)
             {
-                trcPath = GetFreeRawMessagePath(Direction.Transmit);
+                trcPath = GetFreeRawMessagePath(Direction.Tx);
                 string freeRawInstrument = TXFreeRawInstruments.Enable.ToString();
                 trcPath = trcPath + @"/" + freeRawInstrument;
                 (m_Message.TXVariableInfo as IBnMessageVariableInfo).En.TrcPath = trcPath;
@@ -191,11 +191,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 string freeRawInstrument = TXFreeRawInstruments.Length.ToString();
                 trcPath = trcPath + @"/" + freeRawInstrument;
 
-                if (direction == Direction.Transmit)
+                if (direction == Direction.Tx)
                 {
                     (m_Message.TXVariableInfo as IBnMessageVariableInfo).MsgLen.TrcPath = trcPath;
                 }
-                else if (direction == Direction.Receive)
+                else if (direction == Direction.Rx)
                 {
                     (m_Message.RXVariableInfo as IBnMessageVariableInfo).MsgLen.TrcPath = trcPath;
                 }
@@ -206,10 +206,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             {
                 // The path read back here is the one stored by Activate. If Activate never ran,
                 // the path is empty and the zero is written to a quoted empty path.
-                trcPath = direction == Direction.Transmit ? (m_Message.TXVariableInfo as IBnMessageVariableInfo).MsgLen.TrcPath : (m_Message.RXVariableInfo as IBnMessageVariableInfo).MsgLen.TrcPath;
+                trcPath = direction == Direction.Tx ? (m_Message.TXVariableInfo as IBnMessageVariableInfo).MsgLen.TrcPath : (m_Message.RXVariableInfo as IBnMessageVariableInfo).MsgLen.TrcPath;
                 WriteValueToHW(ZeroValue, trcPath);
 
-                if (direction == Direction.Transmit)
+                if (direction == Direction.Tx)
                 {
                     (m_Message.TXVariableInfo as IBnMessageVariableInfo).MsgLen.TrcPath = string.Empty;
                 }
@@ -234,11 +234,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 trcPath = GetFreeRawMessagePath(direction);
                 string freeRawInstrument = TXFreeRawInstruments.ID.ToString();
                 trcPath = trcPath + @"/" + freeRawInstrument;
-                if (direction == Direction.Transmit)
+                if (direction == Direction.Tx)
                 {
                     m_Message.TXVariableInfo.ID.TrcPath = trcPath;
                 }
-                else if (direction == Direction.Receive)
+                else if (direction == Direction.Rx)
                 {
                     m_Message.RXVariableInfo.StdID.TrcPath = trcPath;
                 }
@@ -257,14 +257,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
             else
             {
-                trcPath = direction == Direction.Transmit ? m_Message.TXVariableInfo.ID.TrcPath : m_Message.RXVariableInfo.StdID.TrcPath;
+                trcPath = direction == Direction.Tx ? m_Message.TXVariableInfo.ID.TrcPath : m_Message.RXVariableInfo.StdID.TrcPath;
                 WriteValueToHW(ZeroValue, trcPath);
 
-                if (direction == Direction.Transmit)
+                if (direction == Direction.Tx)
                 {
                     m_Message.TXVariableInfo.ID.TrcPath = string.Empty;
                 }
-                else if (direction == Direction.Receive)
+                else if (direction == Direction.Rx)
                 {
                     m_Message.RXVariableInfo.StdID.TrcPath = string.Empty;
                 }
@@ -278,7 +278,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
             if (action == ActivateAction.Activate)
             {
-                trcPath = GetFreeRawMessagePath(Direction.Transmit);
+                trcPath = GetFreeRawMessagePath(Direction.Tx);
                 string freeRawInstrument = TXFreeRawInstruments.DelayTime.ToString();
                 trcPath = trcPath + @"/" + freeRawInstrument;
                 m_Message.TXVariableInfo.Delay.TrcPath = trcPath;
@@ -323,7 +323,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             string trcPath = string.Empty;
             if (action == ActivateAction.Activate)
             {
-                trcPath = GetFreeRawMessagePath(Direction.Transmit);
+                trcPath = GetFreeRawMessagePath(Direction.Tx);
                 string freeRawInstrument = TXFreeRawInstruments.CycleTime.ToString();
                 trcPath = trcPath + @"/" + freeRawInstrument;
                 m_Message.TXVariableInfo.CycleTime.TrcPath = trcPath;
@@ -347,7 +347,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
             if (action == ActivateAction.Activate)
             {
-                trcPath = GetFreeRawMessagePath(Direction.Receive);
+                trcPath = GetFreeRawMessagePath(Direction.Rx);
                 string freeRawInstrument = TXFreeRawInstruments.RXTime.ToString();
                 trcPath = trcPath + @"/" + freeRawInstrument;
                 (m_Message.RXVariableInfo as IBnMessageVariableInfo).Time.TrcPath = trcPath;
@@ -365,7 +365,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
             if (action == ActivateAction.Activate)
             {
-                trcPath = GetFreeRawMessagePath(Direction.Receive);
+                trcPath = GetFreeRawMessagePath(Direction.Rx);
                 string freeRawInstrument = TXFreeRawInstruments.DeltaTime.ToString();
                 trcPath = trcPath + @"/" + freeRawInstrument;
                 (m_Message.RXVariableInfo as IBnMessageVariableInfo).DeltaTime.TrcPath = trcPath;
@@ -392,7 +392,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 // Transmit gives Bus/Raw/TX. An empty path stays empty, with no direction added.
                 returnString = returnString.Trim('\"');
                 returnString = returnString.Replace("\"/\"", "/");
-                string dir = direction == Direction.Transmit ? @"/TX" : (direction == Direction.Receive ? @"/RX" : string.Empty);
+                string dir = direction == Direction.Tx ? @"/TX" : (direction == Direction.Rx ? @"/RX" : string.Empty);
                 returnString = returnString + dir;
             }
             return returnString;

@@ -1,4 +1,4 @@
-using torneTec.BusNavigator.Automation.Internal;
+using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
@@ -7,6 +7,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// </summary>
     public interface ILoggerSupport
     {
-        IBnLoggings Loggings { get; set; }
+        ILoggings Loggings { get; set; }
     }
 }

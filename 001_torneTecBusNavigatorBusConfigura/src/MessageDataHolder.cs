@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using torneTec.BusNavigator.Automation;
-using torneTec.BusNavigator.Automation.Internal;
 using torneTec.BusNavigator.CmnDsBusNavigatorInterfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
+  using torneTec.BusNavigator.Automation.Internal;
   /// <summary>
   /// Holds the configuration data of a message and its signals.
   /// </summary>

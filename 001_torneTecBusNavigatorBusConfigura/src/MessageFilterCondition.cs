@@ -2,10 +2,10 @@ using System;
 using System.Runtime.InteropServices;
 using torneTec.BusNavigator.Automation;
 using DBCHandlerServerAssembly;
-using torneTec.BusNavigator.Automation.Internal;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
+    using torneTec.BusNavigator.Automation.Internal;
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
     public class MessageFilterCondition : FilterCondtion, IBnMessageFilterCondition

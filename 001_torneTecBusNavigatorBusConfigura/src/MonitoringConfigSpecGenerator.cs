@@ -336,7 +336,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                row.MinId = int.MaxValue;
                row.MaxId = int.MaxValue;
                row.UniqueID = Convert.ToUInt32(((IBnController)(((IBnObject)monitoringFilter).Parent)).UniqueID);
-               row.MsgDirection = Automation.Direction.Receive;
+               row.MsgDirection = Automation.Direction.Rx;
                ((ArrayList)(monitoringConfig.MonitoringPassInfos)).Add(row);
             }
          }

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.ComponentModel;
 using torneTec.BusNavigator.Automation;
-using torneTec.BusNavigator.Automation.Internal;
 using torneTec.BusNavigator.Internal;
 using System.Collections.Generic;
 
@@ -11,6 +10,7 @@ using BN = torneTec.BusNavigator.CmnDsBusNavigatorInterfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
+  using torneTec.BusNavigator.Automation.Internal;
   /// <summary>
   /// Wizard page to display Add Database step to add user database.
   /// </summary>

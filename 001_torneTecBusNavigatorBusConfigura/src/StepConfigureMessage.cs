@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using torneTec.BusNavigator;
 using torneTec.BusNavigator.Automation;
-using torneTec.BusNavigator.Automation.Internal;
 using torneTec.BusNavigator.Internal;
 using System.Globalization;
 using System.Text.RegularExpressions;
@@ -19,6 +18,7 @@ using System.Text.RegularExpressions;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
+    using torneTec.BusNavigator.Automation.Internal;
     public partial class StepConfigureMessage : BaseStep
     {
         #region CONSTANTS

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 
 using torneTec.BusNavigator.Wizard;
 using torneTec.BusNavigator.Automation;
-using torneTec.BusNavigator.Automation.Internal;
 
 using BusNavigator.DatabaseHandling.Server;
 
@@ -15,6 +14,7 @@ using BusNavigator.DatabaseHandling.Server;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
+    using torneTec.BusNavigator.Automation.Internal;
     /// <summary>
     /// <para>
     ///    Represents the Select message step for the Bus Configuration Document (BCD).

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
-using torneTec.BusNavigator.Automation.Internal;
 using torneTec.BusNavigator.Automation;
 using System;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
+    using torneTec.BusNavigator.Automation.Internal;
     /// <summary>
     /// Holds the wizard state for adding or updating a message database: the selected messages, the
     /// messages already configured in the new matrix, and a snapshot of their settings so they can

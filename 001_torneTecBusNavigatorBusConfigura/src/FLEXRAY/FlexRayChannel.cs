@@ -109,7 +109,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
                 // First throws if a PDU reference names no PDU in the variation, so a dangling
                 // reference stops the whole channel from loading.
                 PDUTYPE pduType = variation.ELEMENTS.PDUS.Where(pdu => includedpdutype2.PDUREF.IDREF == pdu.ID).First();
-                Automation.Internal.IBnMessage item = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pduType, Automation.Direction.Transmit, Automation.MessageType.StandardMessage);
+                Automation.Internal.IBnMessage item = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pduType, Automation.Direction.Tx, Automation.MessageType.StandardMessage);
                 ((Messages)this.BusMessages).Add(item);
             }
             // Inputs become receive standard messages; a PDU listed in more than one connector or
@@ -118,7 +118,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
             {
                 INCLUDEDPDUTYPE2 includedpdutype2 = (INCLUDEDPDUTYPE2)pdus;
                 PDUTYPE pduType = variation.ELEMENTS.PDUS.Where(pdu => includedpdutype2.PDUREF.IDREF == pdu.ID).First();
-                Automation.Internal.IBnMessage item = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pduType, Automation.Direction.Receive, MessageType.StandardMessage);
+                Automation.Internal.IBnMessage item = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pduType, Automation.Direction.Rx, MessageType.StandardMessage);
                 ((Messages)this.BusMessages).Add(item);
             }
             // Monitored PDUs are added as receive network management messages.
@@ -126,7 +126,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
             {
                 INCLUDEDPDUTYPE2 includedpdutype2 = (INCLUDEDPDUTYPE2)pdus;
 			    PDUTYPE pduType = variation.ELEMENTS.PDUS.Where(pdu => includedpdutype2.PDUREF.IDREF == pdu.ID).First();
-                Automation.Internal.IBnMessage item = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pduType, Automation.Direction.Receive, MessageType.NMMessage);
+                Automation.Internal.IBnMessage item = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pduType, Automation.Direction.Rx, MessageType.NMMessage);
                 ((Messages)this.BusMessages).Add(item);
             }
             // The numeric channel name is cast to the enum so its member name can be read, giving

@@ -1,0 +1,9 @@
+namespace torneTec.BusNavigator.Automation.Internal
+{
+    /// <summary>
+    /// The triggerings of a FlexRay frame.
+    /// </summary>
+    public interface IBnFlexRayFrameTriggerings
+    {
+    }
+}

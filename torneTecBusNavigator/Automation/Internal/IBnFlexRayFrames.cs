@@ -1,0 +1,9 @@
+namespace torneTec.BusNavigator.Automation.Internal
+{
+    /// <summary>
+    /// The frames of a FlexRay channel.
+    /// </summary>
+    public interface IBnFlexRayFrames
+    {
+    }
+}

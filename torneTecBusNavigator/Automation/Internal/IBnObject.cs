@@ -1,0 +1,10 @@
+namespace torneTec.BusNavigator.Automation.Internal
+{
+    /// <summary>
+    /// An object of the bus configuration tree.
+    /// </summary>
+    public interface IBnObject
+    {
+        object Parent { get; }
+    }
+}

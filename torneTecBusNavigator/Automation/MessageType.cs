@@ -1,0 +1,14 @@
+namespace torneTec.BusNavigator.Automation
+{
+    /// <summary>
+    /// The kind of a message.
+    /// </summary>
+    public enum MessageType
+    {
+        mtCAN,
+        StandardMessage,
+        BusMessage,
+        NMMessage,
+        User
+    }
+}
