@@ -12,8 +12,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     #region torneTec.BusNavigator.Base
     using torneTec.BusNavigator.Automation.Internal;
 
-    using torneTec.BusNavigator.Base;
-    using torneTec.BusNavigator.Base.Logging;
     using torneTec;
     using torneTec.BusNavigator.Internal;
     using System.Runtime.InteropServices;

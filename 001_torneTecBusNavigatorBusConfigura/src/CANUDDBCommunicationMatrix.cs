@@ -15,12 +15,9 @@ using torneTec.BusNavigator.BusConfigurationDocument.InternalInterfaces;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.BusConfigurationDocument.UIEditors;
 
-using torneTec.RTLibrary;
-using torneTec.RTLibrary.Internal;
 using torneTec.Common.Types;
 using torneTec.Common.Types.Wizard;
 using torneTec.Common.Automation;
-using torneTec.BusNavigator.BusConfigurationDocument.Processors.MatrixLayoutGeneration;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {

@@ -1,5 +1,4 @@
 using System;
-using RBS.MDF;
 using torneTec.BusNavigator.Automation;
 using System.Runtime.InteropServices;
 using torneTec.BusNavigator.BusConfigurationDocument.InternalInterfaces;

@@ -3,12 +3,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using torneTec.BusNavigator.Automation;
 using torneTec.BusNavigator.BusConfigurationDocument.InternalInterfaces;
-using torneTec.BusNavigator.CommonTypes;
-using torneTec.BusNavigator.DAL;
-using torneTec.BusNavigator.DAL.BusDB;
 using torneTec.Common.Automation;
-using g_torneTec.BusDevelopment.DBCHandler;
-using DLLInterface;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {

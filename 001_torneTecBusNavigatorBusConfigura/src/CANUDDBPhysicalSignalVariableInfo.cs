@@ -1,9 +1,7 @@
 using System;
-using RBS.Model.Dbc.Decoding;
 using torneTec.BusNavigator.Automation;
 using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.BusConfigurationDocument.InternalInterfaces;
-using RBS.MDF;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using torneTec.BusNavigator.Automation;
 using torneTec.BusNavigator.Automation.Internal;
-using torneTec.Runtime.InterfaceDefinitions;
 using System.IO;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument

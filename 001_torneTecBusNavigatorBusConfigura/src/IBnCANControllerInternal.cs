@@ -1,6 +1,5 @@
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
-    using torneTec.DSRTILib;
     using torneTec.BusNavigator.Automation.Internal;
     
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using torneTec.BusNavigator.Automation;
-using torneTec.BusNavigator.CmnDsBusNavigatorInterfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {

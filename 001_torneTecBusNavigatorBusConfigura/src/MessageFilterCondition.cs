@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using torneTec.BusNavigator.Automation;
-using DBCHandlerServerAssembly;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {

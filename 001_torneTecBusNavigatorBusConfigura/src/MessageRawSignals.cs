@@ -2,7 +2,6 @@ using System.Collections;
 using System.Runtime.InteropServices;
 using torneTec.BusNavigator.Automation;
 using torneTec.BusNavigator.Automation.Internal;
-using torneTec.BusNavigator.BusConfigurationStore;
 using System.Collections.Generic;
 using torneTec.BusNavigator.BusConfigurationDocument;
 

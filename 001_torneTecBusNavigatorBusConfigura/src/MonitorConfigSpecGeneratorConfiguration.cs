@@ -6,7 +6,6 @@ using torneTec.BusNavigator;
 using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.Automation;
 using torneTec.BusNavigator.Automation.Internal;
-using torneTec.BusNavigator.BusConfigurationStore;
 using torneTec.BusNavigator.BusConfigurationDocument;
 
 

@@ -1,7 +1,6 @@
 using System;
 using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.Automation.Internal;
-using torneTec.BusNavigator.Framework;
 using torneTec.BusNavigator.Automation;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using torneTec.BusNavigator.Automation.Internal;
 using torneTec.BusNavigator.Automation;
-using torneTec.BusNavigator.Framework;
 using System.Runtime.InteropServices;
 using System.Collections;
 

@@ -6,7 +6,6 @@ using torneTec.BusNavigator.Automation;
 using torneTec.BusNavigator.Internal;
 using System.Collections.Generic;
 
-using BN = torneTec.BusNavigator.CmnDsBusNavigatorInterfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using torneTec.BusNavigator.Wizard;
 using torneTec.BusNavigator.Automation;
 
-using BusNavigator.DatabaseHandling.Server;
 
 #endregion
 

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using torneTec.BusNavigator.Common.Internal;
 using torneTec.BusNavigator.Automation.Internal;
-using torneTec.BusNavigator.BusConfigurationDocument.Database.CAN;
-using torneTec.BusNavigator.BusConfigurationDocument.Database.CAN.TRC;
 using System.Collections;
 using System.Globalization;
 

@@ -63,6 +63,6 @@ namespace torneTec.BusNavigator.Automation.Internal
 
         int Variations { get; set; }
 
-        IBnStrings VariationSwitch { get; }
+        IBnStrings VariationSwitch { get; set; }
     }
 }

@@ -5,5 +5,18 @@ namespace torneTec.BusNavigator.Automation.Internal
     /// </summary>
     public interface IBnCANMessageVariableInfo
     {
+        IBnVariable CEn { get; }
+
+        IBnVariable CycleTime { get; }
+
+        IBnVariable Cyclic { get; }
+
+        IBnVariable Delay { get; }
+
+        IBnVariable ID { get; }
+
+        IBnVariable Kout { get; }
+
+        IBnVariable StdID { get; }
     }
 }

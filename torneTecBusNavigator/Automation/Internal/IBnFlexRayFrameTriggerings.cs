@@ -5,5 +5,8 @@ namespace torneTec.BusNavigator.Automation.Internal
     /// </summary>
     public interface IBnFlexRayFrameTriggerings
     {
+        void Add(IBnFlexRayFrameTriggering FrameTriggering);
+
+        System.Collections.IEnumerator GetEnumerator();
     }
 }

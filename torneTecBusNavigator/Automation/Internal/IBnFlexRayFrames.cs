@@ -5,5 +5,6 @@ namespace torneTec.BusNavigator.Automation.Internal
     /// </summary>
     public interface IBnFlexRayFrames
     {
+        System.Collections.IEnumerator GetEnumerator();
     }
 }

@@ -28,6 +28,8 @@ namespace torneTec.BusNavigator.Automation.Internal
 
         int ID { get; set; }
 
+        bool IsEnableRXReadOnlyRawBytes { get; }
+
         bool IsEnableTXReadOnlyRawBytes { get; }
 
         bool IsEnableTXReadWriteRawBytes { get; }

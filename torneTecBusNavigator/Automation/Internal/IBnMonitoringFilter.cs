@@ -10,6 +10,11 @@ namespace torneTec.BusNavigator.Automation.Internal
         /// </summary>
         object FilterConditions { get; }
 
+        /// <summary>
+        /// The conditions of the filter of a FlexRay controller.
+        /// </summary>
+        object FlexRayFilterConditions { get; }
+
         object Parent { get; }
     }
 }

@@ -5,6 +5,6 @@ namespace torneTec.BusNavigator.Automation.Internal
     /// </summary>
     public interface IBnRTMonitoringOptions
     {
-        object Parent { get; }
+        object Parent { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.BusNavigator.Automation.Internal
     /// </summary>
     public interface IFlexRayChannel
     {
-        System.Collections.IEnumerable Frames { get; }
+        IBnFlexRayFrames Frames { get; }
 
         bool IsChannelA { get; }
     }

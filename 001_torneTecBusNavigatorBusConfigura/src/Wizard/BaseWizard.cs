@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using torneTec.BusNavigator.BusConfigurationDocument;
 
 namespace torneTec.BusNavigator.Wizard
 {
@@ -62,6 +63,7 @@ namespace torneTec.BusNavigator.Wizard
             back.Enabled = false;
             next.Enabled = false;
             finish.Enabled = false;
+            AllowClose = AllowClose.AlwaysAllow;
         }
 
         /// <summary>
@@ -78,7 +80,7 @@ namespace torneTec.BusNavigator.Wizard
         }
 
         /// <summary>
-        /// Ask: closing without Finish asks the user first.
+        /// Whether closing asks the user first: always (Ask), unless Finish closes it (AskIfNotFinish), or never.
         /// </summary>
         public AllowClose AllowClose { get; set; }
 
@@ -145,7 +147,8 @@ namespace torneTec.BusNavigator.Wizard
 
         protected override void OnClosing(CancelEventArgs e)
         {
-            if (AllowClose == AllowClose.Ask && !e.Cancel)
+            bool ask = AllowClose == AllowClose.Ask || (AllowClose == AllowClose.AskIfNotFinish && DialogResult != DialogResult.OK);
+            if (ask && !e.Cancel)
             {
                 e.Cancel = MessageBox.Show(this, "Do you want to close the wizard? Your changes will be lost.", Text,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes;
