@@ -675,11 +675,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
             // Exactly one pass entry is added, for this controller's UniqueID in Rx direction. The
             // block list is created but stays empty.
-            MonitoringInfo info = new MonitoringInfo();
-            info.MaxId = UInt32.MaxValue;
-            info.MinId = UInt32.MaxValue;
-            info.UniqueID = (UInt32)m_Controller.UniqueID;
-            info.MsgDirection = Automation.Direction.Rx;
+            MonitoringInfo info = new MonitoringInfo(int.MaxValue, int.MaxValue, (UInt32)m_Controller.UniqueID, Data.Model.Bus.Enums.Direction.Rx, (Data.Model.Bus.Enums.MessageFormat)~0);
 
             (monitorConfiguration.MonitoringPassInfos as MonitoringInfos).Add(info);
         }

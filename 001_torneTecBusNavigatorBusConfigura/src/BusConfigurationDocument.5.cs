@@ -416,12 +416,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             if (null != m_TXISignal)
             {
-                m_DBSignal = m_TXISignal.DBSignal;
+                m_DBSignal = m_TXISignal.DbDsISignal;
                 return;
             }
             else if (null != m_RXISignal)
             {
-                m_DBSignal = m_RXISignal.DBSignal;
+                m_DBSignal = m_RXISignal.DbDsISignal;
                 return;
             }
             ErrorHandler.SetStackTraceMessage("DB info for this signal could not be found...Some propeties might become inaccessible");

@@ -53,8 +53,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 string path = string.Empty;
                 // Example: prefix "Root", matrix name "M1" and message name "Msg" give
                 // "Root/M1/Msg".
-                path = (ConfigurationHelper.GetParent<CANCommunicationMatrix>(this)).TRCPrefixGlobalPath;
-                path = path + "/" + (ConfigurationHelper.GetParent<CANUDDBCommunicationMatrix>(this)).Name;
+                path = (ConfigurationHelper.GetFirstParent<CANCommunicationMatrix>(this)).TRCPrefixGlobalPath;
+                path = path + "/" + (ConfigurationHelper.GetFirstParent<CANUDDBCommunicationMatrix>(this)).Name;
                 path = path + "/" + Name;
                 return path;
             }

@@ -36,7 +36,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                var message = ConfigurationHelper.GetParent<CANUDDBMessage>(this);
+                var message = ConfigurationHelper.GetFirstParent<CANUDDBMessage>(this);
                 // Enum.GetName gives the member name, so renaming a Direction member changes every
                 // path built from here.
                 string res = message.TrcBasePath + "/" + System.Enum.GetName(Direction.GetType(), Direction);

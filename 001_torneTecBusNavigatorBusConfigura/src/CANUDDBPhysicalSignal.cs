@@ -47,7 +47,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
                 // The parent chain must contain a CANUDDBMessage. If GetParent returns null, the
                 // next line throws NullReferenceException.
-                CANUDDBMessage msg = ConfigurationHelper.GetParent<CANUDDBMessage>(this);
+                CANUDDBMessage msg = ConfigurationHelper.GetFirstParent<CANUDDBMessage>(this);
                 trcPath = msg.TrcBasePath;
                 return trcPath;
             }

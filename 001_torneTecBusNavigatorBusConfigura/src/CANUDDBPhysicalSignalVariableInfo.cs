@@ -51,8 +51,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                string messageName = ConfigurationHelper.GetParent<CANUDDBMessage>(this).Name;
-                string signalName = ConfigurationHelper.GetParent<CANUDDBPhysicalSignal>(this).Name;
+                string messageName = ConfigurationHelper.GetFirstParent<CANUDDBMessage>(this).Name;
+                string signalName = ConfigurationHelper.GetFirstParent<CANUDDBPhysicalSignal>(this).Name;
                 string path = string.Empty;
 
                 switch (_direction)

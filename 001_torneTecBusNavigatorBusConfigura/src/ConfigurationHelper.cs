@@ -36,7 +36,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// This is a helper class for configuration.
     /// </summary>
     /// <remarks></remarks>
-    public static class ConfigurationHelper
+    public static partial class ConfigurationHelper
     {
         #region Internal Constants
 

@@ -6,7 +6,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
   /// <summary>
   /// Message collection supporting lookup by index or by name.
   /// </summary>
-  public class Messages : BnNamedCollection<IMessage>, IMessages
+  public class Messages : BnNamedCollection<IMessage>, IMessages, Automation.Internal.IBnMessages
   {
     #region Constructors
     

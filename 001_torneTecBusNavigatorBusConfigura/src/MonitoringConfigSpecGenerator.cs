@@ -184,7 +184,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
          // Needs the hardware to sit under a bus configuration; otherwise GetParent's result is
          // dereferenced here.
-         msg.SystemType = ConfigurationHelper.GetParent<IBnBusConfiguration>(hardware).SystemType;
+         msg.SystemType = ConfigurationHelper.GetFirstParent<IBnBusConfiguration>(hardware).SystemType;
          return msg;
       }
       /// \}
@@ -209,10 +209,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                msg.BusType = hardware.BusType;
                msg.HostServiceId = hardware.MonitoringHostServiceId;
                MonitoringInfos monitoringInfos = new MonitoringInfos();
-               MonitoringInfo monitoringPassInfo = new MonitoringInfo();
                // By default the controller itself is the single pass entry, identified by its
                // UniqueID.
-               monitoringPassInfo.UniqueID = (uint)controller.UniqueID;
+               MonitoringInfo monitoringPassInfo = new MonitoringInfo(int.MaxValue, int.MaxValue, (uint)controller.UniqueID, Data.Model.Bus.Enums.Direction.Rx, (Data.Model.Bus.Enums.MessageFormat)~0);
                monitoringInfos.Add(monitoringPassInfo);
                msg.MonitoringPassInfos = monitoringInfos;
                msg.MonitoringBlockInfos = new MonitoringInfos();
@@ -233,7 +232,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                   msg.ControllerEnablePath = new string[] { controller.VariableInfo.MonitoringEnable.TrcPath };
             }
          }
-        msg.SystemType = ConfigurationHelper.GetParent<IBnBusConfiguration>(controller).SystemType;
+        msg.SystemType = ConfigurationHelper.GetFirstParent<IBnBusConfiguration>(controller).SystemType;
         return msg;
       }
       /// \}
@@ -331,12 +330,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // is added for that controller, receive direction, so the pass list is never empty.
             if (monitoringConfig.MonitoringPassInfos.Count == 0)
             {
-               MonitoringInfo row = new MonitoringInfo();
                // MinId and MaxId both use int.MaxValue as a marker rather than a real id range.
-               row.MinId = int.MaxValue;
-               row.MaxId = int.MaxValue;
-               row.UniqueID = Convert.ToUInt32(((IBnController)(((IBnObject)monitoringFilter).Parent)).UniqueID);
-               row.MsgDirection = Automation.Direction.Rx;
+               MonitoringInfo row = new MonitoringInfo(int.MaxValue, int.MaxValue, Convert.ToUInt32(((IBnController)(((IBnObject)monitoringFilter).Parent)).UniqueID), Data.Model.Bus.Enums.Direction.Rx, (Data.Model.Bus.Enums.MessageFormat)~0);
                ((ArrayList)(monitoringConfig.MonitoringPassInfos)).Add(row);
             }
          }
@@ -405,7 +400,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                HostServiceId = 0,
                MonitoringBlockInfos = new FlexRayMonitoringInfos(),
                MonitoringPassInfos = new FlexRayMonitoringInfos(),
-               SystemType = ConfigurationHelper.GetParent<IBnBusConfiguration>(p0).SystemType
+               SystemType = ConfigurationHelper.GetFirstParent<IBnBusConfiguration>(p0).SystemType
             };
       }
 
@@ -416,7 +411,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                HostServiceId = 0,
                MonitoringBlockInfos = new FlexRayMonitoringInfos(),
                MonitoringPassInfos = new FlexRayMonitoringInfos(),
-               SystemType = ConfigurationHelper.GetParent<IBnBusConfiguration>(p0).SystemType
+               SystemType = ConfigurationHelper.GetFirstParent<IBnBusConfiguration>(p0).SystemType
             };
       }
 
@@ -438,7 +433,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                HostServiceId = 0,
                MonitoringBlockInfos = new FlexRayMonitoringInfos(),
                MonitoringPassInfos = new FlexRayMonitoringInfos(),
-               SystemType = ConfigurationHelper.GetParent<IBnBusConfiguration>(p0).SystemType
+               SystemType = ConfigurationHelper.GetFirstParent<IBnBusConfiguration>(p0).SystemType
             };
       }
    }

@@ -8,7 +8,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
-    public class NetworkNodes : BnNamedCollection<INetworkNode>, INetworkNodes
+    public class NetworkNodes : BnNamedCollection<INetworkNode>, INetworkNodes, Automation.Internal.IBnNetworkNodes
     {
         /// <summary>
         /// Ctor NetworkNodes

@@ -461,7 +461,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     private bool IsStepValid()
     {
       bool bRetVal = false;
-      NameValidationType validateName = ConfigurationHelper.ValidateName(txtUddbname.Text);
+      NameValidationType validateName = NameValidator.ValidateName(txtUddbname.Text);
 
       switch (validateName)
       {

@@ -13,7 +13,7 @@ using torneTec.BusNavigator.Services.UniqueObjectIdentifierService;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
-    public class Variable : BnNamedObject, IVariable, IVariableInternal
+    public class Variable : BnNamedObject, IVariable, IVariableInternal, Automation.Internal.IBnVariable
     {
         /// <summary>
         /// Holds the raw path; the getter always returns the adjusted form.

@@ -15,7 +15,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
   /// </summary>
   public class FlexRayVariable : BnNamedObject,
                                  IVariable,
-                                 IVariableComputation
+                                 IVariableComputation, Automation.Internal.IBnVariable
   {
     #region constructors
 

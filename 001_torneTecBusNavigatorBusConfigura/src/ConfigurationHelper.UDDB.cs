@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using torneTec.BusNavigator.Automation;
+
+namespace torneTec.BusNavigator.BusConfigurationDocument
+{
+    using torneTec.BusNavigator.Automation.Internal;
+
+    /// <summary>
+    /// The helpers of the user database (UDDB) wizard, on the automation interfaces of the old version.
+    /// </summary>
+    public static partial class ConfigurationHelper
+    {
+        private const string UDDBNamePrefix = "UDDB_";
+
+        /// <summary>
+        /// Proposes "UDDB_n" with the smallest n from 1 that no matrix of the controller is named.
+        /// </summary>
+        public static string GenerateUDDBName(IBnController controller)
+        {
+            int number = 1;
+            while (!IsUDDBNameUnique(UDDBNamePrefix + number, controller, null))
+            {
+                number++;
+            }
+            return UDDBNamePrefix + number;
+        }
+
+        /// <summary>
+        /// True if no matrix of the controller but <paramref name="except"/> has the name (case is ignored).
+        /// </summary>
+        public static bool IsUDDBNameUnique(string name, IBnController controller, IBnCommunicationMatrix except)
+        {
+            if (null != controller.CommunicationMatrices)
+            {
+                foreach (IBnCommunicationMatrix matrix in controller.CommunicationMatrices)
+                {
+                    if (matrix != except && string.Equals(matrix.Name, name, StringComparison.OrdinalIgnoreCase))
+                    {
+                        return false;
+                    }
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The real-time database of the controller with the variation value, null if there is none.
+        /// </summary>
+        public static IBnCommunicationMatrix GetCorrespondingRTDB(IBnController controller, int variationValue)
+        {
+            foreach (IBnCommunicationMatrix matrix in controller.CommunicationMatrices)
+            {
+                if (matrix.DataBaseType == DataBaseType.RTDatabase && matrix.VariationValue == variationValue)
+                {
+                    return matrix;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The configured messages of the matrix.
+        /// </summary>
+        public static List<IBnMessage> GetConfMessagesForMatrix(IBnCommunicationMatrix matrix)
+        {
+            List<IBnMessage> messages = new List<IBnMessage>();
+            foreach (IBnMessage message in matrix.BusMessages)
+            {
+                if (message.Configured)
+                {
+                    messages.Add(message);
+                }
+            }
+            return messages;
+        }
+
+        /// <summary>
+        /// A message of the matrix of <paramref name="message"/> that has the ID, null if there is none;
+        /// the message itself counts only if <paramref name="includeMessage"/> is true.
+        /// </summary>
+        public static IBnMessage GetMessageWithID(IBnMessage message, int id, bool includeMessage)
+        {
+            IBnCommunicationMatrix matrix = message.Parent as IBnCommunicationMatrix;
+            if (null == matrix)
+            {
+                return null;
+            }
+            foreach (IBnMessage other in matrix.BusMessages)
+            {
+                if (other.ID == id && (includeMessage || other != message))
+                {
+                    return other;
+                }
+            }
+            return null;
+        }
+    }
+}
