@@ -8,6 +8,7 @@ namespace torneTec.BusNavigator.Automation
         Rx,
         Tx,
         dirRXTX,
-        UnknownDirection
+        UnknownDirection,
+        Irrelevant
     }
 }
