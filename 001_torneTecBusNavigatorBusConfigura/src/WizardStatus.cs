@@ -3,16 +3,6 @@ using System.Windows.Forms;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
-    /// <summary>
-    /// The views that the wizard step indicator can highlight.
-    /// </summary>
-    public enum ViewNames
-    {
-        AddDatabase,
-        UpdateDatabase,
-        ConfigureMessage,
-        SelectMessage
-    }
     public partial class WizardStatus : UserControl
     {
         private string m_UpdateDBString = "Update Database";
