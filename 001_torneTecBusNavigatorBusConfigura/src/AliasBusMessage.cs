@@ -1,3 +1,4 @@
+using torneTec.BusNavigator.Automation;
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
     #region using directives
@@ -11,10 +12,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     #region torneTec.BusNavigator.Base
     using torneTec.BusNavigator.Automation.Internal;
 
-    using torneTec.BusNavigator.Base;
-    using torneTec.BusNavigator.Base.Logging;
     using torneTec;
-    using torneTec.BusNavigator.Automation;
     using torneTec.BusNavigator.Internal;
     using System.Runtime.InteropServices;
     #endregion

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Windows.Forms;
+using torneTec.BusNavigator.Wizard;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
@@ -15,7 +16,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// It is expected that all steps will be inherited from this class
     /// </remarks>
     [DefaultEvent("ShowStep")]
-    public class BaseStep : System.Windows.Forms.UserControl
+    public class BaseStep : System.Windows.Forms.UserControl, IWizardStep
     {
         /// <summary>
         /// Gets/Sets the text that will be displayed in the white portion above the step
@@ -358,7 +359,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <summary>
         /// Fires the ShowStep event
         /// </summary>
-        internal void FireShowEvent()
+        public void FireShowEvent()
         {
             OnShowStep(EventArgs.Empty);
         }
@@ -674,11 +675,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
             // Exactly one pass entry is added, for this controller's UniqueID in Rx direction. The
             // block list is created but stays empty.
-            MonitoringInfo info = new MonitoringInfo();
-            info.MaxId = UInt32.MaxValue;
-            info.MinId = UInt32.MaxValue;
-            info.UniqueID = (UInt32)m_Controller.UniqueID;
-            info.MsgDirection = Automation.Direction.Rx;
+            MonitoringInfo info = new MonitoringInfo(int.MaxValue, int.MaxValue, (UInt32)m_Controller.UniqueID, Data.Model.Bus.Enums.Direction.Rx, (Data.Model.Bus.Enums.MessageFormat)~0);
 
             (monitorConfiguration.MonitoringPassInfos as MonitoringInfos).Add(info);
         }

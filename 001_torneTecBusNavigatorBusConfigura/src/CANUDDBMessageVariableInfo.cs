@@ -1,12 +1,11 @@
 using System;
-using RBS.MDF;
 using torneTec.BusNavigator.Automation;
-using torneTec.BusNavigator.Automation.Internal;
 using System.Runtime.InteropServices;
 using torneTec.BusNavigator.BusConfigurationDocument.InternalInterfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
+    using torneTec.BusNavigator.Automation.Internal;
     /// <summary>
     /// This class represents the CAN-Message-IO-Information.
     /// </summary>
@@ -37,7 +36,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                var message = ConfigurationHelper.GetParent<CANUDDBMessage>(this);
+                var message = ConfigurationHelper.GetFirstParent<CANUDDBMessage>(this);
                 // Enum.GetName gives the member name, so renaming a Direction member changes every
                 // path built from here.
                 string res = message.TrcBasePath + "/" + System.Enum.GetName(Direction.GetType(), Direction);

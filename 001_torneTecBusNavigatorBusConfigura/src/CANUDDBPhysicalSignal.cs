@@ -3,12 +3,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using torneTec.BusNavigator.Automation;
 using torneTec.BusNavigator.BusConfigurationDocument.InternalInterfaces;
-using torneTec.BusNavigator.CommonTypes;
-using torneTec.BusNavigator.DAL;
-using torneTec.BusNavigator.DAL.BusDB;
 using torneTec.Common.Automation;
-using g_torneTec.BusDevelopment.DBCHandler;
-using DLLInterface;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
@@ -52,7 +47,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
                 // The parent chain must contain a CANUDDBMessage. If GetParent returns null, the
                 // next line throws NullReferenceException.
-                CANUDDBMessage msg = ConfigurationHelper.GetParent<CANUDDBMessage>(this);
+                CANUDDBMessage msg = ConfigurationHelper.GetFirstParent<CANUDDBMessage>(this);
                 trcPath = msg.TrcBasePath;
                 return trcPath;
             }

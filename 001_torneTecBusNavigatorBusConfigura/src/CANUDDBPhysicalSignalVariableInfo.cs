@@ -1,13 +1,11 @@
 using System;
-using RBS.Model.Dbc.Decoding;
 using torneTec.BusNavigator.Automation;
-using torneTec.BusNavigator.Automation.Internal;
 using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.BusConfigurationDocument.InternalInterfaces;
-using RBS.MDF;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
+    using torneTec.BusNavigator.Automation.Internal;
     /// <summary>
     /// Builds the trace paths for one physical CAN signal. Its direction comes from
     /// InitFromDSSignal, not from the constructor.
@@ -53,8 +51,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                string messageName = ConfigurationHelper.GetParent<CANUDDBMessage>(this).Name;
-                string signalName = ConfigurationHelper.GetParent<CANUDDBPhysicalSignal>(this).Name;
+                string messageName = ConfigurationHelper.GetFirstParent<CANUDDBMessage>(this).Name;
+                string signalName = ConfigurationHelper.GetFirstParent<CANUDDBPhysicalSignal>(this).Name;
                 string path = string.Empty;
 
                 switch (_direction)

@@ -3,14 +3,13 @@ using System.Windows.Forms;
 using System.IO;
 using System.ComponentModel;
 using torneTec.BusNavigator.Automation;
-using torneTec.BusNavigator.Automation.Internal;
 using torneTec.BusNavigator.Internal;
 using System.Collections.Generic;
 
-using BN = torneTec.BusNavigator.CmnDsBusNavigatorInterfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
+  using torneTec.BusNavigator.Automation.Internal;
   /// <summary>
   /// Wizard page to display Add Database step to add user database.
   /// </summary>
@@ -462,7 +461,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     private bool IsStepValid()
     {
       bool bRetVal = false;
-      NameValidationType validateName = ConfigurationHelper.ValidateName(txtUddbname.Text);
+      NameValidationType validateName = NameValidator.ValidateName(txtUddbname.Text);
 
       switch (validateName)
       {
