@@ -7,6 +7,7 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Enums
     {
         Rx,
         Tx,
-        Rx_Tx
+        Rx_Tx,
+        Invalid
     }
 }

@@ -1,0 +1,9 @@
+namespace torneTec.BusNavigator.Data.Model.Base.Interfaces
+{
+    /// <summary>
+    /// A named model object whose name must be unique among its siblings.
+    /// </summary>
+    public interface IBnUniqueNamedObject : IBnNamedObject
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace torneTec.BusNavigator.Data.Model.Bus.Enums
+{
+    /// <summary>
+    /// Feature semantic.
+    /// </summary>
+    public enum FeatureSemantic
+    {
+    }
+}

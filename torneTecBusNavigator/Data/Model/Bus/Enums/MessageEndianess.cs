@@ -1,0 +1,11 @@
+namespace torneTec.BusNavigator.Data.Model.Bus.Enums
+{
+    /// <summary>
+    /// Message endianess.
+    /// </summary>
+    public enum MessageEndianess
+    {
+        Intel,
+        Motorola
+    }
+}

@@ -1,0 +1,11 @@
+namespace torneTec.BusNavigator.Data.Model.Bus.Enums
+{
+    /// <summary>
+    /// Message types.
+    /// </summary>
+    public enum MessageTypes
+    {
+        CanStandard,
+        CanExtended
+    }
+}

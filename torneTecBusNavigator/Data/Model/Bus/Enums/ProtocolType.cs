@@ -1,0 +1,22 @@
+namespace torneTec.BusNavigator.Data.Model.Bus.Enums
+{
+    /// <summary>
+    /// Protocol type.
+    /// </summary>
+    public enum ProtocolType
+    {
+        Unknown,
+        CAN,
+        CanFd,
+        LIN,
+        FlexRay,
+        Ethernet,
+        J1939,
+        XCP,
+        AUTOSAR,
+        Simple,
+        BusSpecificProtocolCan,
+        XLCAN,
+        XLCANFD
+    }
+}

@@ -1,0 +1,9 @@
+namespace torneTec.BusNavigator.Data.Model.Bus.Enums
+{
+    /// <summary>
+    /// Socket type.
+    /// </summary>
+    public enum SocketType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace torneTec.BusNavigator.Data.Model.Bus.Enums
+{
+    /// <summary>
+    /// Transport protocol type.
+    /// </summary>
+    public enum TransportProtocolType
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+
+namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet
+{
+    /// <summary>
+    /// Bm ethernet event of the bus model.
+    /// </summary>
+    public interface IBmEthernetEvent : IBnNamedObject
+    {
+    }
+}

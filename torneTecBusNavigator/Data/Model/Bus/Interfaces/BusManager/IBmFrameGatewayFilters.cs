@@ -1,0 +1,11 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+
+namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
+{
+    /// <summary>
+    /// Bm frame gateway filters of the bus model.
+    /// </summary>
+    public interface IBmFrameGatewayFilters : IBnNamedCollection<IBmFrameGatewayFilter>
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
+
+namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can
+{
+    /// <summary>
+    /// Can physical signal of the bus model.
+    /// </summary>
+    public interface ICanPhysicalSignal : IPhysicalSignal
+    {
+        bool IsGatewayEnabled { get; }
+
+        string Comment { get; set; }
+
+        string RECUs { get; set; }
+
+        double SgnErrorValue { get; set; }
+
+        bool IsCRCSignal { get; }
+    }
+}

@@ -1,0 +1,11 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+
+namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.FlexRay
+{
+    /// <summary>
+    /// Flex ray frame timings of the bus model.
+    /// </summary>
+    public interface IFlexRayFrameTimings : IBnCollection<IFlexRayFrameTiming>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.FlexRay
+{
+    /// <summary>
+    /// Flex ray frames of the bus model.
+    /// </summary>
+    public interface IFlexRayFrames
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Features.Interfaces;
+
+namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
+{
+    /// <summary>
+    /// Communication matrix of the bus model.
+    /// </summary>
+    public interface ICommunicationMatrix : IBnNamedObject
+    {
+        INetworkNodes NetworkNodes { get; set; }
+
+        int UniqueID { get; set; }
+
+        IMatrixVariableInfo VariableInfo { get; set; }
+
+        bool GlobalEnable { get; set; }
+
+        bool GlobalEnableTX { get; set; }
+
+        string LastCreated { get; }
+    }
+}

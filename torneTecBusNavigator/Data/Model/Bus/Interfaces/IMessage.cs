@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
+
+namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
+{
+    /// <summary>
+    /// Message of the bus model.
+    /// </summary>
+    public interface IMessage : IBnNamedObject
+    {
+        IList<string> RECUs { get; }
+
+        IList<string> SendECU { get; }
+
+        IPhysicalSignals PhysicalSignals { get; }
+
+        MessageType MessageType { get; }
+
+        ProtocolType ProtocolType { get; }
+
+        int ID { get; set; }
+
+        int Length { get; set; }
+
+        bool Configured { get; set; }
+
+        bool IsEnableTXReadOnlyRawBytes { get; }
+
+        bool IsEnableTXReadWriteRawBytes { get; }
+    }
+}

@@ -1,0 +1,21 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Features.Interfaces;
+
+namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
+{
+    /// <summary>
+    /// Physical signal of the bus model.
+    /// </summary>
+    public interface IPhysicalSignal : IBnNamedObject
+    {
+        IDataSources DataSources { get; set; }
+
+        bool IsConstantInputEnabled { get; }
+
+        bool IsErrorEnabled { get; }
+
+        bool IsDynamicValueEnabled { get; }
+
+        bool IsDataSourceSelectionEnabled { get; }
+    }
+}

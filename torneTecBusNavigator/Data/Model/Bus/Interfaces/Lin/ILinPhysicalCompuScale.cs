@@ -1,0 +1,11 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+
+namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Lin
+{
+    /// <summary>
+    /// Lin physical compu scale of the bus model.
+    /// </summary>
+    public interface ILinPhysicalCompuScale : IBnNamedObject
+    {
+    }
+}

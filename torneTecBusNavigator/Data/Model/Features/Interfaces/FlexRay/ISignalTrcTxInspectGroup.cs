@@ -1,0 +1,11 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+
+namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay
+{
+    /// <summary>
+    /// Signal trc tx inspect group of the bus model.
+    /// </summary>
+    public interface ISignalTrcTxInspectGroup : IBnNamedObject
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+
+namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
+{
+    /// <summary>
+    /// Gateway of the bus model.
+    /// </summary>
+    public interface IGateway : IBnNamedObject
+    {
+        bool Enable { get; set; }
+
+        IGatewayController GatewayController1 { get; set; }
+
+        IGatewayController GatewayController2 { get; set; }
+
+        IGatewayVariable EnableVariable { get; set; }
+
+        string Version { get; set; }
+    }
+}

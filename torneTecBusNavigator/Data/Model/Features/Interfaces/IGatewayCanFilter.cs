@@ -1,0 +1,13 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
+
+namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
+{
+    /// <summary>
+    /// Gateway can filter of the bus model.
+    /// </summary>
+    public interface IGatewayCanFilter : IBnObject
+    {
+        ProtocolType Type { get; set; }
+    }
+}

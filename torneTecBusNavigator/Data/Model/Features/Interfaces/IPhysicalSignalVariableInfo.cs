@@ -1,0 +1,11 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+
+namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
+{
+    /// <summary>
+    /// Physical signal variable info of the bus model.
+    /// </summary>
+    public interface IPhysicalSignalVariableInfo : IBnObject
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+
+namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
+{
+    /// <summary>
+    /// Logging of the bus model.
+    /// </summary>
+    public interface ILogging : IUserObject, IBnUniqueIdentifier
+    {
+    }
+}
