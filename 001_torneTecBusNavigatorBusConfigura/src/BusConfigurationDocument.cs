@@ -10,7 +10,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
     using torneTec.BusNavigator.Data.Model.Extensions;
     using torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager;
-    using torneTec.BusNavigator.Data.Model.Operations;
     using torneTec.BusNavigator.Internal;
     using torneTec.BusNavigator.Model.VIsWiseBusObjects.Configuration;
     using System.Runtime.InteropServices;

@@ -189,69 +189,77 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 //Default Implementation
             }
         }
-        /// <summary>
-        /// Write-only members accept values and discard them.
-        /// </summary>
         public bool ModeMsg
         {
+            get => false;
             set
             {
             }
         }
         public string J1939Container
         {
+            get => string.Empty;
             set
             {
             }
         }
         public int J1939ParamGroupNum
         {
+            get => -1;
             set
             {
             }
         }
         public bool MessageEnable
         {
+            get => false;
             set
             {
             }
         }
         public bool MessageRawSwitch
         {
+            get => false;
             set
             {
             }
         }
         public string MsgStartValue
         {
+            get => string.Empty;
             set
             {
             }
         }
         public int Variations
         {
+            get => -1;
             set
             {
             }
         }
         public int ModeMsgData
         {
+            get => -1;
             set
             {
             }
         }
         public string Comment
         {
+            get => string.Empty;
             set
             {
             }
         }
         public double CycleT
         {
+            get => -1;
             set
             {
             }
         }
+        public bool InternalConfigured { get; set; }
         /// <summary>
         /// Always reports non-cyclic and ignores writes, whatever CycleT is set to.
         /// </summary>

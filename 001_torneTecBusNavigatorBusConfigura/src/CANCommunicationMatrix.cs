@@ -4,7 +4,6 @@ using torneTec.BusNavigator.Business.Enums;
 using torneTec.BusNavigator.BusConfigurationDocument.Properties;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
-using torneTec.BusNavigator.Data.Controller.Interfaces.Base;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
@@ -643,7 +642,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 List<IMonitor> monitors = new List<IMonitor>();
                 // Collects monitors of every protocol under the configuration, not only this
                 // matrix's, because any running monitor needs a restart after the switch.
-                ConfigurationHelper.GetChildMonitorObjects(this.GetParent<IBusConfiguration>(), false, ProtocolType.UNKNOWN, ref monitors);
+                ConfigurationHelper.GetChildMonitorObjects(this.GetParent<IBusConfiguration>(), false, ProtocolType.Unknown, ref monitors);
                 if (monitors.Any(monitor => monitor.IsMonitoring))
                 {
                     //Need to refresh monitoring after matrix activation/deactivation. To inform user about this show below warning message.

@@ -1,7 +1,6 @@
 using torneTec.BusNavigator.Accessor;
 using torneTec.BusNavigator.BusConfigurationDocument.Configuration;
 using torneTec.BusNavigator.Business.Enums;
-using torneTec.BusNavigator.Data.Controller.Interfaces.Base;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can;

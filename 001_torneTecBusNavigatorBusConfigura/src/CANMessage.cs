@@ -16,7 +16,6 @@ using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.Services.ErrorService;
 using torneTec.BusNavigator.Business.Enums;
 using torneTec.BusNavigator.Data.Model.Extensions;
-using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Rendering.Xp;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
@@ -1063,7 +1062,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 {
                     return MessageTypes.CanExtended;
                 }
-                return MessageTypes.CanStandar;
+                return MessageTypes.CanStandard;
             }
         }
         //Gets the free raw message variable path

@@ -39,7 +39,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <summary>
         /// the bit counting policy
         /// </summary>
-        public torneTec.BusNavigator.Data.Model.Bus.Enums.BitCountingPolicy? BitCountingPolicy { get; set; }
+        public FLEXRAY.BitCountingPolicy? BitCountingPolicy { get; set; }
 
         /// <summary>
         /// Gets or sets the speed of the communication in bit per second

@@ -17,8 +17,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     using torneTec.BusNavigator.BusConfigurationDocument.Properties;
     using torneTec.BusNavigator.BusNavigatorCommonTypes;
     using torneTec.BusNavigator.Data.Model.Base.Interfaces;
-    using torneTec.BusNavigator.Data.Model.Bus.BusManager;
-    using torneTec.BusNavigator.Data.Model.Bus.Can;
     using torneTec.BusNavigator.Data.Model.Bus.Enums;
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
@@ -79,19 +77,19 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             switch (protocolType)
             {
-                case ProtocolType.Can:
-                    return BusType.Can;
+                case ProtocolType.CAN:
+                    return BusType.CAN;
                 // CAN FD shares the CAN bus type; unknown protocols also fall back to CAN.
                 case ProtocolType.CanFd:
-                    return BusType.Can;
-                case ProtocolType.Flexray:
-                    return BusType.Flexray;
-                case ProtocolType.Lin:
-                    return BusType.Lin;
+                    return BusType.CAN;
+                case ProtocolType.FlexRay:
+                    return BusType.FlexRay;
+                case ProtocolType.LIN:
+                    return BusType.LIN;
                 case ProtocolType.Ethernet:
                     return BusType.Ethernet;
                 default:
-                    return BusType.Can;
+                    return BusType.CAN;
             }
         }
 
@@ -105,17 +103,17 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             switch (busType)
             {
-                case BusType.Flexray:
-                    return ProtocolType.Flexray;
-                case BusType.Can:
-                    return ProtocolType.Can;
-                case BusType.Lin:
-                    return ProtocolType.Lin;
+                case BusType.FlexRay:
+                    return ProtocolType.FlexRay;
+                case BusType.CAN:
+                    return ProtocolType.CAN;
+                case BusType.LIN:
+                    return ProtocolType.LIN;
                 case BusType.Ethernet:
                     return ProtocolType.Ethernet;
                 default:
-                    // Unknown bus types fall back to CAN; BusType.Can never maps back to CanFd.
-                    return ProtocolType.Can;
+                    // Unknown bus types fall back to CAN; BusType.CAN never maps back to CanFd.
+                    return ProtocolType.CAN;
             }
         }
 
@@ -1784,12 +1782,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // are reached only when no such hardware exists.
             if (parent is IController)
             {
-                return GetHardwareObjects(parent.Parent, busTypeEnum);
+                return GetHardwareObjects((IBnObject)parent.Parent, busTypeEnum);
             }
 
             if (parent is IMonitoringFilter)
             {
-                return GetHardwareObjects(parent.Parent, busTypeEnum);
+                return GetHardwareObjects((IBnObject)parent.Parent, busTypeEnum);
             }
 
             return Enumerable.Empty<IHardware>();

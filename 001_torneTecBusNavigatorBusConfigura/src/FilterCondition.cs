@@ -35,7 +35,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument {
       /// </summary>
       public FilterCondition(object parent) :
          base(parent) {
-         filterConditionBehavior = FilterConditionBehavior.FilterBehaviorIsIn;
+         filterConditionBehavior = FilterConditionBehavior.Pass;
          frameId = int.MaxValue;
          frameMaxId = int.MaxValue;
          frameMinId = int.MaxValue;

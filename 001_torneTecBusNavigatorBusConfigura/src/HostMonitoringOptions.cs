@@ -29,7 +29,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             : base(parent)
         {
             mappings = new Dictionary<string, string>();
-            ringBufferMode = Data.Model.UserObjects.Enums.RingBufferMode.ContinuousRecyclingBuffer;
+            ringBufferMode = Data.Model.UserObjects.Enums.RingBufferMode.Continuous;
             ringBufferSize = UserDefaults.RingBufferSizeValueDefault;
             useJ1939PgnResolving = false;
             syncMonitoringWithParent = false;

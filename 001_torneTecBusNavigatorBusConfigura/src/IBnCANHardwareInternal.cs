@@ -1,4 +1,3 @@
-using DsCANSystem = torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.IHardwareOrControllerInternal;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {

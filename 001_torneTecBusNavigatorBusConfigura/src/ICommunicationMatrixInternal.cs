@@ -1,8 +1,6 @@
 using System.Collections;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
-using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can.Ethernet;
-using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Flexray;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Lin;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument

@@ -1,15 +1,12 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can;
-using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can.Ethernet;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
-using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Flexray;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Lin;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
-    using InterfaceElementTag = torneTec.BusNavigator.Data.Model.Bus.Enums.BusManagerXmlConstants.TagName;
 
     /// <summary>
     /// Internal view of a controller exposing the replay that currently drives it.

@@ -4,9 +4,7 @@ using Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Lin;
-using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Xcp;
 using torneTec.BusNavigator.Business.Enums;
-using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can.Ethernet;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {

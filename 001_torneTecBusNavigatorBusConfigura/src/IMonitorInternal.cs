@@ -1,4 +1,3 @@
-using torneTec.BusNavigator.Data.Model.Bus.Model;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using System;
 

@@ -8,6 +8,7 @@ using torneTec.BusNavigator.Data.Model;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Extensions;
+using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.Service;
 using torneTec.BusNavigator.Services;

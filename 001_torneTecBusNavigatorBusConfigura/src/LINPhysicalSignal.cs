@@ -5,7 +5,6 @@ using System.Diagnostics;
 /// </summary>
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
-    using torneTec.BusNavigator.Data.Factories.Features;
     using torneTec.BusNavigator.BusNavigatorCommonTypes;
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Lin;

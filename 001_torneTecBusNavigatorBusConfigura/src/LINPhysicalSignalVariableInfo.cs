@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Base;
-using torneTec.BusNavigator.Data.Factories.Features;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 

@@ -10,7 +10,6 @@ using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.MonitorService.Feat
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.UndoRedoService;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
-using torneTec.BusNavigator.Data.Model.UserObjects.Eth;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using torneTec.BusNavigator.Services.ErrorService;
 using System;

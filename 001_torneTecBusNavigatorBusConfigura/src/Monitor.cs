@@ -10,7 +10,6 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.UserObjects;
-using torneTec.BusNavigator.Data.Model.UserObjects.Eth;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.Internal.MonitoringViewSettings;

@@ -1,5 +1,4 @@
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can;
-using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Xcp;
 using System;
 
 #pragma warning disable 1591

@@ -5,9 +5,7 @@ using System.Security;
 using torneTec.BusNavigator.Accessor;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
-using torneTec.BusNavigator.Data.Model.Configuration.Enums;
 using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
-using torneTec.BusNavigator.Data.Model.Features.Enums;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Services.UniqueObjectIdentifierService;
 

@@ -1,5 +1,4 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
-using torneTec.BusNavigator.Data.Model.Base.Model;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.Ethernet

@@ -1,7 +1,6 @@
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Ethernet;
-using torneTec.BusNavigator.Data.Model.Bus.Model;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.Ethernet
 {

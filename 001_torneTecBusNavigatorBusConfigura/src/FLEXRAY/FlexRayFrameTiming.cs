@@ -1,10 +1,7 @@
-using torneTec.BusNavigator.Data.Model.Base.Attributes;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
-using torneTec.BusNavigator.Data.Model.Base.LocalizedStrings;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.FlexRay;
 using torneTec.BusNavigator.Localization;
 using torneTec.BusNavigator.Data.Model.Extensions;
-using torneTec.BusNavigator.Data.Model.Features.Extensions;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
 {

@@ -1,9 +1,6 @@
-using torneTec.BusNavigator.Data.Model.Base.Attributes;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
-using torneTec.BusNavigator.Data.Model.Base.LocalizedStrings;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.FlexRay;
 using torneTec.BusNavigator.Localization;
-using torneTec.BusNavigator.Data.Model.Features.Extensions;
 using torneTec.BusNavigator.Data.Model.Extensions;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY

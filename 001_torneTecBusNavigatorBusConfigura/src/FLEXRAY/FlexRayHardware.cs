@@ -1,7 +1,5 @@
 using torneTec.BusNavigator.Data.Model.Base;
-using torneTec.BusNavigator.Data.Model.Base.Attributes;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
-using torneTec.BusNavigator.Data.Model.Base.LocalizedStrings;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;

@@ -1,13 +1,9 @@
 using torneTec.BusNavigator.Data.Model.Base;
-using torneTec.BusNavigator.Data.Model.Base.Attributes;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
-using torneTec.BusNavigator.Data.Model.Base.LocalizedStrings;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.FlexRay;
-using torneTec.BusNavigator.Data.Model.CommonTypes;
 using torneTec.BusNavigator.Data.Model.Extensions;
-using torneTec.BusNavigator.Data.Model.Features.Extensions;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay;
 using torneTec.BusNavigator.Internal;

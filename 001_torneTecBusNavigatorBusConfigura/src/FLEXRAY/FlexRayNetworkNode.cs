@@ -1,6 +1,4 @@
 using torneTec.BusNavigator.Data.Model.Base;
-using torneTec.BusNavigator.Data.Model.Base.Attributes;
-using torneTec.BusNavigator.Data.Model.Base.LocalizedStrings;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
@@ -10,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using torneTec.BusNavigator.Data.Model.Features.Extensions;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
 {

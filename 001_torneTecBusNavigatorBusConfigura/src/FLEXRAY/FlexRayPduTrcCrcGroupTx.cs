@@ -1,6 +1,4 @@
-using torneTec.BusNavigator.Data.Model.Base.Attributes;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
-using torneTec.BusNavigator.Data.Model.Base.LocalizedStrings;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay;
 using torneTec.BusNavigator.Localization;

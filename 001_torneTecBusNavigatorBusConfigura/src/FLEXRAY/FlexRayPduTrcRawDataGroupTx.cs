@@ -1,9 +1,7 @@
-using torneTec.BusNavigator.Data.Model.Base.Containers;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay;
-using torneTec.BusNavigator.Data.Model.Platform.Interfaces;
 using torneTec.BusNavigator.Exceptions.Write;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY;

@@ -2,7 +2,6 @@ using torneTec.BusNavigator.Business.Enums;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
 using torneTec.BusNavigator.Data.Model.Extensions;
-using torneTec.BusNavigator.Data.Model.Operations;
 using torneTec.BusNavigator.Internal;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.BusManager.Common;

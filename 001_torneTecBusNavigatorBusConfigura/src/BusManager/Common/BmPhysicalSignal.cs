@@ -5,7 +5,6 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager;
-using torneTec.BusNavigator.Data.Model.Operations;
 using torneTec.BusNavigator.Internal;
 using System.ComponentModel;
 

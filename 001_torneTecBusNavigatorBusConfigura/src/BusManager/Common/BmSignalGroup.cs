@@ -4,7 +4,6 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager;
-using torneTec.BusNavigator.Data.Model.Operations;
 using torneTec.BusNavigator.Internal;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.BusManager.Common;

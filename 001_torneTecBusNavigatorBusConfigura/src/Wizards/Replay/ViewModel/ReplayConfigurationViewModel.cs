@@ -1093,7 +1093,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Replay.ViewMode
         /// </summary>
         private bool IsCan()
         {
-            return ConfigurationHelper.ToBusType(this.replaySettings.ProtocolType) == BusType.Can;
+            return ConfigurationHelper.ToBusType(this.replaySettings.ProtocolType) == BusType.CAN;
         }
         #endregion
     }

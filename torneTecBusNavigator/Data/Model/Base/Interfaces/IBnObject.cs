@@ -8,6 +8,6 @@ namespace torneTec.BusNavigator.Data.Model.Base.Interfaces
         /// <summary>
         /// The owner of the object; may be null.
         /// </summary>
-        object Parent { get; }
+        object Parent { get; set; }
     }
 }

@@ -9,6 +9,21 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Enums
         LIN,
         FlexRay,
         Ethernet,
-        ARINC429
+        ARINC429,
+
+        /// <summary>
+        /// CAN with CAN FD frames.
+        /// </summary>
+        CANFD,
+
+        /// <summary>
+        /// Not bound to a bus (application loggers).
+        /// </summary>
+        Application,
+
+        /// <summary>
+        /// No bus assigned yet.
+        /// </summary>
+        NoBus
     }
 }

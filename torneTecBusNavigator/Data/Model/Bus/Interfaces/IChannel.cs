@@ -7,5 +7,8 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
     /// </summary>
     public interface IChannel : IBnNamedObject
     {
+        IMessages BusMessages { get; set; }
+
+        IFrames Frames { get; set; }
     }
 }

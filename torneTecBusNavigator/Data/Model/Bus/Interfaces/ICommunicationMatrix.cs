@@ -19,5 +19,11 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
         bool GlobalEnableTX { get; set; }
 
         string LastCreated { get; }
+
+        int VariationValue { get; set; }
+
+        IMessages BusMessages { get; set; }
+
+        bool Active { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
 
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
@@ -7,5 +8,10 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
     /// </summary>
     public interface IFrame : IBnNamedObject
     {
+        IMessages PDUs { get; set; }
+
+        uint ID { get; set; }
+
+        Direction Direction { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
     /// <summary>
     /// Frames of the bus model.
     /// </summary>
-    public interface IFrames : IBnNamedCollection<IFrame>
+    public interface IFrames : IBnCollection<IFrame>
     {
     }
 }

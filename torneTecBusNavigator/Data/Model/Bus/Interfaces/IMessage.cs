@@ -28,5 +28,9 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
         bool IsEnableTXReadOnlyRawBytes { get; }
 
         bool IsEnableTXReadWriteRawBytes { get; }
+
+        Direction Direction { get; set; }
+
+        bool IsEnableRXReadOnlyRawBytes { get; }
     }
 }

@@ -11,5 +11,7 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
         INetworkNodeVariableInfo VariableInfo { get; set; }
 
         int NetworkNodeIndex { get; set; }
+
+        IChannels Channels { get; set; }
     }
 }

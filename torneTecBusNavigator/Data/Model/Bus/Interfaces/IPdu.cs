@@ -1,11 +1,9 @@
-using torneTec.BusNavigator.Data.Model.Base.Interfaces;
-
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
     /// Pdu of the bus model.
     /// </summary>
-    public interface IPdu : IBnNamedObject
+    public interface IPdu : IMessage
     {
     }
 }

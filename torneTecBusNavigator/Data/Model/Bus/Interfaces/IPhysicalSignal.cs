@@ -17,5 +17,7 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
         bool IsDynamicValueEnabled { get; }
 
         bool IsDataSourceSelectionEnabled { get; }
+
+        IPhysicalSignalVariableInfo TxVariableInfo { get; set; }
     }
 }

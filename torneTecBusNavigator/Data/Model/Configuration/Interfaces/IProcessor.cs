@@ -1,9 +1,20 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+
 namespace torneTec.BusNavigator.Data.Model.Configuration.Interfaces
 {
     /// <summary>
     /// Processor of the bus model.
     /// </summary>
-    public interface IProcessor
+    public interface IProcessor : IBnNamedObject
     {
+        IHardwares Hardwares { get; }
+
+        string Name { get; set; }
+
+        string PlatformName { get; set; }
+
+        string ModelName { get; set; }
+
+        int ServiceId { get; set; }
     }
 }

@@ -1,11 +1,11 @@
-using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
     /// Gateway of the bus model.
     /// </summary>
-    public interface IGateway : IBnNamedObject
+    public interface IGateway : IBaseGateway
     {
         bool Enable { get; set; }
 

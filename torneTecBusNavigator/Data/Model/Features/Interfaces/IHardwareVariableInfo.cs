@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
@@ -7,5 +8,14 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
     /// </summary>
     public interface IHardwareVariableInfo : IBnObject
     {
+        IVariable MonitoringTimeStamp { get; }
+
+        IVariable MonitoringTimeStampEnable { get; }
+
+        IVariable MonitoringService { get; }
+
+        IEnumerable<IVariable> PayloadVariables { get; }
+
+        IVariable MonitoringID { get; }
     }
 }

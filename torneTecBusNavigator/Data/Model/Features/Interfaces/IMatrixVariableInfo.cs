@@ -7,5 +7,6 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
     /// </summary>
     public interface IMatrixVariableInfo : IBnObject
     {
+        IVariable ReplayPrefix { get; set; }
     }
 }

@@ -7,5 +7,8 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
     /// </summary>
     public interface IPhysicalSignalVariableInfo : IBnObject
     {
+        IVariable Switch { get; set; }
+
+        IVariable Constant { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
@@ -7,5 +8,16 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
     /// </summary>
     public interface IVariable : IBnNamedObject
     {
+        string Type { get; set; }
+
+        ICompuScale CompuScale { get; set; }
+
+        string ShortName { get; set; }
+
+        ICompuConst CompuConst { get; set; }
+
+        bool Tunable { get; set; }
+
+        string TrcPath { get; set; }
     }
 }

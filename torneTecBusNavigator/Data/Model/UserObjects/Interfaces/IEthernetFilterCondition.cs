@@ -7,5 +7,6 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface IEthernetFilterCondition : IBnNamedObject
     {
+        string Expression { get; set; }
     }
 }

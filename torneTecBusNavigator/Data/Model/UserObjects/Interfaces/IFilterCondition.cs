@@ -1,4 +1,8 @@
+using System.Collections.Generic;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
+using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
@@ -7,5 +11,28 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface IFilterCondition : IBnObject
     {
+        string NetworkNodeName { get; set; }
+
+        FilterConditionBehavior Behavior { get; set; }
+
+        IList<int> ControllerIDs { get; }
+
+        int FrameMaxId { get; set; }
+
+        INetworkNode NetworkNode { get; }
+
+        FilterConditionType FilterType { get; set; }
+
+        int FrameId { get; set; }
+
+        MessageFormat MessageFormat { get; set; }
+
+        Direction Direction { get; set; }
+
+        IMessage Message { get; }
+
+        int FrameMinId { get; set; }
+
+        string CommunicationClusterName { get; set; }
     }
 }

@@ -1,11 +1,17 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
 
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
     /// Filter conditions of the bus model.
     /// </summary>
-    public interface IFilterConditions : IBnObject
+    public interface IFilterConditions : IBnCollection<IFilterCondition>
     {
+        IFilterCondition AddRangeCondition(int frameMinId, int frameMaxId, bool rx, bool tx, bool pass, MessageFormat messageFormat = MessageFormat.All);
+
+        IFilterCondition AddReplayDataCondition(uint controllerId, bool rx, bool tx, bool pass);
+
+        IFilterCondition AddFrameDataCondition(int controllerId, int frameId, bool rx, bool tx, bool pass);
     }
 }

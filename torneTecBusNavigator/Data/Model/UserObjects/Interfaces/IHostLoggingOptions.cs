@@ -7,5 +7,14 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface IHostLoggingOptions : IBnObject
     {
+        bool OverwriteEnabled { get; set; }
+
+        double Duration { get; set; }
+
+        bool ContinuousLogging { get; set; }
+
+        string LogFileFullPath { get; set; }
+
+        bool EnableBusStatistics { get; set; }
     }
 }

@@ -7,5 +7,10 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface ILogging : IUserObject, IBnUniqueIdentifier
     {
+        bool Enabled { get; set; }
+
+        bool IsLoggingRunning { get; set; }
+
+        IHostLoggingOptions HostLoggingOptions { get; }
     }
 }

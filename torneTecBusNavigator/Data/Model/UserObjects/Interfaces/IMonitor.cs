@@ -7,5 +7,8 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface IMonitor : IUserObject, IBnUniqueIdentifier
     {
+        bool IsMonitoring { get; set; }
+
+        IHostMonitoringOptions HostMonitoringOptions { get; }
     }
 }

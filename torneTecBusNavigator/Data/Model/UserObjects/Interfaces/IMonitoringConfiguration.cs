@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
+
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
@@ -5,5 +8,12 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface IMonitoringConfiguration
     {
+        List<IBnMonitoringInfo> MonitoringBlockInfos { get; }
+
+        List<IPlatformMonitoringConfig> MonitoringConfigs { get; }
+
+        BusType BusType { get; }
+
+        List<IBnMonitoringInfo> MonitoringPassInfos { get; }
     }
 }

@@ -5,5 +5,6 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface IMonitoringConfigurationProvider
     {
+        void ParentMonitoringState(bool isMonitoring);
     }
 }

@@ -7,5 +7,14 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface IMonitoringFilter : IUserObject, IBnUniqueIdentifier
     {
+        IFilterConditions FilterConditions { get; set; }
+
+        IReplays Replays { get; set; }
+
+        IEthernetFilterConditions EthernetFilterConditions { get; set; }
+
+        ILoggings Loggings { get; set; }
+
+        IMonitors Monitors { get; set; }
     }
 }

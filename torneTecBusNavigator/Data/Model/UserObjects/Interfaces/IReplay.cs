@@ -1,4 +1,5 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
@@ -7,5 +8,20 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface IReplay : IUserObject, IBnUniqueIdentifier
     {
+        int ActiveSection { get; set; }
+
+        bool Active { get; set; }
+
+        RepeatType RepeatType { get; set; }
+
+        bool IsReplayRunning { get; set; }
+
+        bool StartMonitoringOnReplay { get; set; }
+
+        double Duration { get; set; }
+
+        string LogFileFullPath { get; set; }
+
+        int NumberOfPasses { get; set; }
     }
 }

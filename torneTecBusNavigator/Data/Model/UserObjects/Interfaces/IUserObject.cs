@@ -1,4 +1,5 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
 
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
@@ -7,5 +8,6 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface IUserObject : IBnNamedObject
     {
+        ProtocolType ProtocolType { get; }
     }
 }

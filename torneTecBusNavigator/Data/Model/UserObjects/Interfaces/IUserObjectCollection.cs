@@ -1,4 +1,5 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
 
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
@@ -7,5 +8,14 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface IUserObjectCollection<T> : IBnNamedCollection<T>
     {
+        /// <summary>
+        /// Creates a user object of the given protocol, adds it when permitted and returns it (null when refused).
+        /// </summary>
+        T Add(ProtocolType protocolType);
+
+        /// <summary>
+        /// Removes every user object without asking for permission or confirmation.
+        /// </summary>
+        void SilentClear();
     }
 }

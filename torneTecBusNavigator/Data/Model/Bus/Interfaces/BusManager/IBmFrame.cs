@@ -1,4 +1,6 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
@@ -7,5 +9,10 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
     /// </summary>
     public interface IBmFrame : IBnNamedObject
     {
+        IMessages PDUs { get; set; }
+
+        MessageFormat CanMessageFormat { get; set; }
+
+        uint ID { get; set; }
     }
 }

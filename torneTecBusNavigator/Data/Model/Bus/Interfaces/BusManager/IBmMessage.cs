@@ -1,4 +1,5 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
 
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
@@ -7,5 +8,6 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
     /// </summary>
     public interface IBmMessage : IBnNamedObject
     {
+        ProtocolType ProtocolType { get; set; }
     }
 }

@@ -5,5 +5,8 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
     /// </summary>
     public interface ILinearScalingInfo
     {
+        double Offset { get; set; }
+
+        double Factor { get; set; }
     }
 }

@@ -1,3 +1,6 @@
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
+
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
@@ -5,5 +8,22 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
     /// </summary>
     public interface ISignalDecodingInfo
     {
+        int Length { get; set; }
+
+        int DataType { get; set; }
+
+        ILinearScalingInfo MonitoringScalingInfo { get; set; }
+
+        int SignalStartBit { get; set; }
+
+        IPhysicalSignalValueNamePairs ValueNamePairs { get; set; }
+
+        bool IsModeManager { get; set; }
+
+        string Unit { get; set; }
+
+        int ModeIndex { get; set; }
+
+        MessageEndianess ByteLayout { get; set; }
     }
 }

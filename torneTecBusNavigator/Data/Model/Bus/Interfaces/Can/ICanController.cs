@@ -7,5 +7,6 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can
     /// </summary>
     public interface ICanController : IController
     {
+        bool IsCanFdEnabled { get; }
     }
 }

@@ -48,7 +48,7 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can
 
         bool MessageEnable { get; set; }
 
-        bool MessageRawSwitch { get; }
+        bool MessageRawSwitch { get; set; }
 
         bool Cyclic { get; set; }
 
@@ -65,5 +65,13 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can
         ICanMessageVariableInfo RXVariableInfo { get; }
 
         string MsgStartValue { get; set; }
+
+        bool InternalConfigured { set; }
+
+        IMessages SubPDUs { get; set; }
+
+        object GenerateRXView();
+
+        object GenerateTXView();
     }
 }

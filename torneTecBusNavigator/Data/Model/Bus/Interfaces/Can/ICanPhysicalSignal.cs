@@ -16,5 +16,7 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can
         double SgnErrorValue { get; set; }
 
         bool IsCRCSignal { get; }
+
+        bool IsModeSignal { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Ethernet
@@ -7,5 +8,8 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Ethernet
     /// </summary>
     public interface IEthernetMessage : IMessage
     {
+        IList<IEthernetMessage> IncomingReferences { get; }
+
+        string UniqueIdentifier { get; set; }
     }
 }

@@ -7,5 +7,12 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.FlexRay
     /// </summary>
     public interface IFlexRayFrameTiming : IBnNamedObject
     {
+        int CycleRepetition { get; set; }
+
+        int SlotId { get; set; }
+
+        string ID { get; set; }
+
+        int BaseCycle { get; set; }
     }
 }

@@ -1,9 +1,11 @@
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
+
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.FlexRay
 {
     /// <summary>
     /// Flex ray frames of the bus model.
     /// </summary>
-    public interface IFlexRayFrames
+    public interface IFlexRayFrames : IFrames
     {
     }
 }

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
 
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager
 {
@@ -7,5 +9,10 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager
     /// </summary>
     public interface IBmFeature : IBnNamedObject
     {
+        FeatureSemantic Semantic { get; }
+
+        IBmBusConfiguration BusConfiguration { get; }
+
+        List<IBmFunctionPort> FunctionPorts { get; }
     }
 }

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
 
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager
 {
@@ -7,5 +9,12 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager
     /// </summary>
     public interface IBmFunctionPort : IBnNamedObject
     {
+        string TypeOfFunctionPort { get; }
+
+        string TrcPath { get; }
+
+        Direction Direction { get; }
+
+        List<IBmTrcElement> TrcElements { get; }
     }
 }

@@ -7,5 +7,8 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager
     /// </summary>
     public interface IBmTrcElement : IBnObject
     {
+        string Value { get; }
+
+        string Semantic { get; }
     }
 }

@@ -1,4 +1,5 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay
 {
@@ -7,5 +8,8 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay
     /// </summary>
     public interface ISignalTrcEntriesTx : IBnNamedObject
     {
+        IVariable Value { get; set; }
+
+        IVariable PhysicalValue { get; set; }
     }
 }

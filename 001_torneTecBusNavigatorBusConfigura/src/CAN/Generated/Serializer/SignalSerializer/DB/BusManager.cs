@@ -411,7 +411,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.BusManager.Ethernet
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet;
     using torneTec.BusNavigator.Data.Model.Extensions;
-    using torneTec.BusNavigator.Data.Model.Operations;
 
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class ArrayDataTypeProperties : IArrayDataTypeProperties
@@ -459,7 +458,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.BusManager.Ethernet
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet;
     using torneTec.BusNavigator.Data.Model.Extensions;
     using torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager;
-    using torneTec.BusNavigator.Data.Model.Operations;
     using torneTec.BusNavigator.Internal;
 
     public class BmEthernetEvent : BnNamedObject, IBmEthernetEvent
@@ -577,7 +575,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.BusManager.Ethernet
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet;
     using torneTec.BusNavigator.Data.Model.Extensions;
     using torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager;
-    using torneTec.BusNavigator.Data.Model.Operations;
     using torneTec.BusNavigator.Internal;
 
     public class BmEthernetGlobalTimeDomain : BnNamedObject, IBmEthernetGlobalTimeDomain
@@ -633,7 +630,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.BusManager.Ethernet
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet;
     using torneTec.BusNavigator.Data.Model.Extensions;
     using torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager;
-    using torneTec.BusNavigator.Data.Model.Operations;
     using torneTec.BusNavigator.Internal;
 
     public class BmEthernetMethod : BnNamedObject, IBmEthernetMethod
@@ -692,7 +688,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.BusManager.Ethernet
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet;
     using torneTec.BusNavigator.Data.Model.Extensions;
     using torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager;
-    using torneTec.BusNavigator.Data.Model.Operations;
     using torneTec.BusNavigator.Internal;
 
     public class BmEthernetParameter : BnNamedObject, IBmEthernetParameter
@@ -806,7 +801,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.BusManager.Ethernet
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet;
     using torneTec.BusNavigator.Data.Model.Extensions;
     using torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager;
-    using torneTec.BusNavigator.Data.Model.Operations;
     using torneTec.BusNavigator.Internal;
 
     public class BmEthernetService : BnNamedObject, IBmEthernetService

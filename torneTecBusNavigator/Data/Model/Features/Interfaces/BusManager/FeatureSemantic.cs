@@ -1,4 +1,4 @@
-namespace torneTec.BusNavigator.Data.Model.Bus.Enums
+namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager
 {
     /// <summary>
     /// Feature semantic.

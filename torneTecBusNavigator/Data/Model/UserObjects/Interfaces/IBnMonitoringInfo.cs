@@ -1,0 +1,9 @@
+namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
+{
+    /// <summary>
+    /// Bn monitoring info of the bus model.
+    /// </summary>
+    public interface IBnMonitoringInfo
+    {
+    }
+}
