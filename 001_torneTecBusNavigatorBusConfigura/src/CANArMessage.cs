@@ -260,6 +260,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
         }
         public bool InternalConfigured { get; set; }
+        public MessageTypes MessageTypeInternal =>
+            MessageFormat == MessageFormat.CanExtended || MessageFormat == MessageFormat.CanFDExtended || MessageFormat == MessageFormat.CanFDExtendedNonBRS
+                ? MessageTypes.CanExtended
+                : MessageTypes.CanStandard;
         /// <summary>
         /// Always reports non-cyclic and ignores writes, whatever CycleT is set to.
         /// </summary>

@@ -2,7 +2,6 @@ using torneTec.BusNavigator.BusConfigurationDocument.Helper.BusMessage;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
-using Data.Model.Bus.Interfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {

@@ -1,9 +1,10 @@
 using DSRTIMessage = torneTec.RBSNETCLIENTLib1.IMessage;
 using IVariable = torneTec.BusNavigator.Data.Model.Features.Interfaces.IVariable;
-using Data.Model.Bus.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Lin;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Business.Enums;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument

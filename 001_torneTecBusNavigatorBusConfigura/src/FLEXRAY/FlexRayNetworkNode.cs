@@ -3,7 +3,6 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Localization;
-using LocalizedStrings = torneTec.BusNavigator.Data.Model.Base.LocalizedStrings.LocalizedStrings;
 using System;
 using System.Collections.Generic;
 using System.Linq;
