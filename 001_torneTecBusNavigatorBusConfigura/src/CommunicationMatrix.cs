@@ -106,5 +106,18 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         public int DatabaseID { get; set; }
 
         #endregion
+
+        #region IValueChangedReceiver Members
+
+        /// <summary>
+        /// Called when the variation variable changes: the matrix is active while the variable
+        /// holds its variation value.
+        /// </summary>
+        public void OnValueChanged(object value, string variablePath)
+        {
+            Active = System.Convert.ToByte(VariationValue) == System.Convert.ToByte(value);
+        }
+
+        #endregion IValueChangedReceiver Members
     }
 }

@@ -26,7 +26,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// events.
     /// </summary>
     public abstract class UserObjectCollection<TUserObject> : BnNamedCollection<TUserObject>, IUserObjectCollection<TUserObject>
-        where TUserObject : IUserObject, IBnUniqueIdentifier
+        where TUserObject : class, IUserObject, IBnUniqueIdentifier
     {
         #region Fields
 

@@ -188,4 +188,13 @@ public class BmCommunicationMatrix : BnNamedObject, IBmCommunicationMatrix, ICom
         // layout.
         return this.GetParent<IBusConfigurationInternal>()?.OnGenerateDynamicLayout(this, dynamicLayoutInfo);
     }
+
+    /// <summary>
+    /// Called when the variation variable changes: the matrix is active while the variable holds
+    /// its variation value.
+    /// </summary>
+    public void OnValueChanged(object value, string variablePath)
+    {
+        Active = System.Convert.ToByte(VariationValue) == System.Convert.ToByte(value);
+    }
 }

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Channel of the bus model.
+    /// A channel of a network node, carrying messages and frames.
     /// </summary>
     public interface IChannel : IBnNamedObject
     {

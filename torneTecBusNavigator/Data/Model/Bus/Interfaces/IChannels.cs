@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Channels of the bus model.
+    /// The channels of a network node.
     /// </summary>
     public interface IChannels : IBnNamedCollection<IChannel>
     {

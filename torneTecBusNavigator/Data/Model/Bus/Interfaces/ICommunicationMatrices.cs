@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Communication matrices of the bus model.
+    /// The communication matrices of a controller.
     /// </summary>
     public interface ICommunicationMatrices : IBnNamedCollection<ICommunicationMatrix>
     {

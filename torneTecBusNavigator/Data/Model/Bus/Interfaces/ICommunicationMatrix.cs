@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Communication matrix of the bus model.
+    /// A communication matrix of a controller: network nodes and messages.
     /// </summary>
     public interface ICommunicationMatrix : IBnNamedObject
     {

@@ -5,7 +5,7 @@ using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Controller of the bus model.
+    /// A bus controller of a hardware, with its communication matrices and user objects.
     /// </summary>
     public interface IController : IBnNamedObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Controllers of the bus model.
+    /// The controllers of a hardware.
     /// </summary>
     public interface IControllers : IBnNamedCollection<IController>
     {

@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Enums;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Frame of the bus model.
+    /// A frame, carrying PDUs.
     /// </summary>
     public interface IFrame : IBnNamedObject
     {

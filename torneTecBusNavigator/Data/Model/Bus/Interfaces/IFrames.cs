@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Frames of the bus model.
+    /// The frames of a channel.
     /// </summary>
     public interface IFrames : IBnCollection<IFrame>
     {

@@ -5,7 +5,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Enums;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Message of the bus model.
+    /// A message (frame or PDU) of a communication matrix, with its physical signals.
     /// </summary>
     public interface IMessage : IBnNamedObject
     {

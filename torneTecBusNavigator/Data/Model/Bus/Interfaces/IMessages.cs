@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Messages of the bus model.
+    /// The messages of a communication matrix, network node, channel or frame.
     /// </summary>
     public interface IMessages : IBnNamedCollection<IMessage>
     {

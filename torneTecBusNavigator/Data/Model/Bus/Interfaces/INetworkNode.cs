@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Network node of the bus model.
+    /// A network node (ECU) of a communication matrix.
     /// </summary>
     public interface INetworkNode : IBnNamedObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Network nodes of the bus model.
+    /// The network nodes of a communication matrix.
     /// </summary>
     public interface INetworkNodes : IBnNamedCollection<INetworkNode>
     {

@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Physical signal of the bus model.
+    /// A physical signal of a message.
     /// </summary>
     public interface IPhysicalSignal : IBnNamedObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Physical signals of the bus model.
+    /// The physical signals of a message.
     /// </summary>
     public interface IPhysicalSignals : IBnNamedCollection<IPhysicalSignal>
     {

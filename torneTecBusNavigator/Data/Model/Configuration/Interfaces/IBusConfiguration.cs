@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Configuration.Interfaces
 {
     /// <summary>
-    /// Bus configuration of the bus model.
+    /// The root of the bus configuration tree: processors and the configuration-wide user objects.
     /// </summary>
     public interface IBusConfiguration : IBnObject
     {

@@ -7,7 +7,7 @@ using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Configuration.Interfaces
 {
     /// <summary>
-    /// Hardware of the bus model.
+    /// A bus hardware of a processor, with its controllers and user objects.
     /// </summary>
     public interface IHardware : IBnNamedObject
     {

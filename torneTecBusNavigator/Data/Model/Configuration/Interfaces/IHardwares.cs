@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Configuration.Interfaces
 {
     /// <summary>
-    /// Hardwares of the bus model.
+    /// The hardwares of a processor.
     /// </summary>
     public interface IHardwares : IBnNamedCollection<IHardware>
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Configuration.Interfaces
 {
     /// <summary>
-    /// Processor of the bus model.
+    /// A processor of the bus configuration, with its hardwares.
     /// </summary>
     public interface IProcessor : IBnNamedObject
     {

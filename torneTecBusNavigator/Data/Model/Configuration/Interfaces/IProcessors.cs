@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Configuration.Interfaces
 {
     /// <summary>
-    /// Processors of the bus model.
+    /// The processors of the bus configuration.
     /// </summary>
     public interface IProcessors : IBnCollection<IProcessor>
     {

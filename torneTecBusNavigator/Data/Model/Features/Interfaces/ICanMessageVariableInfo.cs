@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Can message variable info of the bus model.
+    /// The variables of a CAN message (receive or transmit side).
     /// </summary>
     public interface ICanMessageVariableInfo : IMessageVariableInfo
     {

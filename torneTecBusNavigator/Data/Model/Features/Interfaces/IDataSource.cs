@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Data source of the bus model.
+    /// A data source of a physical signal (a selectable origin of its value).
     /// </summary>
     public interface IDataSource : IBnNamedObject
     {

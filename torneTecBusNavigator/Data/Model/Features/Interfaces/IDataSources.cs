@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Data sources of the bus model.
+    /// The data sources of a physical signal or message.
     /// </summary>
     public interface IDataSources : IBnNamedCollection<IDataSource>
     {

@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Hardware variable info of the bus model.
+    /// The variables of a hardware.
     /// </summary>
     public interface IHardwareVariableInfo : IBnObject
     {

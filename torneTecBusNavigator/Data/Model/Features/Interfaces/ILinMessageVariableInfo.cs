@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Lin message variable info of the bus model.
+    /// The variables of a LIN frame.
     /// </summary>
     public interface ILinMessageVariableInfo : IMessageVariableInfo
     {

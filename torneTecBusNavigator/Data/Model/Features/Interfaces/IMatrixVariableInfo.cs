@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Matrix variable info of the bus model.
+    /// The variables of a communication matrix.
     /// </summary>
     public interface IMatrixVariableInfo : IBnObject
     {

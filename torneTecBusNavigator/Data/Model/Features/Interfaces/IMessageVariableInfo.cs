@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Message variable info of the bus model.
+    /// The variables of a message.
     /// </summary>
     public interface IMessageVariableInfo
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Network node variable info of the bus model.
+    /// The variables of a network node.
     /// </summary>
     public interface INetworkNodeVariableInfo : IBnObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Physical signal variable info of the bus model.
+    /// The variables of a physical signal.
     /// </summary>
     public interface IPhysicalSignalVariableInfo : IBnObject
     {

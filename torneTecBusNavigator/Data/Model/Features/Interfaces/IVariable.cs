@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Variable of the bus model.
+    /// A real-time variable of the application, named by its TRC path.
     /// </summary>
     public interface IVariable : IBnNamedObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Variable paths of the bus model.
+    /// A list of variables (e.g. the raw bytes of a message).
     /// </summary>
     public interface IVariablePaths : IBnNamedCollection<IVariable>
     {

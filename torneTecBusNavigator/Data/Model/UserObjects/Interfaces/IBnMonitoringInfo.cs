@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Bn monitoring info of the bus model.
+    /// One entry of a pass or block list of a monitoring configuration.
     /// </summary>
     public interface IBnMonitoringInfo
     {

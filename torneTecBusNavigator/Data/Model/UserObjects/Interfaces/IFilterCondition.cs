@@ -7,7 +7,7 @@ using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Filter condition of the bus model.
+    /// A condition of a monitoring filter: which controller, node, frame or identifier range passes or is blocked.
     /// </summary>
     public interface IFilterCondition : IBnObject
     {

@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Enums;
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Filter conditions of the bus model.
+    /// The filter conditions of a monitoring filter.
     /// </summary>
     public interface IFilterConditions : IBnCollection<IFilterCondition>
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Host logging options of the bus model.
+    /// The host-side options of a logger.
     /// </summary>
     public interface IHostLoggingOptions : IBnObject
     {

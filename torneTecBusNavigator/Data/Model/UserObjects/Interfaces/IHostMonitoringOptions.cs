@@ -5,7 +5,7 @@ using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Host monitoring options of the bus model.
+    /// The host-side options of a monitor.
     /// </summary>
     public interface IHostMonitoringOptions : IBnObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Logging of the bus model.
+    /// A logger (user object) on a hardware, controller or filter.
     /// </summary>
     public interface ILogging : IUserObject, IBnUniqueIdentifier
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Loggings of the bus model.
+    /// The loggers of a hardware, controller or filter.
     /// </summary>
     public interface ILoggings : IUserObjectCollection<ILogging>
     {

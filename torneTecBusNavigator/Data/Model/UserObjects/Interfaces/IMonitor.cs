@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Monitor of the bus model.
+    /// A monitor (user object) on a hardware, controller or filter.
     /// </summary>
     public interface IMonitor : IUserObject, IBnUniqueIdentifier
     {

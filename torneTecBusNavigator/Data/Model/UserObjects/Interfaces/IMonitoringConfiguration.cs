@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Enums;
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Monitoring configuration of the bus model.
+    /// What a monitor captures: bus, platform configurations and the pass and block lists.
     /// </summary>
     public interface IMonitoringConfiguration
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Monitoring filter of the bus model.
+    /// A monitoring filter (user object) with its filter conditions and own monitors, loggers and replays.
     /// </summary>
     public interface IMonitoringFilter : IUserObject, IBnUniqueIdentifier
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Monitoring filters of the bus model.
+    /// The monitoring filters of a hardware or controller.
     /// </summary>
     public interface IMonitoringFilters : IUserObjectCollection<IMonitoringFilter>
     {

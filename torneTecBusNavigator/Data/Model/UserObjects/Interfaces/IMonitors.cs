@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Monitors of the bus model.
+    /// The monitors of a hardware, controller or filter.
     /// </summary>
     public interface IMonitors : IUserObjectCollection<IMonitor>
     {

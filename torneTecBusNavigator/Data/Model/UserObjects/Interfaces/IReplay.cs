@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Replay of the bus model.
+    /// A replay (user object) of a log file on a controller or filter.
     /// </summary>
     public interface IReplay : IUserObject, IBnUniqueIdentifier
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Replays of the bus model.
+    /// The replays of a controller or filter.
     /// </summary>
     public interface IReplays : IUserObjectCollection<IReplay>
     {

@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Enums;
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// User object of the bus model.
+    /// A user object: monitor, logger, filter or replay.
     /// </summary>
     public interface IUserObject : IBnNamedObject
     {

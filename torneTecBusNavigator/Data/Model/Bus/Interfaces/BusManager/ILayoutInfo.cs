@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Layout info of the bus model.
+    /// The settings of a generated layout.
     /// </summary>
     public interface ILayoutInfo
     {

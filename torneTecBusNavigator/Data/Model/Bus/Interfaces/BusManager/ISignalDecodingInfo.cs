@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Signal decoding info of the bus model.
+    /// How a signal is decoded from its message bytes.
     /// </summary>
     public interface ISignalDecodingInfo
     {

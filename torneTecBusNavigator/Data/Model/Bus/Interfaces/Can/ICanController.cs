@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can
 {
     /// <summary>
-    /// Can controller of the bus model.
+    /// A CAN controller.
     /// </summary>
     public interface ICanController : IController
     {

@@ -6,7 +6,7 @@ using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can
 {
     /// <summary>
-    /// Can message of the bus model.
+    /// A CAN message with its CAN-specific settings (cycle, J1939, modes, raw switches) and variable infos.
     /// </summary>
     public interface ICanMessage : IMessage
     {

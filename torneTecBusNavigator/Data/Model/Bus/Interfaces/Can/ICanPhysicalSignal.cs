@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can
 {
     /// <summary>
-    /// Can physical signal of the bus model.
+    /// A physical signal of a CAN message.
     /// </summary>
     public interface ICanPhysicalSignal : IPhysicalSignal
     {

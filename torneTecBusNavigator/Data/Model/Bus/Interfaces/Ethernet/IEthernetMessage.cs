@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Ethernet
 {
     /// <summary>
-    /// Ethernet message of the bus model.
+    /// An Ethernet message (PDU) of a communication matrix.
     /// </summary>
     public interface IEthernetMessage : IMessage
     {

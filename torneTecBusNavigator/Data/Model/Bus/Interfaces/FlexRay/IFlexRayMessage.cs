@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.FlexRay
 {
     /// <summary>
-    /// Flex ray message of the bus model.
+    /// A FlexRay PDU of a communication matrix.
     /// </summary>
     public interface IFlexRayMessage : IMessage
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Lin
 {
     /// <summary>
-    /// Lin message of the bus model.
+    /// A LIN frame of a communication matrix.
     /// </summary>
     public interface ILinMessage : IMessage
     {
