@@ -42,7 +42,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         public object GenerateTXView()
         {
-            if (Direction == Direction.TX || Direction == Direction.TxRx)
+            if (Direction == Direction.Tx || Direction == Direction.Rx_Tx)
                 return BusConfiguration?.OnTXViewVisibleChange(this);
             return null;
         }
@@ -51,7 +51,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         public object GenerateRXView()
         {
-            if (Direction == Direction.RX || Direction == Direction.TxRx)
+            if (Direction == Direction.Rx || Direction == Direction.Rx_Tx)
                 return BusConfiguration?.OnRXViewVisibleChange(this);
             return null;
         }

@@ -61,7 +61,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             get
             {
                 if (!init) return null;
-                if (direction == Direction.TX)
+                if (direction == Direction.Tx)
                 {
                     string name = "Length";
                     string trc_path = string.Format("{0}_{1}", trcStartPath, name);
@@ -83,7 +83,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             get
             {
                 if (!init) return null;
-                if (direction == Direction.TX)
+                if (direction == Direction.Tx)
                 {
                     string name = "Cyclic";
                     string trc_path = string.Format("{0}_{1}", trcStartPath, name);
@@ -104,7 +104,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             get
             {
                 if (!init) return null;
-                if (direction == Direction.TX)
+                if (direction == Direction.Tx)
                 {
                     string name = "Cycle_Time";
                     string trc_path = string.Format("{0}_{1}", trcStartPath, name);
@@ -126,7 +126,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             get
             {
                 if (!init) return null;
-                if (direction == Direction.TX)
+                if (direction == Direction.Tx)
                 {
                     string name = "Kickout";
                     string trc_path = string.Format("{0}_{1}", trcStartPath, name);

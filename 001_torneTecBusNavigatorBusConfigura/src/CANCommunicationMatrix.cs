@@ -837,7 +837,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             {
                 this.HandleTXMessage(msg, canMessage);
             }
-            else if (canMessage.Direction == Direction.TxRx)
+            else if (canMessage.Direction == Direction.Rx_Tx)
             {
                 this.HandleTXRXMessage(msg, canMessage);
             }
@@ -854,7 +854,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // in the receiver list is skipped below to avoid a second Rx alias.
             if (msg.IsECUisRECU())
             {
-                this.HandleMessage(message, msg.SendingECU, Direction.TxRx);
+                this.HandleMessage(message, msg.SendingECU, Direction.Rx_Tx);
             }
             else
             {

@@ -78,8 +78,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             SubPDUs = new Messages(this);
             MessageType = MessageType.CANMSG;
             ProtocolType = ProtocolType.CAN;
-            RXVariableInfo = new CANMessageVariableInfo(this, Direction.Receive);
-            TXVariableInfo = new CANMessageVariableInfo(this, Direction.Transmit);
+            RXVariableInfo = new CANMessageVariableInfo(this, Direction.Rx);
+            TXVariableInfo = new CANMessageVariableInfo(this, Direction.Tx);
         }
 
         public CANMessage(IBnObject parent, DSRTIMessage message)
@@ -95,8 +95,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // GetProtcolType reads MessageFormat, which reads this.message. The constructor
             // therefore assigns the message before calling Init.
             ProtocolType = GetProtcolType();
-            RXVariableInfo = new CANMessageVariableInfo(this, message, Direction.Receive) { Parent = this };
-            TXVariableInfo = new CANMessageVariableInfo(this, message, Direction.Transmit) { Parent = this };
+            RXVariableInfo = new CANMessageVariableInfo(this, message, Direction.Rx) { Parent = this };
+            TXVariableInfo = new CANMessageVariableInfo(this, message, Direction.Tx) { Parent = this };
             // The flag is true only when a message is present and its receive raw-data setting
             // reads "ON" in any letter case. With no message, or any missing settings level, it
             // stays false.
@@ -162,7 +162,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         //For CANMessage, Query for the Consumer Blocks in the UI
         public object GenerateTXView()
         {
-            if (this.Direction == Direction.Transmit || this.Direction == Direction.Both)
+            if (this.Direction == Direction.Tx || this.Direction == Direction.Rx_Tx)
             {
                 // This returns null when the message is not transmitted or no bus configuration is
                 // found.
@@ -172,7 +172,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
         public object GenerateRXView()
         {
-            if (this.Direction == Direction.Receive || this.Direction == Direction.Both)
+            if (this.Direction == Direction.Rx || this.Direction == Direction.Rx_Tx)
             {
                 return BusConfiguration?.OnRXViewVisibleChange(this);
             }

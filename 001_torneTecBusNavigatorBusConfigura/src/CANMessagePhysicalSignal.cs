@@ -213,7 +213,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             if (this.Parent is Bus.Interfaces.IMessage message)
             {
                 var direction = message.Direction;
-                if (direction == Direction.Transmit || direction == Direction.Both)
+                if (direction == Direction.Tx || direction == Direction.Rx_Tx)
                 {
                     return !string.IsNullOrEmpty(TxVariableInfo?.Switch?.TrcPath);
                 }
@@ -344,7 +344,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             if (signal != null)
             {
-                TxVariableInfo = new CANPhysicalSignalVariableInfo(signal, Direction.Transmit, this);
+                TxVariableInfo = new CANPhysicalSignalVariableInfo(signal, Direction.Tx, this);
             }
         }
 
@@ -352,11 +352,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             if (this.signal != null)
             {
-                this.RxVariableInfo = new CANPhysicalSignalVariableInfo(signal, Direction.Receive, this);
+                this.RxVariableInfo = new CANPhysicalSignalVariableInfo(signal, Direction.Rx, this);
             }
             else
             {
-                RxVariableInfo = new CANPhysicalSignalVariableInfo(Direction.Receive, this);
+                RxVariableInfo = new CANPhysicalSignalVariableInfo(Direction.Rx, this);
             }
         }
 

@@ -190,7 +190,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 				{
 					// TX and RX settings name the length variable differently, so the key depends
 					// on the message direction.
-					this.msgLen = GetMsgVariableInfo(this.messageDirection == Direction.TX ? MessageVarNames.MsgLen.ToString() : MessageVarNames.Len.ToString());
+					this.msgLen = GetMsgVariableInfo(this.messageDirection == Direction.Tx ? MessageVarNames.MsgLen.ToString() : MessageVarNames.Len.ToString());
 				}
 				return this.msgLen; 
 			} 
@@ -853,14 +853,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 			DSRTIGenericVariableTemplate msgVarTRC = null;
 			if (this.message != null)
 			{
-				if (this.messageDirection == Direction.TX)
+				if (this.messageDirection == Direction.Tx)
 				{
 					if (this.message.TXSettings != null && this.message.TXSettings.Generics != null)
 					{
 						msgVarTRC = this.message.TXSettings.Generics[msgVarName];
 					}
 				}
-				else if (this.messageDirection == Direction.RX)
+				else if (this.messageDirection == Direction.Rx)
 				{
 					if (this.message.RXSettings != null && this.message.RXSettings.Generics != null)
 					{
@@ -920,11 +920,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 			IVariablePaths rawBytes = null;
 			// The RX branch can pass through IsRDDValid, which reads TX raw data display settings,
 			// yet the bytes are still taken from RXSettings.
-			if (this.messageDirection == Direction.RX && IsRXSettingsValid())
+			if (this.messageDirection == Direction.Rx && IsRXSettingsValid())
 			{
 				rawData = this.message.RXSettings.RawDataSettings.RawDataTRC.ByteMap;
 			}
-			else if (this.messageDirection == Direction.TX && IsTXSettingsValid())
+			else if (this.messageDirection == Direction.Tx && IsTXSettingsValid())
 			{
 				rawData = this.message.TXSettings.EditRawData.RawDataSettings.ByteMap;
 			}

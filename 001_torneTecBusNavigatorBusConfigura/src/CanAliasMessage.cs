@@ -27,7 +27,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// Direction belongs to the alias, so one message can be received by one node and sent by
     /// another.
     /// </summary>
-    private Direction msgDirForNetworkNode = Direction.RX;
+    private Direction msgDirForNetworkNode = Direction.Rx;
     /// <summary>
     /// The name passed here is stored but never returned, because Name is forwarded to the
     /// original.

@@ -315,7 +315,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     Int32.MaxValue,     // IdMin
                     Int32.MaxValue,     // IdMax
                     (uint)controller.UniqueID,
-                    Direction.Any,
+                    Direction.Rx_Tx,
                     MessageFormat.Any);
 
                 monitoringConfig.MonitoringPassInfos.Add(controllerInfo);
@@ -361,7 +361,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                                                             Int32.MaxValue,     // IdMin
                                                             Int32.MaxValue,     // IdMax
                                                             (uint)(monitoringFilter.Parent as IController).UniqueID,
-                                                            Direction.Any,
+                                                            Direction.Rx_Tx,
                                                             MessageFormat.Any);
 
                         monitoringConfig.MonitoringPassInfos.Add(controllerFilter);

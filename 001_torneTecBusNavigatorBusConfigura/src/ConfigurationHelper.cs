@@ -522,7 +522,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // The direction is checked on busMessage, not on the compared message.
             return string.Compare(busMessage.Name, message.Name, true) == 0 && busMessage.ID == message.ID &&
-                   (busMessage.Direction == Direction.Tx || busMessage.Direction == Direction.RxTx);
+                   (busMessage.Direction == Direction.Tx || busMessage.Direction == Direction.Rx_Tx);
         }
 
         /// <summary>
@@ -904,7 +904,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                         var pdus = buses as IMessage[] ?? buses.ToArray();
                         // A transmitting PDU (Tx or RxTx) is preferred over a receive-only PDU
                         // with the same ID.
-                        var pdu = pdus.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.RxTx);
+                        var pdu = pdus.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.Rx_Tx);
                         if (pdu != null)
                         {
                             return pdu;
@@ -949,7 +949,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                         if (buses.Any())
                         {
                             ////////have to do this in next iteration of frame because there are two pdu with same frame id One is Tx anotherone is RxTx.
-                            var frame = buses.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.RxTx);
+                            var frame = buses.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.Rx_Tx);
                             if (frame != null)
                             {
                                 return frame.PDUs.FirstOrDefault();
@@ -1084,7 +1084,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     // The same identifier can occur on one PDU that transmits and another that
                     // only receives. A transmitting (Tx or RxTx) PDU is preferred; otherwise the
                     // first one found is returned.
-                    var pdu = pdus.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.RxTx);
+                    var pdu = pdus.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.Rx_Tx);
                     if (pdu != null)
                     {
                         return pdu;
@@ -1102,7 +1102,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
                     if (frames.Any())
                     {
-                        var frame = frames.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.RxTx);
+                        var frame = frames.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.Rx_Tx);
                         if (frame != null)
                         {
                             return frame.PDUs.FirstOrDefault();

@@ -14,7 +14,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument {
             : base(name, parent) {
             // The PDU collection is created here, so PDUs is non-null unless a caller replaces it.
             PDUs = new Messages(this);
-            Direction = Direction.Undefined;
+            Direction = Direction.Invalid;
             IsDynamic = false;
             IsStatic = true;
         }

@@ -39,19 +39,19 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
             foreach (var rxPduName in rxtxPduNames)
             {
-                var message = new LinAliasMessage(this, GetOriginalMessage(rxPduName), Direction.TXRX);
+                var message = new LinAliasMessage(this, GetOriginalMessage(rxPduName), Direction.Rx_Tx);
                 BusMessages.Add(message);
             }
 
             foreach (var rxpdu in rxPdus)
             {
-                var message = new LinAliasMessage(this, GetOriginalMessage(rxpdu), Direction.RX);
+                var message = new LinAliasMessage(this, GetOriginalMessage(rxpdu), Direction.Rx);
                 BusMessages.Add(message);
             }
 
             foreach (var txpdu in txPdus)
             {
-                var message = new LinAliasMessage(this, GetOriginalMessage(txpdu), Direction.TX);
+                var message = new LinAliasMessage(this, GetOriginalMessage(txpdu), Direction.Tx);
                 BusMessages.Add(message);
             }
         }

@@ -97,7 +97,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <summary>
         /// Direction of the message
         /// </summary>
-        private Direction direction = Direction.All;
+        private Direction direction = Direction.Rx_Tx;
 
         #endregion
 
@@ -146,7 +146,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // Direction decides which LPDU PopulateCRC, PopulateMessageLength and PopulateRawBytes
             // read from. It starts as All, which matches neither branch, so those methods would
             // return null.
-            this.direction = Direction.Send;
+            this.direction = Direction.Tx;
             // Enable is the only variable built eagerly. It is null when the document has no
             // Enable entry for this frame.
             this.En = this.GetMessageEnable(lpdutx);
@@ -160,7 +160,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // Receive frames have no eager variable, so every receive-side value is built on first
             // access.
-            this.direction = Direction.Receive;
+            this.direction = Direction.Rx;
         }
 
         #endregion
@@ -742,7 +742,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IVariable crc = null;
             // Send frames read DynamicLinFrameChecksum and receive frames read LinFrameChecksum.
             // The two results carry different names, "CRC" and "LinFrameChecksum".
-            if (this.direction == Direction.Send)
+            if (this.direction == Direction.Tx)
             {
                 if (this.txLDPU != null && this.txLDPU.DynamicLinFrameChecksum != null)
                 {
@@ -780,7 +780,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                         LINVariableType.Input.ToString() : LINVariableType.Display.ToString();
                 }
             }
-            else if (this.direction == Direction.Receive)
+            else if (this.direction == Direction.Rx)
             {
                 if (this.rxLPDU != null && this.rxLPDU.LinFrameChecksum != null)
                 {
@@ -828,7 +828,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IVariable msgLen = null;
             // Receive frames take the length from DLC and send frames from StaticDLC. Both produce
             // a variable with the name "FrameLen".
-            if (this.direction == Direction.Receive)
+            if (this.direction == Direction.Rx)
             {
                 if (this.rxLPDU != null && this.rxLPDU.DLC != null)
                 {
@@ -869,7 +869,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                         LINVariableType.Display.ToString();
                 }
             }
-            else if (this.direction == Direction.Send)
+            else if (this.direction == Direction.Tx)
             {
                 if (this.txLDPU != null && this.txLDPU.StaticDLC != null)
                 {
@@ -955,11 +955,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // configured. Because it is then non-null, a later read never repopulates it.
             this.rawBytes = new VariablePaths(this);
 
-            if (this.direction == Direction.Receive)
+            if (this.direction == Direction.Rx)
             {
                 this.PopulateRXRawBytes();
             }
-            else if (this.direction == Direction.Send)
+            else if (this.direction == Direction.Tx)
             {
                 this.PopulateTxRawBytes();
                 // populate TX read only raw bytes if TX ROB is enabled

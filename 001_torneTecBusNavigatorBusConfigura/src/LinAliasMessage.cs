@@ -24,7 +24,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// Direction is the one per-node field; the wrapped message keeps no node direction of its
         /// own.
         /// </summary>
-        private Direction msgDirForNetworkNode = Direction.TX;
+        private Direction msgDirForNetworkNode = Direction.Tx;
 
         public LinAliasMessage(object parent, LINMessage linMessage, Direction direction)
             : base(parent)

@@ -10,7 +10,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     {
         public int MaxId { get; } = 0x7fffffff;
         public int MinId { get; } = 0x7fffffff;
-        public Direction MsgDirection { get; } = Direction.Default;
+        public Direction MsgDirection { get; } = Direction.Invalid;
         public MessageFormat MsgFormat { get; } = (MessageFormat)~0;
         public uint UniqueId { get; } = 0xffffffff;
 

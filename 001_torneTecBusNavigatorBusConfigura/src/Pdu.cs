@@ -94,7 +94,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // The TX view is requested only for transmit or bidirectional PDUs; receive-only PDUs
             // always get null.
-            if ((Direction == Direction.BIDIRECTIONAL) || (Direction == Direction.TRANSMIT))
+            if ((Direction == Direction.Rx_Tx) || (Direction == Direction.Tx))
             {
                 // Without an IBusConfigurationInternal ancestor the null-conditional yields null
                 // instead of throwing.
@@ -113,7 +113,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         public object GenerateRXView()
         {
             // Bidirectional PDUs qualify for both the RX and the TX view.
-            if ((Direction == Direction.RECEIVE) || (Direction == Direction.BIDIRECTIONAL))
+            if ((Direction == Direction.Rx) || (Direction == Direction.Rx_Tx))
             {
                 IBusConfigurationInternal busConfigurationInternal = this.GetParent<IBusConfigurationInternal>();
                 // The view object comes from the owning bus configuration; callers must handle

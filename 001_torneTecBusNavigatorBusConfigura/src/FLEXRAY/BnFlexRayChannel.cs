@@ -51,7 +51,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
             foreach (INCLUDEDPDUTYPE2 includedpdutype2 in ecu.CONNECTORS.Where(connector => connector.CHANNELREF.IDREF == channeltype1.ID).SelectMany(connector => connector.OUTPUTS, (connector, output) => new { connector, output }).SelectMany(a => a.output.INCLUDEDPDUS, (a, pdus) => pdus))
             {
                 PDUTYPE pdu = variation.ELEMENTS.PDUS.Where(pdu => includedpdutype2.PDUREF.IDREF == pdu.ID).First();
-                IMessage message = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pdu, Direction.Out, MessageType.Normal);
+                IMessage message = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pdu, Direction.Tx, MessageType.Normal);
                 ((Messages)this.BusMessages).Add(message);
             }
             #endregion
@@ -60,7 +60,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
             foreach (INCLUDEDPDUTYPE2 includedpdutype2 in ecu.CONNECTORS.Where(connector => connector.CHANNELREF.IDREF == channeltype1.ID).SelectMany(connector => connector.INPUTS, (connector, input) => new { connector, input }).SelectMany(a => a.input.INCLUDEDPDUS, (a, pdus) => pdus))
             {
                 PDUTYPE pdu = variation.ELEMENTS.PDUS.Where(pdu => includedpdutype2.PDUREF.IDREF == pdu.ID).First();
-                IMessage message = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pdu, Direction.In, MessageType.Normal);
+                IMessage message = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pdu, Direction.Rx, MessageType.Normal);
                 ((Messages)this.BusMessages).Add(message);
             }
             #endregion
@@ -70,7 +70,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
             foreach (INCLUDEDPDUTYPE2 includedpdutype2 in ecu.CONNECTORS.Where(connector => connector.CHANNELREF.IDREF == channeltype1.ID).SelectMany(connector => connector.MONITORING, (connector, monitor) => new { connector, monitor }).SelectMany(a => a.monitor.INCLUDEDPDUS, (a, pdus) => pdus))
             {
                 PDUTYPE pdu = variation.ELEMENTS.PDUS.Where(pdu => includedpdutype2.PDUREF.IDREF == pdu.ID).First();
-                IMessage message = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pdu, Direction.In, MessageType.Monitored);
+                IMessage message = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pdu, Direction.Rx, MessageType.Monitored);
                 ((Messages)this.BusMessages).Add(message);
             }
             #endregion

@@ -77,7 +77,7 @@ public class BmMessage : BnNamedObject, IBmMessage, IMessage, IDynamicLayoutable
 	/// </summary>
 	public object GenerateRXView()
 	{
-		if (Direction == Direction.RX || Direction == Direction.TXRX)
+		if (Direction == Direction.Rx || Direction == Direction.Rx_Tx)
 		{
 			return this.GetParent<IBusConfigurationInternal>()?.OnRXViewVisibleChange(this);
 		}
@@ -88,7 +88,7 @@ public class BmMessage : BnNamedObject, IBmMessage, IMessage, IDynamicLayoutable
 	/// </summary>
 	public object GenerateTXView()
 	{
-		if (Direction== Direction.TX || Direction == Direction.TXRX)
+		if (Direction== Direction.Tx || Direction == Direction.Rx_Tx)
 		{
 			return this.GetParent<IBusConfigurationInternal>()?.OnTXViewVisibleChange(this);
 		}

@@ -224,11 +224,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
 
             // Used when the direction is neither TX nor RX.
             string imageKey = ImageKey.CANStaticRXTXFrameInstance.ToString();
-            if (message.Direction == Direction.TX)
+            if (message.Direction == Direction.Tx)
             {
                 imageKey = message.MessageType.HasFlag(MessageType.Static) ? ImageKey.CANMultiplexedStaticTXPduInstance.ToString() : ImageKey.CANStaticTXFrameInstance.ToString();
             }
-            else if (message.Direction == Direction.RX)
+            else if (message.Direction == Direction.Rx)
             {
                 imageKey = message.MessageType.HasFlag(MessageType.Static) ? ImageKey.CANMultiplexedStaticRXPduInstance.ToString() : ImageKey.CANStaticRXFrameInstance.ToString();
             }

@@ -215,7 +215,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
                     ret = Direction.Tx;
                     break;
                 case "RX/TX":
-                    ret = Direction.RxTx;
+                    ret = Direction.Rx_Tx;
                     break;
                 default:
                     throw new ArgumentException("value", value);
@@ -233,7 +233,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
                 case Direction.Tx:
                     return "TX";
 
-                case Direction.RxTx:
+                case Direction.Rx_Tx:
                     return "RX/TX";
 
                 default:

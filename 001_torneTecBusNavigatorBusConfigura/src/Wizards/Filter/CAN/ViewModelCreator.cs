@@ -68,7 +68,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
         /// </summary>
         internal static ViewModelRow CreateNewRangeFilterRow(int index)
         {
-            var filterDirection = InputValidator.GetFilterDirectionStringByDirection(Direction.Both);
+            var filterDirection = InputValidator.GetFilterDirectionStringByDirection(Direction.Rx_Tx);
             var filterName = InputValidator.DefaultRangeFilterName;
             // The row constructor validates this text straight away, so the default range has to
             // be one the identifier check accepts.
@@ -87,7 +87,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
 
         internal static ViewModelRow CreateNewMessageFilterRow(int index, IMessage message)
         {
-            var filterDirection = InputValidator.GetFilterDirectionStringByDirection(Direction.Both);
+            var filterDirection = InputValidator.GetFilterDirectionStringByDirection(Direction.Rx_Tx);
             var filterName = message.Name;
             var filterItemObject = (object)message;
             var identifierText = InputValidator.GetIdentifierTextForMessage(message);
@@ -130,7 +130,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
         /// </summary>
         internal static ViewModelRow CreateNewNetworkNodeCondition(int index, INetworkNode networkNode)
         {
-            var filterDirection = InputValidator.GetFilterDirectionStringByDirection(Direction.Both);
+            var filterDirection = InputValidator.GetFilterDirectionStringByDirection(Direction.Rx_Tx);
             var filterName = $"{networkNode.Name} ({networkNode.GetParent<ICommunicationMatrix>().Name})";
             var filterItemObject = (object)networkNode;
             var identifierText = string.Empty;

@@ -953,17 +953,17 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
             // Any text other than RX or RX/TX, including an empty cell, maps to Transmit. This
             // agrees with the "TX" null display set on load.
             Direction filterDirection;
-            if (direction.Equals(Direction.Receive.ToString(), StringComparison.CurrentCultureIgnoreCase))
+            if (direction.Equals(Direction.Rx.ToString(), StringComparison.CurrentCultureIgnoreCase))
             {
-                filterDirection = Direction.Receive;
+                filterDirection = Direction.Rx;
             }
             else if (direction.Equals("RX/TX", StringComparison.CurrentCultureIgnoreCase))
             {
-                filterDirection = Direction.Both;
+                filterDirection = Direction.Rx_Tx;
             }
             else
             {
-                filterDirection = Direction.Transmit;
+                filterDirection = Direction.Tx;
             }
             return filterDirection;
         }
@@ -1145,10 +1145,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
         private void CreateControllerFilterCondition(DSFilterItemData filterItemData)
         {
             // Checks whether the direction is Rx / Tx
-            var rx = filterItemData.FilterDirection == Direction.Receive ||
-                     filterItemData.FilterDirection == Direction.Both;
-            var tx = filterItemData.FilterDirection == Direction.Transmit ||
-                     filterItemData.FilterDirection == Direction.Both;
+            var rx = filterItemData.FilterDirection == Direction.Rx ||
+                     filterItemData.FilterDirection == Direction.Rx_Tx;
+            var tx = filterItemData.FilterDirection == Direction.Tx ||
+                     filterItemData.FilterDirection == Direction.Rx_Tx;
 
             // Checks whether the filter mode is pass
             var pass = filterItemData.FilterMode == FilterConditionBehavior.Pass;
@@ -1184,10 +1184,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
         private void CreateRangeFilterCondition(DSFilterItemData filterItemData)
         {
             // Checks whether the direction is Rx / Tx
-            var rx = filterItemData.FilterDirection == Direction.Receive ||
-                     filterItemData.FilterDirection == Direction.Both;
-            var tx = filterItemData.FilterDirection == Direction.Transmit ||
-                     filterItemData.FilterDirection == Direction.Both;
+            var rx = filterItemData.FilterDirection == Direction.Rx ||
+                     filterItemData.FilterDirection == Direction.Rx_Tx;
+            var tx = filterItemData.FilterDirection == Direction.Tx ||
+                     filterItemData.FilterDirection == Direction.Rx_Tx;
 
             // Checks whether the filter mode is pass
             var pass = filterItemData.FilterMode == FilterConditionBehavior.Pass;
@@ -1211,10 +1211,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
             }
 
             // Checks whether the direction is Rx / Tx
-            var rx = filterItemData.FilterDirection == Direction.Receive ||
-                     filterItemData.FilterDirection == Direction.Both;
-            var tx = filterItemData.FilterDirection == Direction.Transmit ||
-                     filterItemData.FilterDirection == Direction.Both;
+            var rx = filterItemData.FilterDirection == Direction.Rx ||
+                     filterItemData.FilterDirection == Direction.Rx_Tx;
+            var tx = filterItemData.FilterDirection == Direction.Tx ||
+                     filterItemData.FilterDirection == Direction.Rx_Tx;
 
             // Checks whether the filter mode is pass
             var pass = filterItemData.FilterMode == FilterConditionBehavior.Pass;
@@ -1417,13 +1417,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
 
             switch (direction)
             {
-                case Direction.Receive:
+                case Direction.Rx:
                     messageDirection = "RX";
                     break;
-                case Direction.Transmit:
+                case Direction.Tx:
                     messageDirection = "TX";
                     break;
-                case Direction.Both:
+                case Direction.Rx_Tx:
                     messageDirection = "RX/TX";
                     break;
             }
