@@ -1,7 +1,8 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 
-namespace torneTec.BusNavigator.Data.Model.Configuration.Interfaces
+namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
     /// The root of the bus configuration tree: processors and the configuration-wide user objects.
