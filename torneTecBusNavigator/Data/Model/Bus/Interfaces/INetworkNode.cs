@@ -12,6 +12,9 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 
         int NetworkNodeIndex { get; set; }
 
+        /// <summary>
+        /// Channels of a LIN network node
+        /// </summary>
         IChannels Channels { get; set; }
     }
 }

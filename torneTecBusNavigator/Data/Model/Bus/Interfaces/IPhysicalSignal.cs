@@ -18,6 +18,9 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 
         bool IsDataSourceSelectionEnabled { get; }
 
+        /// <summary>
+        /// Gets/sets information about the framework for transmit variables of a DLL.
+        /// </summary>
         IPhysicalSignalVariableInfo TxVariableInfo { get; set; }
     }
 }

@@ -11,6 +11,9 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 
         IVariable VariationWrite { get; set; }
 
+        /// <summary>
+        /// Same lazy pattern as the variation variables: null means "not yet found", not "absent for good".
+        /// </summary>
         IVariable MonitoringEnable { get; set; }
     }
 }

@@ -7,6 +7,9 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
     /// </summary>
     public interface IGateway : IBaseGateway
     {
+        /// <summary>
+        /// Always reads false and ignores writes; the gateway's live state is exposed through Active instead.
+        /// </summary>
         bool Enable { get; set; }
 
         IGatewayController GatewayController1 { get; set; }

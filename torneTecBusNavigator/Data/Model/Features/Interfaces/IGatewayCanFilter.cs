@@ -8,6 +8,9 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
     /// </summary>
     public interface IGatewayCanFilter : IBnObject
     {
+        /// <summary>
+        /// CAN Fliter Type
+        /// </summary>
         ProtocolType Type { get; set; }
     }
 }

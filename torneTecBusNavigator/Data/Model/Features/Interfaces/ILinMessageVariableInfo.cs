@@ -5,6 +5,9 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
     /// </summary>
     public interface ILinMessageVariableInfo : IMessageVariableInfo
     {
+        /// <summary>
+        /// This variable defines the DLC setpoint value used for manipulation.
+        /// </summary>
         IVariable DLCSetpoint { get; set; }
     }
 }

@@ -7,6 +7,9 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
     /// </summary>
     public interface IMatrixVariableInfo : IBnObject
     {
+        /// <summary>
+        /// Gets or sets prefix for all variables that are created as model code result variables for a bus configuration.
+        /// </summary>
         IVariable ReplayPrefix { get; set; }
     }
 }

@@ -7,6 +7,9 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
     /// </summary>
     public interface INetworkNodeVariableInfo : IBnObject
     {
+        /// <summary>
+        /// ECUEnable
+        /// </summary>
         IVariable ECUEnable { get; set; }
     }
 }

@@ -19,6 +19,9 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 
         int FrameMaxId { get; set; }
 
+        /// <summary>
+        /// Unlike Message, this does not depend on controller IDs. It is null when the filter's parent is none of the supported owners.
+        /// </summary>
         INetworkNode NetworkNode { get; }
 
         FilterConditionType FilterType { get; set; }

@@ -7,10 +7,19 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface ILogging : IUserObject, IBnUniqueIdentifier
     {
+        /// <summary>
+        /// Gets or sets a value indicating whether the logger is enabled. Deactivates the logger if the value is modified via the UI.
+        /// </summary>
         bool Enabled { get; set; }
 
+        /// <summary>
+        /// Gets or sets a value indicating whether logging is running.
+        /// </summary>
         bool IsLoggingRunning { get; set; }
 
+        /// <summary>
+        /// Gets the host logging options.
+        /// </summary>
         IHostLoggingOptions HostLoggingOptions { get; }
     }
 }

@@ -5,6 +5,9 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface IMonitoringConfigurationProvider
     {
+        /// <summary>
+        /// Parents the monitoring state.
+        /// </summary>
         void ParentMonitoringState(bool isMonitoring);
     }
 }

@@ -15,6 +15,9 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 
         ILoggings Loggings { get; set; }
 
+        /// <summary>
+        /// The setter ignores assignment; the getter creates a collection when the field is null.
+        /// </summary>
         IMonitors Monitors { get; set; }
     }
 }

@@ -8,6 +8,9 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// </summary>
     public interface IUserObject : IBnNamedObject
     {
+        /// <summary>
+        /// Gets the bus type.
+        /// </summary>
         ProtocolType ProtocolType { get; }
     }
 }

@@ -9,10 +9,19 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
     /// </summary>
     public interface IBmFrame : IBnNamedObject
     {
+        /// <summary>
+        /// Contains Bus messages.
+        /// </summary>
         IMessages PDUs { get; set; }
 
+        /// <summary>
+        /// Contains the CAN message format of the frame.
+        /// </summary>
         MessageFormat CanMessageFormat { get; set; }
 
+        /// <summary>
+        /// Stores frame ID.
+        /// </summary>
         uint ID { get; set; }
     }
 }

@@ -20,8 +20,14 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 
         bool IsModeManager { get; set; }
 
+        /// <summary>
+        /// Defaults to an empty string instead of null, so callers can use it without a null check.
+        /// </summary>
         string Unit { get; set; }
 
+        /// <summary>
+        /// A value of -1 marks that no mode index is assigned.
+        /// </summary>
         int ModeIndex { get; set; }
 
         MessageEndianess ByteLayout { get; set; }

@@ -8,6 +8,9 @@ namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay
     /// </summary>
     public interface ISignalTrcEntriesRx : IBnNamedObject
     {
+        /// <summary>
+        /// Setters do nothing, so the variables can only change by rebuilding the object from the database entry.
+        /// </summary>
         IVariable PhysicalValue { get; set; }
 
         IVariable Status { get; set; }
