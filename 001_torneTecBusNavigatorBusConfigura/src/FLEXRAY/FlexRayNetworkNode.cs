@@ -65,7 +65,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
                 // CHANNELTYPE1 throws InvalidCastException when the matched element is another
                 // CHANNELTYPE subtype.
                 IEnumerable<CHANNELTYPE> channeltypeSet = variation.ELEMENTS.CHANNELS.Where(c => c.ID == channel.Key);
-                IBnChannel channelrefvalue = new BnFlexRayChannel(this, bussystemtype, variation, ecu, (CHANNELTYPE1)channeltypeSet.ElementAt(0));
+                IChannel channelrefvalue = new BnFlexRayChannel(this, bussystemtype, variation, ecu, (CHANNELTYPE1)channeltypeSet.ElementAt(0));
                 (this.Channels as Channels).Add(channelrefvalue);
             }
 
