@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Address family.
+    /// Address family of an Ethernet socket.
     /// </summary>
     public enum AddressFamily
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Addressing type.
+    /// Addressing of an Ethernet socket.
     /// </summary>
     public enum AddressingType
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Can mm signal type.
+    /// Kind of a signal of a CAN message: plain, mode manager or mode dependent.
     /// </summary>
     public enum CanMmSignalType
     {

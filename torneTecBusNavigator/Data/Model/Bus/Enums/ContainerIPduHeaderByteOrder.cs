@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Container i pdu header byte order.
+    /// Byte order of the header of a container IPDU.
     /// </summary>
     public enum ContainerIPduHeaderByteOrder
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Container ipdu header type.
+    /// Header type of a container IPDU.
     /// </summary>
     public enum ContainerIpduHeaderType
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Ethernet data type category.
+    /// Category of the data type of an Ethernet parameter.
     /// </summary>
     public enum EthernetDataTypeCategory
     {

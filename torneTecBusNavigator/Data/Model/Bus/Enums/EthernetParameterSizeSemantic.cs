@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Ethernet parameter size semantic.
+    /// Meaning of the size of an Ethernet method or event parameter.
     /// </summary>
     public enum EthernetParameterSizeSemantic
     {

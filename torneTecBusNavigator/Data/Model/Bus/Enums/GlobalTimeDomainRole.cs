@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Global time domain role.
+    /// Role of a node in a global time domain.
     /// </summary>
     public enum GlobalTimeDomainRole
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Ipv4 address source.
+    /// Where the IPv4 address of an Ethernet socket comes from.
     /// </summary>
     public enum Ipv4AddressSource
     {

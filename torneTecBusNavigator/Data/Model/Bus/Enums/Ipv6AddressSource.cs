@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Ipv6 address source.
+    /// Where the IPv6 address of an Ethernet socket comes from.
     /// </summary>
     public enum Ipv6AddressSource
     {

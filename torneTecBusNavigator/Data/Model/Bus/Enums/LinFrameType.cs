@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Lin frame type.
+    /// Kind of a LIN frame.
     /// </summary>
     public enum LinFrameType
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Message endianess.
+    /// Byte order of a signal in its message.
     /// </summary>
     public enum MessageEndianess
     {

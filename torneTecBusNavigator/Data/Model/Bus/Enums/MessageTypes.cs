@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Message types.
+    /// Identifier kind of a CAN message: standard (11 bit) or extended (29 bit).
     /// </summary>
     public enum MessageTypes
     {

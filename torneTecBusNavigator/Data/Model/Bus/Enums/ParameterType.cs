@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Parameter type.
+    /// Kind of an Ethernet method or event parameter.
     /// </summary>
     public enum ParameterType
     {

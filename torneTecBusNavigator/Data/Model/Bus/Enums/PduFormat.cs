@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Pdu format.
+    /// Format of a PDU.
     /// </summary>
     public enum PduFormat
     {

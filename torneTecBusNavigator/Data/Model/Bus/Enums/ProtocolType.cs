@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Protocol type.
+    /// Protocol of a message, hardware or user object.
     /// </summary>
     public enum ProtocolType
     {

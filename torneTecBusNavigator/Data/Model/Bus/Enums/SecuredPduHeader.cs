@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Secured pdu header.
+    /// Header of a secured PDU.
     /// </summary>
     public enum SecuredPduHeader
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Service instance type.
+    /// Kind of an Ethernet service instance.
     /// </summary>
     public enum ServiceInstanceType
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Socket type.
+    /// Kind of an Ethernet socket.
     /// </summary>
     public enum SocketType
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Timing type.
+    /// Timing of a FlexRay PDU: static or dynamic segment.
     /// </summary>
     public enum TimingType
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// Transport protocol type.
+    /// Transport protocol of an Ethernet socket.
     /// </summary>
     public enum TransportProtocolType
     {

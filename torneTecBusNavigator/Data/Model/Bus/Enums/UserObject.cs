@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 {
     /// <summary>
-    /// User object.
+    /// Kind of user object that a user object collection holds.
     /// </summary>
     public enum UserObject
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Pdu of the bus model.
+    /// PDU of the bus model.
     /// </summary>
     public interface IPdu : IMessage
     {

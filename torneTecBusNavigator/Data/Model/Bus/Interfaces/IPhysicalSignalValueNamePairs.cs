@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
 {
     /// <summary>
-    /// Physical signal value name pairs of the bus model.
+    /// A collection of physical signal value name pair items.
     /// </summary>
     public interface IPhysicalSignalValueNamePairs : IBnCollection<IPhysicalSignalValueNamePair>
     {

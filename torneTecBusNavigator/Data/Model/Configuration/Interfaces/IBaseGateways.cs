@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Configuration.Interfaces
 {
     /// <summary>
-    /// Base gateways of the bus model.
+    /// A collection of base gateway items.
     /// </summary>
     public interface IBaseGateways : IBnNamedCollection<IBaseGateway>
     {

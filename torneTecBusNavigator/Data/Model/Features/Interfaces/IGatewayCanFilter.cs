@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Enums;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Gateway can filter of the bus model.
+    /// Gateway CAN filter of the bus model.
     /// </summary>
     public interface IGatewayCanFilter : IBnObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Gateway filters of the bus model.
+    /// A collection of object items.
     /// </summary>
     public interface IGatewayFilters : IBnCollection<object>
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Gateway j1939 filter of the bus model.
+    /// Gateway J1939 filter of the bus model.
     /// </summary>
     public interface IGatewayJ1939Filter : IBnObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Gateway network nodes of the bus model.
+    /// A collection of gateway network node items.
     /// </summary>
     public interface IGatewayNetworkNodes : IBnNamedCollection<IGatewayNetworkNode>
     {

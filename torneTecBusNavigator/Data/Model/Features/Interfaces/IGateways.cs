@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
 {
     /// <summary>
-    /// Gateways of the bus model.
+    /// A collection of base gateway items.
     /// </summary>
     public interface IGateways : IBnNamedCollection<IBaseGateway>
     {

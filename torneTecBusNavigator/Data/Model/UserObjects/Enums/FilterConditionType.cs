@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Enums
 {
     /// <summary>
-    /// Filter condition type.
+    /// What a filter condition matches: a controller, network node, message, frame identifier or identifier range.
     /// </summary>
     public enum FilterConditionType
     {

@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Enums
 {
     /// <summary>
-    /// Repeat type.
+    /// How a replay repeats: a number of passes, for a time interval, or continuously.
     /// </summary>
     public enum RepeatType
     {

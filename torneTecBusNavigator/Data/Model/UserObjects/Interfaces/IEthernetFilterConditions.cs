@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
     /// <summary>
-    /// Ethernet filter conditions of the bus model.
+    /// A collection of Ethernet filter condition items.
     /// </summary>
     public interface IEthernetFilterConditions : IBnNamedCollection<IEthernetFilterCondition>
     {

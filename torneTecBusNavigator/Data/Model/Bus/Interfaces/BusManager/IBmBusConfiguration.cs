@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm bus configuration of the bus model.
+    /// Bus configuration of the bus manager model.
     /// </summary>
     public interface IBmBusConfiguration
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm channel of the bus model.
+    /// Channel of the bus manager model.
     /// </summary>
     public interface IBmChannel : IBnNamedObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm communication matrix of the bus model.
+    /// Communication matrix of the bus manager model.
     /// </summary>
     public interface IBmCommunicationMatrix : IBnNamedObject
     {

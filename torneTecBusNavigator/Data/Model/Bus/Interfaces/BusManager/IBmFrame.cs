@@ -5,7 +5,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm frame of the bus model.
+    /// Frame of the bus manager model.
     /// </summary>
     public interface IBmFrame : IBnNamedObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm frame gateway filters of the bus model.
+    /// A collection of frame gateway filter items.
     /// </summary>
     public interface IBmFrameGatewayFilters : IBnNamedCollection<IBmFrameGatewayFilter>
     {

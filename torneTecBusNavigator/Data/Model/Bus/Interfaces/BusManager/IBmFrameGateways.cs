@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm frame gateways of the bus model.
+    /// A collection of base gateway items.
     /// </summary>
     public interface IBmFrameGateways : IBnNamedCollection<IBaseGateway>
     {

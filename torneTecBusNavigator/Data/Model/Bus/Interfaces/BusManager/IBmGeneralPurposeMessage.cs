@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm general purpose message of the bus model.
+    /// General purpose message of the bus manager model.
     /// </summary>
     public interface IBmGeneralPurposeMessage : IBnNamedObject
     {

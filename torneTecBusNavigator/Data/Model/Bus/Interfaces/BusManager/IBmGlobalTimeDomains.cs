@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm global time domains of the bus model.
+    /// A collection of global time domain items.
     /// </summary>
     public interface IBmGlobalTimeDomains : IBnCollection<IBmGlobalTimeDomain>
     {

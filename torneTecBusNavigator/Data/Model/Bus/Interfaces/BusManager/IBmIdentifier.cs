@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm identifier of the bus model.
+    /// Identifier of the bus manager model.
     /// </summary>
     public interface IBmIdentifier
     {

@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Enums;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm message of the bus model.
+    /// Message of the bus manager model.
     /// </summary>
     public interface IBmMessage : IBnNamedObject
     {

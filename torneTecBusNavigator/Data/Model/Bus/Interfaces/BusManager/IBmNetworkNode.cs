@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm network node of the bus model.
+    /// Network node of the bus manager model.
     /// </summary>
     public interface IBmNetworkNode : IBnNamedObject
     {

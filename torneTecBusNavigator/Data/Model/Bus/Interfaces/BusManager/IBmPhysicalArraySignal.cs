@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm physical array signal of the bus model.
+    /// Physical array signal of the bus manager model.
     /// </summary>
     public interface IBmPhysicalArraySignal : IBnNamedObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm signal group of the bus model.
+    /// Signal group of the bus manager model.
     /// </summary>
     public interface IBmSignalGroup : IBnNamedObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm signal groups of the bus model.
+    /// A collection of signal group items.
     /// </summary>
     public interface IBmSignalGroups : IBnCollection<IBmSignalGroup>
     {

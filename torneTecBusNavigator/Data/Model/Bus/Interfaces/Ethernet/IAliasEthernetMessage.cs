@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Ethernet
 {
     /// <summary>
-    /// Alias ethernet message of the bus model.
+    /// Alias Ethernet message of the bus model.
     /// </summary>
     public interface IAliasEthernetMessage : IEthernetMessage
     {

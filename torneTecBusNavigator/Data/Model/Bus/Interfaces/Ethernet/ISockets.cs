@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Ethernet
 {
     /// <summary>
-    /// Sockets of the bus model.
+    /// A collection of socket items.
     /// </summary>
     public interface ISockets : IBnNamedCollection<ISocket>
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.FlexRay
 {
     /// <summary>
-    /// Flex ray frame triggerings of the bus model.
+    /// A collection of FlexRay frame triggering items.
     /// </summary>
     public interface IFlexRayFrameTriggerings : IBnCollection<IFlexRayFrameTriggering>
     {

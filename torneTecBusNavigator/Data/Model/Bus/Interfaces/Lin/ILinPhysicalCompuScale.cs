@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Lin
 {
     /// <summary>
-    /// Lin physical compu scale of the bus model.
+    /// LIN physical compu scale of the bus model.
     /// </summary>
     public interface ILinPhysicalCompuScale : IBnNamedObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Lin
 {
     /// <summary>
-    /// Lin physical compu scales of the bus model.
+    /// A collection of LIN physical compu scale items.
     /// </summary>
     public interface ILinPhysicalCompuScales : IBnNamedCollection<ILinPhysicalCompuScale>
     {

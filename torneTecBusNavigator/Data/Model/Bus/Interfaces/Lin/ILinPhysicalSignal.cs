@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.Lin
 {
     /// <summary>
-    /// Lin physical signal of the bus model.
+    /// LIN physical signal of the bus model.
     /// </summary>
     public interface ILinPhysicalSignal : IPhysicalSignal
     {

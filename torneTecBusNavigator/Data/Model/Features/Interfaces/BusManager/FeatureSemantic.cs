@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager
 {
     /// <summary>
-    /// Feature semantic.
+    /// Meaning of a bus-manager feature.
     /// </summary>
     public enum FeatureSemantic
     {

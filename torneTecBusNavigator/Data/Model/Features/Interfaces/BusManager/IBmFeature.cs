@@ -5,7 +5,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm feature of the bus model.
+    /// Feature of the bus manager model.
     /// </summary>
     public interface IBmFeature : IBnNamedObject
     {

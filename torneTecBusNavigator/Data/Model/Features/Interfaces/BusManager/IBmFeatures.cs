@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm features of the bus model.
+    /// A collection of feature items.
     /// </summary>
     public interface IBmFeatures : IBnCollection<IBmFeature>
     {

@@ -5,7 +5,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Enums;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm function port of the bus model.
+    /// Function port of the bus manager model.
     /// </summary>
     public interface IBmFunctionPort : IBnNamedObject
     {

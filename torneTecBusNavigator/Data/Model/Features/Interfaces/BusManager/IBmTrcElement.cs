@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager
 {
     /// <summary>
-    /// Bm trc element of the bus model.
+    /// Trc element of the bus manager model.
     /// </summary>
     public interface IBmTrcElement : IBnObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay
 {
     /// <summary>
-    /// Pdu trc gts group tx of the bus model.
+    /// PDU TRC GTS group Tx of the bus model.
     /// </summary>
     public interface IPduTrcGtsGroupTx : IBnNamedObject
     {

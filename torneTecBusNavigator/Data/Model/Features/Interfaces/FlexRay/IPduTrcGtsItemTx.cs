@@ -1,7 +1,7 @@
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay
 {
     /// <summary>
-    /// Pdu trc gts item tx of the bus model.
+    /// PDU TRC GTS item Tx of the bus model.
     /// </summary>
     public interface IPduTrcGtsItemTx
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay
 {
     /// <summary>
-    /// Pdu trc raw data group tx of the bus model.
+    /// PDU TRC raw data group Tx of the bus model.
     /// </summary>
     public interface IPduTrcRawDataGroupTx : IBnNamedObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay
 {
     /// <summary>
-    /// Pdu trc trigger group tx of the bus model.
+    /// PDU TRC trigger group Tx of the bus model.
     /// </summary>
     public interface IPduTrcTriggerGroupTx : IBnNamedObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay
 {
     /// <summary>
-    /// Pdu trc update bit group rx of the bus model.
+    /// PDU TRC update bit group Rx of the bus model.
     /// </summary>
     public interface IPduTrcUpdateBitGroupRx : IBnNamedObject
     {

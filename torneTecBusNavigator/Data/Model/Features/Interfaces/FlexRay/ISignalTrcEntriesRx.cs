@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay
 {
     /// <summary>
-    /// Signal trc entries rx of the bus model.
+    /// Signal TRC entries Rx of the bus model.
     /// </summary>
     public interface ISignalTrcEntriesRx : IBnNamedObject
     {

@@ -4,7 +4,7 @@ using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay
 {
     /// <summary>
-    /// Signal trc entries tx of the bus model.
+    /// Signal TRC entries Tx of the bus model.
     /// </summary>
     public interface ISignalTrcEntriesTx : IBnNamedObject
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet
 {
     /// <summary>
-    /// Bm ethernet event of the bus model.
+    /// Ethernet event of the bus manager model.
     /// </summary>
     public interface IBmEthernetEvent : IBnNamedObject
     {

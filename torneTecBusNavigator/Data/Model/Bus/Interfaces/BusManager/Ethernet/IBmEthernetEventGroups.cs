@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet
 {
     /// <summary>
-    /// Bm ethernet event groups of the bus model.
+    /// A collection of Ethernet event group items.
     /// </summary>
     public interface IBmEthernetEventGroups : IBnNamedCollection<IBmEthernetEventGroup>
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet
 {
     /// <summary>
-    /// Bm ethernet events of the bus model.
+    /// A collection of Ethernet event items.
     /// </summary>
     public interface IBmEthernetEvents : IBnNamedCollection<IBmEthernetEvent>
     {

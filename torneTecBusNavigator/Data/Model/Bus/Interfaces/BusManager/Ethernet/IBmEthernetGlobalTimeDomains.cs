@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet
 {
     /// <summary>
-    /// Bm ethernet global time domains of the bus model.
+    /// A collection of Ethernet global time domain items.
     /// </summary>
     public interface IBmEthernetGlobalTimeDomains : IBnNamedCollection<IBmEthernetGlobalTimeDomain>
     {

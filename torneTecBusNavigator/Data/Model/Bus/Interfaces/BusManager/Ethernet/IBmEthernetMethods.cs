@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet
 {
     /// <summary>
-    /// Bm ethernet methods of the bus model.
+    /// A collection of Ethernet method items.
     /// </summary>
     public interface IBmEthernetMethods : IBnNamedCollection<IBmEthernetMethod>
     {

@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet
 {
     /// <summary>
-    /// Bm ethernet parameter of the bus model.
+    /// Ethernet parameter of the bus manager model.
     /// </summary>
     public interface IBmEthernetParameter : IBnNamedObject
     {

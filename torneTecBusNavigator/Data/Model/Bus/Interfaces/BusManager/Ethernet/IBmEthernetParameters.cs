@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet
 {
     /// <summary>
-    /// Bm ethernet parameters of the bus model.
+    /// A collection of Ethernet parameter items.
     /// </summary>
     public interface IBmEthernetParameters : IBnNamedCollection<IBmEthernetParameter>
     {

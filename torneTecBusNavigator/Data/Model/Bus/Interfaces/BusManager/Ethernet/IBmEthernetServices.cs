@@ -3,7 +3,7 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet
 {
     /// <summary>
-    /// Bm ethernet services of the bus model.
+    /// A collection of Ethernet service items.
     /// </summary>
     public interface IBmEthernetServices : IBnNamedCollection<IBmEthernetService>
     {
