@@ -42,7 +42,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         public object GenerateTXView()
         {
-            if (Direction == Direction.TX || Direction == Direction.TxRx)
+            if (Direction == Direction.Tx || Direction == Direction.Rx_Tx)
                 return BusConfiguration?.OnTXViewVisibleChange(this);
             return null;
         }
@@ -51,7 +51,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         public object GenerateRXView()
         {
-            if (Direction == Direction.RX || Direction == Direction.TxRx)
+            if (Direction == Direction.Rx || Direction == Direction.Rx_Tx)
                 return BusConfiguration?.OnRXViewVisibleChange(this);
             return null;
         }
@@ -189,69 +189,81 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 //Default Implementation
             }
         }
-        /// <summary>
-        /// Write-only members accept values and discard them.
-        /// </summary>
         public bool ModeMsg
         {
+            get => false;
             set
             {
             }
         }
         public string J1939Container
         {
+            get => string.Empty;
             set
             {
             }
         }
         public int J1939ParamGroupNum
         {
+            get => -1;
             set
             {
             }
         }
         public bool MessageEnable
         {
+            get => false;
             set
             {
             }
         }
         public bool MessageRawSwitch
         {
+            get => false;
             set
             {
             }
         }
         public string MsgStartValue
         {
+            get => string.Empty;
             set
             {
             }
         }
         public int Variations
         {
+            get => -1;
             set
             {
             }
         }
         public int ModeMsgData
         {
+            get => -1;
             set
             {
             }
         }
         public string Comment
         {
+            get => string.Empty;
             set
             {
             }
         }
         public double CycleT
         {
+            get => -1;
             set
             {
             }
         }
+        public bool InternalConfigured { get; set; }
+        public MessageTypes MessageTypeInternal =>
+            MessageFormat == MessageFormat.CanExtended || MessageFormat == MessageFormat.CanFDExtended || MessageFormat == MessageFormat.CanFDExtendedNonBRS
+                ? MessageTypes.CanExtended
+                : MessageTypes.CanStandard;
         /// <summary>
         /// Always reports non-cyclic and ignores writes, whatever CycleT is set to.
         /// </summary>

@@ -15,7 +15,6 @@ using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.Services.ErrorService;
 using torneTec.BusNavigator.Business.Enums;
 using torneTec.BusNavigator.Data.Model.Extensions;
-using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Rendering.Xp;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
@@ -78,8 +77,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             SubPDUs = new Messages(this);
             MessageType = MessageType.CANMSG;
             ProtocolType = ProtocolType.CAN;
-            RXVariableInfo = new CANMessageVariableInfo(this, Direction.Receive);
-            TXVariableInfo = new CANMessageVariableInfo(this, Direction.Transmit);
+            RXVariableInfo = new CANMessageVariableInfo(this, Direction.Rx);
+            TXVariableInfo = new CANMessageVariableInfo(this, Direction.Tx);
         }
 
         public CANMessage(IBnObject parent, DSRTIMessage message)
@@ -95,8 +94,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // GetProtcolType reads MessageFormat, which reads this.message. The constructor
             // therefore assigns the message before calling Init.
             ProtocolType = GetProtcolType();
-            RXVariableInfo = new CANMessageVariableInfo(this, message, Direction.Receive) { Parent = this };
-            TXVariableInfo = new CANMessageVariableInfo(this, message, Direction.Transmit) { Parent = this };
+            RXVariableInfo = new CANMessageVariableInfo(this, message, Direction.Rx) { Parent = this };
+            TXVariableInfo = new CANMessageVariableInfo(this, message, Direction.Tx) { Parent = this };
             // The flag is true only when a message is present and its receive raw-data setting
             // reads "ON" in any letter case. With no message, or any missing settings level, it
             // stays false.
@@ -162,7 +161,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         //For CANMessage, Query for the Consumer Blocks in the UI
         public object GenerateTXView()
         {
-            if (this.Direction == Direction.Transmit || this.Direction == Direction.Both)
+            if (this.Direction == Direction.Tx || this.Direction == Direction.Rx_Tx)
             {
                 // This returns null when the message is not transmitted or no bus configuration is
                 // found.
@@ -172,7 +171,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
         public object GenerateRXView()
         {
-            if (this.Direction == Direction.Receive || this.Direction == Direction.Both)
+            if (this.Direction == Direction.Rx || this.Direction == Direction.Rx_Tx)
             {
                 return BusConfiguration?.OnRXViewVisibleChange(this);
             }
@@ -1062,7 +1061,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 {
                     return MessageTypes.CanExtended;
                 }
-                return MessageTypes.CanStandar;
+                return MessageTypes.CanStandard;
             }
         }
         //Gets the free raw message variable path

@@ -17,8 +17,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     using torneTec.BusNavigator.BusConfigurationDocument.Properties;
     using torneTec.BusNavigator.BusNavigatorCommonTypes;
     using torneTec.BusNavigator.Data.Model.Base.Interfaces;
-    using torneTec.BusNavigator.Data.Model.Bus.BusManager;
-    using torneTec.BusNavigator.Data.Model.Bus.Can;
     using torneTec.BusNavigator.Data.Model.Bus.Enums;
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
@@ -78,19 +76,19 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             switch (protocolType)
             {
-                case ProtocolType.Can:
-                    return BusType.Can;
+                case ProtocolType.CAN:
+                    return BusType.CAN;
                 // CAN FD shares the CAN bus type; unknown protocols also fall back to CAN.
                 case ProtocolType.CanFd:
-                    return BusType.Can;
-                case ProtocolType.Flexray:
-                    return BusType.Flexray;
-                case ProtocolType.Lin:
-                    return BusType.Lin;
+                    return BusType.CAN;
+                case ProtocolType.FlexRay:
+                    return BusType.FlexRay;
+                case ProtocolType.LIN:
+                    return BusType.LIN;
                 case ProtocolType.Ethernet:
                     return BusType.Ethernet;
                 default:
-                    return BusType.Can;
+                    return BusType.CAN;
             }
         }
 
@@ -104,17 +102,17 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             switch (busType)
             {
-                case BusType.Flexray:
-                    return ProtocolType.Flexray;
-                case BusType.Can:
-                    return ProtocolType.Can;
-                case BusType.Lin:
-                    return ProtocolType.Lin;
+                case BusType.FlexRay:
+                    return ProtocolType.FlexRay;
+                case BusType.CAN:
+                    return ProtocolType.CAN;
+                case BusType.LIN:
+                    return ProtocolType.LIN;
                 case BusType.Ethernet:
                     return ProtocolType.Ethernet;
                 default:
-                    // Unknown bus types fall back to CAN; BusType.Can never maps back to CanFd.
-                    return ProtocolType.Can;
+                    // Unknown bus types fall back to CAN; BusType.CAN never maps back to CanFd.
+                    return ProtocolType.CAN;
             }
         }
 
@@ -523,7 +521,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // The direction is checked on busMessage, not on the compared message.
             return string.Compare(busMessage.Name, message.Name, true) == 0 && busMessage.ID == message.ID &&
-                   (busMessage.Direction == Direction.Tx || busMessage.Direction == Direction.RxTx);
+                   (busMessage.Direction == Direction.Tx || busMessage.Direction == Direction.Rx_Tx);
         }
 
         /// <summary>
@@ -905,7 +903,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                         var pdus = buses as IMessage[] ?? buses.ToArray();
                         // A transmitting PDU (Tx or RxTx) is preferred over a receive-only PDU
                         // with the same ID.
-                        var pdu = pdus.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.RxTx);
+                        var pdu = pdus.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.Rx_Tx);
                         if (pdu != null)
                         {
                             return pdu;
@@ -950,7 +948,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                         if (buses.Any())
                         {
                             ////////have to do this in next iteration of frame because there are two pdu with same frame id One is Tx anotherone is RxTx.
-                            var frame = buses.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.RxTx);
+                            var frame = buses.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.Rx_Tx);
                             if (frame != null)
                             {
                                 return frame.PDUs.FirstOrDefault();
@@ -1085,7 +1083,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     // The same identifier can occur on one PDU that transmits and another that
                     // only receives. A transmitting (Tx or RxTx) PDU is preferred; otherwise the
                     // first one found is returned.
-                    var pdu = pdus.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.RxTx);
+                    var pdu = pdus.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.Rx_Tx);
                     if (pdu != null)
                     {
                         return pdu;
@@ -1103,7 +1101,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
                     if (frames.Any())
                     {
-                        var frame = frames.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.RxTx);
+                        var frame = frames.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.Rx_Tx);
                         if (frame != null)
                         {
                             return frame.PDUs.FirstOrDefault();
@@ -1783,12 +1781,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // are reached only when no such hardware exists.
             if (parent is IController)
             {
-                return GetHardwareObjects(parent.Parent, busTypeEnum);
+                return GetHardwareObjects((IBnObject)parent.Parent, busTypeEnum);
             }
 
             if (parent is IMonitoringFilter)
             {
-                return GetHardwareObjects(parent.Parent, busTypeEnum);
+                return GetHardwareObjects((IBnObject)parent.Parent, busTypeEnum);
             }
 
             return Enumerable.Empty<IHardware>();

@@ -96,7 +96,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <summary>
         /// Direction of the message
         /// </summary>
-        private Direction direction = Direction.All;
+        private Direction direction = Direction.Rx_Tx;
 
         #endregion
 
@@ -145,7 +145,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // Direction decides which LPDU PopulateCRC, PopulateMessageLength and PopulateRawBytes
             // read from. It starts as All, which matches neither branch, so those methods would
             // return null.
-            this.direction = Direction.Send;
+            this.direction = Direction.Tx;
             // Enable is the only variable built eagerly. It is null when the document has no
             // Enable entry for this frame.
             this.En = this.GetMessageEnable(lpdutx);
@@ -159,7 +159,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // Receive frames have no eager variable, so every receive-side value is built on first
             // access.
-            this.direction = Direction.Receive;
+            this.direction = Direction.Rx;
         }
 
         #endregion
@@ -741,7 +741,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IVariable crc = null;
             // Send frames read DynamicLinFrameChecksum and receive frames read LinFrameChecksum.
             // The two results carry different names, "CRC" and "LinFrameChecksum".
-            if (this.direction == Direction.Send)
+            if (this.direction == Direction.Tx)
             {
                 if (this.txLDPU != null && this.txLDPU.DynamicLinFrameChecksum != null)
                 {
@@ -779,7 +779,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                         LINVariableType.Input.ToString() : LINVariableType.Display.ToString();
                 }
             }
-            else if (this.direction == Direction.Receive)
+            else if (this.direction == Direction.Rx)
             {
                 if (this.rxLPDU != null && this.rxLPDU.LinFrameChecksum != null)
                 {
@@ -827,7 +827,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IVariable msgLen = null;
             // Receive frames take the length from DLC and send frames from StaticDLC. Both produce
             // a variable with the name "FrameLen".
-            if (this.direction == Direction.Receive)
+            if (this.direction == Direction.Rx)
             {
                 if (this.rxLPDU != null && this.rxLPDU.DLC != null)
                 {
@@ -868,7 +868,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                         LINVariableType.Display.ToString();
                 }
             }
-            else if (this.direction == Direction.Send)
+            else if (this.direction == Direction.Tx)
             {
                 if (this.txLDPU != null && this.txLDPU.StaticDLC != null)
                 {
@@ -954,11 +954,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // configured. Because it is then non-null, a later read never repopulates it.
             this.rawBytes = new VariablePaths(this);
 
-            if (this.direction == Direction.Receive)
+            if (this.direction == Direction.Rx)
             {
                 this.PopulateRXRawBytes();
             }
-            else if (this.direction == Direction.Send)
+            else if (this.direction == Direction.Tx)
             {
                 this.PopulateTxRawBytes();
                 // populate TX read only raw bytes if TX ROB is enabled

@@ -1,16 +1,12 @@
 using torneTec.BusNavigator.Data.Model.Base;
-using torneTec.BusNavigator.Data.Model.Base.Attributes;
-using torneTec.BusNavigator.Data.Model.Base.LocalizedStrings;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Localization;
-using LocalizedStrings = torneTec.BusNavigator.Data.Model.Base.LocalizedStrings.LocalizedStrings;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using torneTec.BusNavigator.Data.Model.Features.Extensions;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
 {
@@ -69,7 +65,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
                 // CHANNELTYPE1 throws InvalidCastException when the matched element is another
                 // CHANNELTYPE subtype.
                 IEnumerable<CHANNELTYPE> channeltypeSet = variation.ELEMENTS.CHANNELS.Where(c => c.ID == channel.Key);
-                IBnChannel channelrefvalue = new BnFlexRayChannel(this, bussystemtype, variation, ecu, (CHANNELTYPE1)channeltypeSet.ElementAt(0));
+                IChannel channelrefvalue = new BnFlexRayChannel(this, bussystemtype, variation, ecu, (CHANNELTYPE1)channeltypeSet.ElementAt(0));
                 (this.Channels as Channels).Add(channelrefvalue);
             }
 

@@ -6,7 +6,6 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager;
-using torneTec.BusNavigator.Data.Model.Operations;
 using torneTec.BusNavigator.Internal;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -78,7 +77,7 @@ public class BmMessage : BnNamedObject, IBmMessage, IMessage, IDynamicLayoutable
 	/// </summary>
 	public object GenerateRXView()
 	{
-		if (Direction == Direction.RX || Direction == Direction.TXRX)
+		if (Direction == Direction.Rx || Direction == Direction.Rx_Tx)
 		{
 			return this.GetParent<IBusConfigurationInternal>()?.OnRXViewVisibleChange(this);
 		}
@@ -89,7 +88,7 @@ public class BmMessage : BnNamedObject, IBmMessage, IMessage, IDynamicLayoutable
 	/// </summary>
 	public object GenerateTXView()
 	{
-		if (Direction== Direction.TX || Direction == Direction.TXRX)
+		if (Direction== Direction.Tx || Direction == Direction.Rx_Tx)
 		{
 			return this.GetParent<IBusConfigurationInternal>()?.OnTXViewVisibleChange(this);
 		}

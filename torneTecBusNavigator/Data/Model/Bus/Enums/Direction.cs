@@ -7,6 +7,11 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Enums
     {
         Rx,
         Tx,
-        Rx_Tx
+        Rx_Tx,
+
+        /// <summary>
+        /// No direction set.
+        /// </summary>
+        Invalid
     }
 }

@@ -1,0 +1,11 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+
+namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.Ethernet
+{
+    /// <summary>
+    /// A collection of Ethernet parameter items.
+    /// </summary>
+    public interface IBmEthernetParameters : IBnNamedCollection<IBmEthernetParameter>
+    {
+    }
+}

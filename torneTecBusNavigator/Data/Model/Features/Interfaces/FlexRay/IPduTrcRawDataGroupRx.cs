@@ -1,0 +1,11 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+
+namespace torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay
+{
+    /// <summary>
+    /// PDU TRC raw data group Rx of the bus model.
+    /// </summary>
+    public interface IPduTrcRawDataGroupRx : IBnNamedObject
+    {
+    }
+}
