@@ -1,6 +1,5 @@
 using System.Xml;
 using System.Xml.Serialization;
-using BusNavigatorTypes;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {

@@ -1,4 +1,3 @@
-using BusNavigatorCommonTypes;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.Xml.Serialization;
-using BusNavigator.Tools.BusConfigurationDocument.resources;
-using BusNavigator.Tools.SignalDocument;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument;
 /// <summary>

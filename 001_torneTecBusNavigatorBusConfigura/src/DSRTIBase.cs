@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using BusNavigator.Tools.BusConfigurationDocument.resources;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument;
 

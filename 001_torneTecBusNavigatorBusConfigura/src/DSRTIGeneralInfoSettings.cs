@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using BusNavigator.Tools.BusConfigurationDocument.resources;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument;
 /// <summary>

@@ -1,4 +1,3 @@
-using torneTec.Runtime.InterfaceLayout;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -12,7 +12,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
         /// GenVariables, in document order. Any other child element, text or attribute goes to
         /// UnknownNode and is not stored.
         /// </summary>
-        private torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.DSGeneralDataContainer Read4_DSGeneralDataContainer(bool isNullable, bool checkType) {
+        private torneTec.BusNavigator.BusConfigurationDocument.DSGeneralDataContainer Read4_DSGeneralDataContainer(bool isNullable, bool checkType) {
             // The xsi:type is read before ReadNull, while the reader is still on the element's
             // attributes.
             System.Xml.XmlQualifiedName xsiType = checkType ? GetXsiType() : null;
@@ -35,11 +35,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             // The type check runs first, so a nil element with a wrong xsi:type still throws
             // rather than returning null.
             if (isNull) return null;
-            torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.DSGeneralDataContainer o;
-            o = new torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.DSGeneralDataContainer();
+            torneTec.BusNavigator.BusConfigurationDocument.DSGeneralDataContainer o;
+            o = new torneTec.BusNavigator.BusConfigurationDocument.DSGeneralDataContainer();
             // a_0 is a growable buffer and ca_0 is the number of slots used. The buffer may be
             // longer than ca_0, so it is trimmed before it is stored.
-            torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.DSMessageConfigParameter[] a_0 = null;
+            torneTec.BusNavigator.BusConfigurationDocument.DSMessageConfigParameter[] a_0 = null;
             int ca_0 = 0;
             // Any attribute other than an xmlns declaration is reported as unknown. The container
             // has no attributes of its own.
@@ -55,7 +55,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
                 Reader.Skip();
                 // The final true argument to ShrinkArray lets a null buffer through, so an empty
                 // container can leave GenVariables null instead of a zero-length array.
-                o.GenVariables = (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.DSMessageConfigParameter[])(System.Array)ShrinkArray(a_0, ca_0, typeof(torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.DSMessageConfigParameter), true);
+                o.GenVariables = (torneTec.BusNavigator.BusConfigurationDocument.DSMessageConfigParameter[])(System.Array)ShrinkArray(a_0, ca_0, typeof(torneTec.BusNavigator.BusConfigurationDocument.DSMessageConfigParameter), true);
                 return o;
             }
             Reader.ReadStartElement();
@@ -70,7 +70,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
                         // EnsureArrayIndex grows a_0 when ca_0 reaches its length, so the write at
                         // a_0[ca_0] is always in range. Nested items are read with checkType true,
                         // so each GenVar may carry its own xsi:type.
-                        a_0 = (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.DSMessageConfigParameter[])EnsureArrayIndex(a_0, ca_0, typeof(torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.DSMessageConfigParameter));a_0[ca_0++] = Read3_DSMessageConfigParameter(false, true);
+                        a_0 = (torneTec.BusNavigator.BusConfigurationDocument.DSMessageConfigParameter[])EnsureArrayIndex(a_0, ca_0, typeof(torneTec.BusNavigator.BusConfigurationDocument.DSMessageConfigParameter));a_0[ca_0++] = Read3_DSMessageConfigParameter(false, true);
                     }
                     else {
                         // The string lists the expected element names for the unknown-node event
@@ -89,7 +89,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
 
             // Trims the buffer to exactly ca_0 entries. For example, 3 GenVar elements in a buffer
             // of capacity 4 give an array of length 3.
-            o.GenVariables = (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.DSMessageConfigParameter[])(System.Array)ShrinkArray(a_0, ca_0, typeof(torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.DSMessageConfigParameter), true);
+            o.GenVariables = (torneTec.BusNavigator.BusConfigurationDocument.DSMessageConfigParameter[])(System.Array)ShrinkArray(a_0, ca_0, typeof(torneTec.BusNavigator.BusConfigurationDocument.DSMessageConfigParameter), true);
             // This consumes the container's end tag, so the caller's reader is left on the
             // following sibling.
             ReadEndElement();
@@ -100,7 +100,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
         /// Reads the VersionInformation element. Each of its six string children is optional and
         /// may appear in any order.
         /// </summary>
-        private torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.VersionInformation Read2_VersionInformation(bool isNullable, bool checkType) {
+        private torneTec.BusNavigator.BusConfigurationDocument.VersionInformation Read2_VersionInformation(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? GetXsiType() : null;
             bool isNull = false;
             if (isNullable) isNull = ReadNull();
@@ -115,8 +115,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
                 }
             }
             if (isNull) return null;
-            torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.VersionInformation o;
-            o = new torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.VersionInformation();
+            torneTec.BusNavigator.BusConfigurationDocument.VersionInformation o;
+            o = new torneTec.BusNavigator.BusConfigurationDocument.VersionInformation();
             // There is one flag per child: Matlab, RTIMMSU, RTICANMM, RTILINMM, XML and XSD, at
             // indices 0 to 5. A second occurrence of a child falls through to UnknownNode instead
             // of overwriting the first value.

@@ -59,7 +59,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
                 // ShrinkArray is called with true, so an empty or self-closing container yields an
                 // empty array rather than null. Callers can iterate ReactionSettings without a
                 // null check.
-                o.ReactionSettings = ( (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIReactionSettings[])(ShrinkArray(a41_ReactionSettings, ia41_ReactionSettings, typeof(DSRTIReactionSettings), true)));
+                o.ReactionSettings = ( (torneTec.BusNavigator.BusConfigurationDocument.DSRTIReactionSettings[])(ShrinkArray(a41_ReactionSettings, ia41_ReactionSettings, typeof(DSRTIReactionSettings), true)));
                 return o;
             }
             this.Reader.ReadStartElement();
@@ -78,7 +78,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
                         // EnsureArrayIndex returns the same array or a larger copy, so the result
                         // must be assigned back before indexing. Repeated Reaction elements are
                         // all kept, in document order.
-                        a41_ReactionSettings = ( (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIReactionSettings[])(EnsureArrayIndex(a41_ReactionSettings, ia41_ReactionSettings, typeof(DSRTIReactionSettings))));
+                        a41_ReactionSettings = ( (torneTec.BusNavigator.BusConfigurationDocument.DSRTIReactionSettings[])(EnsureArrayIndex(a41_ReactionSettings, ia41_ReactionSettings, typeof(DSRTIReactionSettings))));
                         // Each Reaction is read with checkType true, so an xsi:type other than
                         // DSRTIReactionSettings in the shared namespace throws.
                         a41_ReactionSettings[ia41_ReactionSettings++] = this.Read58_DSRTIReactionSettings(false, true);
@@ -101,7 +101,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             }
             // Trims the growth slack left by EnsureArrayIndex. The final array length equals the
             // number of Reaction elements read.
-            o.ReactionSettings = ( (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIReactionSettings[])(ShrinkArray(a41_ReactionSettings, ia41_ReactionSettings, typeof(DSRTIReactionSettings), true)));
+            o.ReactionSettings = ( (torneTec.BusNavigator.BusConfigurationDocument.DSRTIReactionSettings[])(ShrinkArray(a41_ReactionSettings, ia41_ReactionSettings, typeof(DSRTIReactionSettings), true)));
             // This consumes the container's end tag. The caller then resumes at the following
             // sibling.
             this.ReadEndElement();
@@ -289,7 +289,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             if (this.Reader.IsEmptyElement) {
                 this.Reader.Skip();
                 // An empty block still gets a non-null, zero-length ByteMap array.
-                o.ByteMap = ( (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIRawDataByteMap[])(ShrinkArray(a36_ByteMap, ia36_ByteMap, typeof(DSRTIRawDataByteMap), true)));
+                o.ByteMap = ( (torneTec.BusNavigator.BusConfigurationDocument.DSRTIRawDataByteMap[])(ShrinkArray(a36_ByteMap, ia36_ByteMap, typeof(DSRTIRawDataByteMap), true)));
                 return o;
             }
             this.Reader.ReadStartElement();
@@ -306,7 +306,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
                     }
                     else if (((object)(this.Reader.LocalName) == (object)(this.id136_ByteMap) 
                                 && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
-                        a36_ByteMap = ( (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIRawDataByteMap[])(EnsureArrayIndex(a36_ByteMap, ia36_ByteMap, typeof(DSRTIRawDataByteMap))));
+                        a36_ByteMap = ( (torneTec.BusNavigator.BusConfigurationDocument.DSRTIRawDataByteMap[])(EnsureArrayIndex(a36_ByteMap, ia36_ByteMap, typeof(DSRTIRawDataByteMap))));
                         a36_ByteMap[ia36_ByteMap++] = this.Read52_DSRTIRawDataByteMap(false, true);
                     }
                     else {
@@ -321,7 +321,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             }
             // Each entry's own Index attribute is not used to place or sort it. Position in the
             // array follows document order only.
-            o.ByteMap = ( (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIRawDataByteMap[])(ShrinkArray(a36_ByteMap, ia36_ByteMap, typeof(DSRTIRawDataByteMap), true)));
+            o.ByteMap = ( (torneTec.BusNavigator.BusConfigurationDocument.DSRTIRawDataByteMap[])(ShrinkArray(a36_ByteMap, ia36_ByteMap, typeof(DSRTIRawDataByteMap), true)));
             this.ReadEndElement();
             return o;
         }
@@ -449,7 +449,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             if (this.Reader.IsEmptyElement) {
                 this.Reader.Skip();
                 // An empty container gives a zero-length GlobalVariableList, never null.
-                o.GlobalVariableList = ( (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIGenericVariableTemplate[])(ShrinkArray(a38_GlobalVariableList, ia38_GlobalVariableList, typeof(DSRTIGenericVariableTemplate), true)));
+                o.GlobalVariableList = ( (torneTec.BusNavigator.BusConfigurationDocument.DSRTIGenericVariableTemplate[])(ShrinkArray(a38_GlobalVariableList, ia38_GlobalVariableList, typeof(DSRTIGenericVariableTemplate), true)));
                 return o;
             }
             this.Reader.ReadStartElement();
@@ -463,7 +463,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
                                 && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
                         // Like ByteMap, RXVar is unbounded. The array grows as needed and is
                         // trimmed once the loop ends.
-                        a38_GlobalVariableList = ( (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIGenericVariableTemplate[])(EnsureArrayIndex(a38_GlobalVariableList, ia38_GlobalVariableList, typeof(DSRTIGenericVariableTemplate))));
+                        a38_GlobalVariableList = ( (torneTec.BusNavigator.BusConfigurationDocument.DSRTIGenericVariableTemplate[])(EnsureArrayIndex(a38_GlobalVariableList, ia38_GlobalVariableList, typeof(DSRTIGenericVariableTemplate))));
                         // RX and TX containers share this template reader. Only the child element
                         // name, RXVar or TXVar, tells them apart.
                         a38_GlobalVariableList[ia38_GlobalVariableList++] = this.Read37_DSRTIGenericVariableTemplate(false, true);
@@ -478,7 +478,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
                 this.Reader.MoveToContent();
                 this.CheckReaderCount(ref whileIterations377, ref readerCount377);
             }
-            o.GlobalVariableList = ( (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIGenericVariableTemplate[])(ShrinkArray(a38_GlobalVariableList, ia38_GlobalVariableList, typeof(DSRTIGenericVariableTemplate), true)));
+            o.GlobalVariableList = ( (torneTec.BusNavigator.BusConfigurationDocument.DSRTIGenericVariableTemplate[])(ShrinkArray(a38_GlobalVariableList, ia38_GlobalVariableList, typeof(DSRTIGenericVariableTemplate), true)));
             this.ReadEndElement();
             return o;
         }
@@ -991,7 +991,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             if (this.Reader.IsEmptyElement) {
                 this.Reader.Skip();
                 // As on the receive side, an empty container yields a zero-length array, not null.
-                o.GlobalVariableList = ( (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIGenericVariableTemplate[])(ShrinkArray(a39_GlobalVariableList, ia39_GlobalVariableList, typeof(DSRTIGenericVariableTemplate), true)));
+                o.GlobalVariableList = ( (torneTec.BusNavigator.BusConfigurationDocument.DSRTIGenericVariableTemplate[])(ShrinkArray(a39_GlobalVariableList, ia39_GlobalVariableList, typeof(DSRTIGenericVariableTemplate), true)));
                 return o;
             }
             this.Reader.ReadStartElement();
@@ -1003,7 +1003,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
                 if ((this.Reader.NodeType == System.Xml.XmlNodeType.Element)) {
                     if (((object)(this.Reader.LocalName) == (object)(this.id156_TXVar) 
                                 && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
-                        a39_GlobalVariableList = ( (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIGenericVariableTemplate[])(EnsureArrayIndex(a39_GlobalVariableList, ia39_GlobalVariableList, typeof(DSRTIGenericVariableTemplate))));
+                        a39_GlobalVariableList = ( (torneTec.BusNavigator.BusConfigurationDocument.DSRTIGenericVariableTemplate[])(EnsureArrayIndex(a39_GlobalVariableList, ia39_GlobalVariableList, typeof(DSRTIGenericVariableTemplate))));
                         a39_GlobalVariableList[ia39_GlobalVariableList++] = this.Read37_DSRTIGenericVariableTemplate(false, true);
                     }
                     else {
@@ -1016,7 +1016,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
                 this.Reader.MoveToContent();
                 this.CheckReaderCount(ref whileIterations384, ref readerCount384);
             }
-            o.GlobalVariableList = ( (torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIGenericVariableTemplate[])(ShrinkArray(a39_GlobalVariableList, ia39_GlobalVariableList, typeof(DSRTIGenericVariableTemplate), true)));
+            o.GlobalVariableList = ( (torneTec.BusNavigator.BusConfigurationDocument.DSRTIGenericVariableTemplate[])(ShrinkArray(a39_GlobalVariableList, ia39_GlobalVariableList, typeof(DSRTIGenericVariableTemplate), true)));
             this.ReadEndElement();
             return o;
         }

@@ -537,7 +537,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
         /// Reads the root configuration object. With checkType set, an xsi:type other than the
         /// expected one in the expected namespace throws rather than being ignored.
         /// </summary>
-        private torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.CANConfiguration Read88_CANConfiguration(bool isNullable, bool checkType) {
+        private torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.CANConfiguration Read88_CANConfiguration(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -555,7 +555,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             if ((isNull == true)) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.CANConfiguration o = new torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.CANConfiguration();
+            torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.CANConfiguration o = new torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.CANConfiguration();
             bool[] paramsRead = new bool[4];
             // The root has no mapped attributes; every attribute other than an xmlns declaration
             // is reported as unknown and otherwise ignored.
@@ -642,7 +642,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
         /// <summary>
         /// Reads the RTI block, which holds at most one RTICANMM child.
         /// </summary>
-        private torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIBase Read87_DSRTIBase(bool isNullable, bool checkType) {
+        private torneTec.BusNavigator.BusConfigurationDocument.DSRTIBase Read87_DSRTIBase(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -657,7 +657,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             if ((isNull == true)) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIBase o = new torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTIBase();
+            torneTec.BusNavigator.BusConfigurationDocument.DSRTIBase o = new torneTec.BusNavigator.BusConfigurationDocument.DSRTIBase();
             bool[] paramsRead = new bool[1];
             while (Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(Reader.Name)) {
@@ -703,7 +703,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
         /// Reads the container holding three repeatable lists: monitoring entries, controller
         /// settings and gateway blocks. Children may appear in any order and any number of times.
         /// </summary>
-        private torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTICANMMContainer Read86_DSRTICANMMContainer(bool isNullable, bool checkType) {
+        private torneTec.BusNavigator.BusConfigurationDocument.DSRTICANMMContainer Read86_DSRTICANMMContainer(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -718,23 +718,23 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             if ((isNull == true)) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTICANMMContainer o = new torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTICANMMContainer();
+            torneTec.BusNavigator.BusConfigurationDocument.DSRTICANMMContainer o = new torneTec.BusNavigator.BusConfigurationDocument.DSRTICANMMContainer();
             // The lists are created before the empty-element check, so an empty or childless
             // element still yields three empty lists, never null.
             if ((o.CANMonitoringList == null)) {
-                o.CANMonitoringList = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.CANMonitoring>();
+                o.CANMonitoringList = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CANMonitoring>();
             }
             // Local aliases let the loop append without re-reading the properties; the null checks
             // below can only fire if a getter returns null after being set.
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.CANMonitoring> a_40_0 = o.CANMonitoringList;
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CANMonitoring> a_40_0 = o.CANMonitoringList;
             if ((o.CANMMControllerList == null)) {
-                o.CANMMControllerList = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTICANMMControllerSettings>();
+                o.CANMMControllerList = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DSRTICANMMControllerSettings>();
             }
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSRTICANMMControllerSettings> a_42_0 = o.CANMMControllerList;
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DSRTICANMMControllerSettings> a_42_0 = o.CANMMControllerList;
             if ((o.CANMMGatewayBlockList == null)) {
-                o.CANMMGatewayBlockList = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSCANMMGatewayBlockSettings>();
+                o.CANMMGatewayBlockList = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DSCANMMGatewayBlockSettings>();
             }
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSCANMMGatewayBlockSettings> a_44_0 = o.CANMMGatewayBlockList;
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DSCANMMGatewayBlockSettings> a_44_0 = o.CANMMGatewayBlockList;
             bool[] paramsRead = new bool[3];
             while (Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(Reader.Name)) {
@@ -804,7 +804,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
         /// Reads one gateway block. Name and Version come from attributes; TRCInfo is
         /// single-valued, while controllers, main blocks, variables, ECU lists and filters repeat.
         /// </summary>
-        private torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSCANMMGatewayBlockSettings Read85_DSCANMMGatewayBlockSettings(bool isNullable, bool checkType) {
+        private torneTec.BusNavigator.BusConfigurationDocument.DSCANMMGatewayBlockSettings Read85_DSCANMMGatewayBlockSettings(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -819,29 +819,29 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             if ((isNull == true)) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSCANMMGatewayBlockSettings o = new torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSCANMMGatewayBlockSettings();
+            torneTec.BusNavigator.BusConfigurationDocument.DSCANMMGatewayBlockSettings o = new torneTec.BusNavigator.BusConfigurationDocument.DSCANMMGatewayBlockSettings();
             // All five lists are created up front so a self-closing gateway block still exposes
             // empty lists rather than null.
             if ((o.CANMMController == null)) {
-                o.CANMMController = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsGateWayCANMMController>();
+                o.CANMMController = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsGateWayCANMMController>();
             }
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsGateWayCANMMController> a_50_0 = o.CANMMController;
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsGateWayCANMMController> a_50_0 = o.CANMMController;
             if ((o.CANMMMainBlock == null)) {
-                o.CANMMMainBlock = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsGateWayCANMMMainBlock>();
+                o.CANMMMainBlock = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsGateWayCANMMMainBlock>();
             }
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsGateWayCANMMMainBlock> a_52_0 = o.CANMMMainBlock;
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsGateWayCANMMMainBlock> a_52_0 = o.CANMMMainBlock;
             if ((o.Variable == null)) {
-                o.Variable = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsVariable>();
+                o.Variable = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsVariable>();
             }
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsVariable> a_54_0 = o.Variable;
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsVariable> a_54_0 = o.Variable;
             if ((o.ECUList == null)) {
-                o.ECUList = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsECUList>();
+                o.ECUList = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsECUList>();
             }
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsECUList> a_56_0 = o.ECUList;
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsECUList> a_56_0 = o.ECUList;
             if ((o.Filter == null)) {
-                o.Filter = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsGateWayFilter>();
+                o.Filter = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsGateWayFilter>();
             }
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsGateWayFilter> a_58_0 = o.Filter;
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsGateWayFilter> a_58_0 = o.Filter;
             bool[] paramsRead = new bool[8];
             while (Reader.MoveToNextAttribute()) {
                 // A repeated Name attribute is not possible in well-formed XML, but the flag also
@@ -959,7 +959,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
         /// Reads one gateway filter: type and direction attributes, at most one Message and one
         /// PDUFormat, and any number of Variable children.
         /// </summary>
-        private torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsGateWayFilter Read84_DsGateWayFilter(bool isNullable, bool checkType) {
+        private torneTec.BusNavigator.BusConfigurationDocument.DsGateWayFilter Read84_DsGateWayFilter(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -974,13 +974,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             if ((isNull == true)) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsGateWayFilter o = new torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsGateWayFilter();
+            torneTec.BusNavigator.BusConfigurationDocument.DsGateWayFilter o = new torneTec.BusNavigator.BusConfigurationDocument.DsGateWayFilter();
             // Created before the empty-element check so a filter without children has an empty
             // Variable list.
             if ((o.Variable == null)) {
-                o.Variable = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsVariable>();
+                o.Variable = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsVariable>();
             }
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsVariable> a_61_0 = o.Variable;
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsVariable> a_61_0 = o.Variable;
             bool[] paramsRead = new bool[5];
             while (Reader.MoveToNextAttribute()) {
                 if ((!(paramsRead[0]) 
@@ -1061,7 +1061,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
         /// and shortName fills NewShortName, so both can be present at once and are kept
         /// separately.
         /// </summary>
-        private torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsVariable Read80_DsVariable(bool isNullable, bool checkType) {
+        private torneTec.BusNavigator.BusConfigurationDocument.DsVariable Read80_DsVariable(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -1076,7 +1076,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             if ((isNull == true)) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsVariable o = new torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsVariable();
+            torneTec.BusNavigator.BusConfigurationDocument.DsVariable o = new torneTec.BusNavigator.BusConfigurationDocument.DsVariable();
             bool[] paramsRead = new bool[4];
             while (Reader.MoveToNextAttribute()) {
                 if ((!(paramsRead[0]) 
@@ -1146,7 +1146,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
         /// <summary>
         /// Reads a gateway message: one Name and any number of TxECU strings collected into TXECUS.
         /// </summary>
-        private torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSGateWayMessage Read83_DSGateWayMessage(bool isNullable, bool checkType) {
+        private torneTec.BusNavigator.BusConfigurationDocument.DSGateWayMessage Read83_DSGateWayMessage(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -1161,7 +1161,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             if ((isNull == true)) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSGateWayMessage o = new torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DSGateWayMessage();
+            torneTec.BusNavigator.BusConfigurationDocument.DSGateWayMessage o = new torneTec.BusNavigator.BusConfigurationDocument.DSGateWayMessage();
             // TxECU values are gathered in a growable array; ca_64 counts how many slots are
             // filled.
             string[] a_64_0 = null;
@@ -1226,7 +1226,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
         /// Reads an ECU list: an optional direction attribute and any number of ECU children,
         /// appended in document order.
         /// </summary>
-        private torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsECUList Read82_DsECUList(bool isNullable, bool checkType) {
+        private torneTec.BusNavigator.BusConfigurationDocument.DsECUList Read82_DsECUList(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -1241,13 +1241,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             if ((isNull == true)) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsECUList o = new torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsECUList();
+            torneTec.BusNavigator.BusConfigurationDocument.DsECUList o = new torneTec.BusNavigator.BusConfigurationDocument.DsECUList();
             // The ECU list exists even for a self-closing element, so callers see an empty list
             // rather than null.
             if ((o.ECU == null)) {
-                o.ECU = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsECU>();
+                o.ECU = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsECU>();
             }
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.DsECU> a_66_0 = o.ECU;
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.DsECU> a_66_0 = o.ECU;
             bool[] paramsRead = new bool[2];
             while (Reader.MoveToNextAttribute()) {
                 if ((!(paramsRead[0]) 

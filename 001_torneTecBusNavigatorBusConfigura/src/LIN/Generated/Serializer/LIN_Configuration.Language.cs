@@ -362,7 +362,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads the root configuration object. Its children follow a fixed sequence: GUID,
         /// VersionInformation, Databases, BusSystems.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.LINConfiguration Read51_LINConfiguration(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.LINConfiguration Read51_LINConfiguration(bool isNullable, bool checkType) {
             // The xsi:type is only read when checkType is set. Callers that have already
             // dispatched on the type pass false, so the check is not repeated.
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
@@ -381,7 +381,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.LINConfiguration o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.LINConfiguration();
+            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.LINConfiguration o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.LINConfiguration();
             // Attributes on the root are not mapped. Namespace declarations are skipped quietly,
             // and every other attribute goes to the unknown-node handling.
             while (Reader.MoveToNextAttribute()) {
@@ -467,7 +467,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads the BusSystems container. Its only recognised child is the LIN element. The same
         /// element name is also used under Databases, where it maps to a different type.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.LINBusSystemContainer Read50_LINBusSystemContainer(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.LINBusSystemContainer Read50_LINBusSystemContainer(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -482,7 +482,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.LINBusSystemContainer o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.LINBusSystemContainer();
+            global::torneTec.BusNavigator.BusConfigurationDocument.LINBusSystemContainer o = new global::torneTec.BusNavigator.BusConfigurationDocument.LINBusSystemContainer();
             // Each paramsRead slot marks a single-valued member as taken. A second LIN child does
             // not replace the first. It falls to the unknown-node handling instead.
             bool[] paramsRead = new bool[1];
@@ -529,7 +529,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads LIN bus details. It holds any number of Controller elements and at most one
         /// Monitoring element, in any order.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemLINDetails Read49_BusSystemLINDetails(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemLINDetails Read49_BusSystemLINDetails(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -544,7 +544,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemLINDetails o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemLINDetails();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemLINDetails o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemLINDetails();
             // The list is created before anything is read. Because of this, a document with no
             // Controller elements still gives an empty list, not null.
             if ((o.@Controllers == null)) {
@@ -612,7 +612,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// elements: TimeStamp_Enable, DATA_1 to DATA_4, then TimeStamp. Any element out of that
         /// order is treated as unknown.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TORNETECBusSystemsLINMonitoring Read48_TORNETECBusSystemsLINMonitoring(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.TORNETECBusSystemsLINMonitoring Read48_TORNETECBusSystemsLINMonitoring(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -627,7 +627,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TORNETECBusSystemsLINMonitoring o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TORNETECBusSystemsLINMonitoring();
+            global::torneTec.BusNavigator.BusConfigurationDocument.TORNETECBusSystemsLINMonitoring o = new global::torneTec.BusNavigator.BusConfigurationDocument.TORNETECBusSystemsLINMonitoring();
             while (Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(Reader.Name)) {
                     this.UnknownNode(((object)(o)));
@@ -714,7 +714,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// meaning share this one shape: optional Type and Tunable attributes, and four optional
         /// child elements.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TrcFeature Read22_TrcFeature(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.TrcFeature Read22_TrcFeature(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -741,7 +741,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TrcFeature o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TrcFeature();
+            global::torneTec.BusNavigator.BusConfigurationDocument.TrcFeature o = new global::torneTec.BusNavigator.BusConfigurationDocument.TrcFeature();
             // There are six slots, but only four child members and two attributes use them.
             // Indices 4 and 5 belong to the attributes and indices 0 to 3 to the child elements,
             // so both loops share the array without clashing.
@@ -835,7 +835,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads a scaling definition. It is a run of COMPU_SCALE elements followed by a run of
         /// COMPU_CONST elements. Constants placed before scales are not read as constants.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TrcFeatureCODING_TYPE Read21_TrcFeatureCODING_TYPE(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPE Read21_TrcFeatureCODING_TYPE(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -850,7 +850,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TrcFeatureCODING_TYPE o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TrcFeatureCODING_TYPE();
+            global::torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPE o = new global::torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPE();
             // Both lists are created up front. A CODING_TYPE with no entries gives two empty
             // lists, never null.
             if ((o.@CompuScale == null)) {
@@ -937,7 +937,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads one constant entry of a TrcFeature scaling. The data is carried only in the
         /// UpperLimit, LowerLimit and VT attributes.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TrcFeatureCODING_TYPECOMPU_CONST Read20_Item(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST Read20_Item(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -952,7 +952,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TrcFeatureCODING_TYPECOMPU_CONST o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TrcFeatureCODING_TYPECOMPU_CONST();
+            global::torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST o = new global::torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST();
             bool[] paramsRead = new bool[3];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -1016,7 +1016,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// factor and unit. This type has no Offset member. The signal-level scale type further
         /// down does.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TrcFeatureCODING_TYPECOMPU_SCALE Read19_Item(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE Read19_Item(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -1031,7 +1031,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TrcFeatureCODING_TYPECOMPU_SCALE o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.TrcFeatureCODING_TYPECOMPU_SCALE();
+            global::torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE o = new global::torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE();
             bool[] paramsRead = new bool[4];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -1100,7 +1100,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads a manipulation entry. It has the same child elements as TrcFeature, plus a Byte
         /// attribute kept as raw text, not as a number.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemManipulation Read26_BusSystemManipulation(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemManipulation Read26_BusSystemManipulation(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -1117,7 +1117,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemManipulation o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemManipulation();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemManipulation o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemManipulation();
             // The slot layout matches TrcFeature (0 to 3 for children, 4 and 5 for Type and
             // Tunable), with slot 6 added for Byte.
             bool[] paramsRead = new bool[7];
@@ -1212,7 +1212,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads a raw-data display entry. Its layout is the same as a manipulation entry, but the
         /// class is separate.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemRawDataDisplay Read27_BusSystemRawDataDisplay(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemRawDataDisplay Read27_BusSystemRawDataDisplay(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -1227,7 +1227,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemRawDataDisplay o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemRawDataDisplay();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemRawDataDisplay o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemRawDataDisplay();
             bool[] paramsRead = new bool[7];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[4] == false) 
@@ -1318,7 +1318,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads one controller. Ten scalar settings come from attributes and seven sub-blocks from
         /// child elements, which are accepted in any order.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemController Read47_BusSystemController(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemController Read47_BusSystemController(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -1333,7 +1333,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemController o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemController();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemController o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemController();
             bool[] paramsRead = new bool[17];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -1530,7 +1530,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// <summary>
         /// Reads controller monitoring. It is a strict sequence: LINUniqueID, then Enable.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.torneTecBusSystemsLINControllerMonitoring Read46_Item(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.torneTecBusSystemsLINControllerMonitoring Read46_Item(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -1545,7 +1545,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.torneTecBusSystemsLINControllerMonitoring o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.torneTecBusSystemsLINControllerMonitoring();
+            global::torneTec.BusNavigator.BusConfigurationDocument.torneTecBusSystemsLINControllerMonitoring o = new global::torneTec.BusNavigator.BusConfigurationDocument.torneTecBusSystemsLINControllerMonitoring();
             while (Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(Reader.Name)) {
                     this.UnknownNode(((object)(o)));
@@ -1601,7 +1601,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads the variation list. It holds any number of Variation elements and an optional Type
         /// attribute.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemVariations Read45_BusSystemVariations(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemVariations Read45_BusSystemVariations(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -1616,7 +1616,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemVariations o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemVariations();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemVariations o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemVariations();
             // The list is never null after this method returns, even when no variations are
             // present.
             if ((o.@VariationList == null)) {
@@ -1676,7 +1676,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads one variation: five attributes, then optional NetworkNodes and CaptureLPDUs
         /// blocks.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemVariation Read44_BusSystemVariation(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemVariation Read44_BusSystemVariation(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -1691,7 +1691,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemVariation o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemVariation();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemVariation o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemVariation();
             bool[] paramsRead = new bool[7];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -1790,7 +1790,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads the capture frame list: repeated CaptureLPDU elements and an optional Type
         /// attribute.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemCaptureLPDUs Read43_BusSystemCaptureLPDUs(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemCaptureLPDUs Read43_BusSystemCaptureLPDUs(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -1805,7 +1805,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemCaptureLPDUs o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemCaptureLPDUs();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemCaptureLPDUs o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemCaptureLPDUs();
             if ((o.@CaptureLPDUList == null)) {
                 o.@CaptureLPDUList = new System.Collections.Generic.List<BusSystemCaptureLPDU>();
             } 
@@ -1863,7 +1863,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads one captured frame. Only child elements are mapped. Any attribute other than xmlns
         /// is unknown, including ID, which this type takes only as an element.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemCaptureLPDU Read42_BusSystemCaptureLPDU(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemCaptureLPDU Read42_BusSystemCaptureLPDU(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -1878,7 +1878,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemCaptureLPDU o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemCaptureLPDU();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemCaptureLPDU o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemCaptureLPDU();
             bool[] paramsRead = new bool[6];
             while (Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(Reader.Name)) {
@@ -1963,7 +1963,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads a raw-data block: one optional ManipulationSwitch, plus any number of Manipulation
         /// and Display elements, mixed freely.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemRawData Read28_BusSystemRawData(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemRawData Read28_BusSystemRawData(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -1978,7 +1978,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemRawData o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemRawData();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemRawData o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemRawData();
             // Both lists are created up front, so consumers can iterate them without null checks
             // even for an empty RawData element.
             if ((o.@Manipulations == null)) {
@@ -2055,7 +2055,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads the network node list: repeated NetworkNode elements and an optional Type
         /// attribute.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemNetworkNodes Read41_BusSystemNetworkNodes(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemNetworkNodes Read41_BusSystemNetworkNodes(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -2070,7 +2070,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemNetworkNodes o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemNetworkNodes();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemNetworkNodes o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemNetworkNodes();
             if ((o.@NetworkNodeList == null)) {
                 o.@NetworkNodeList = new System.Collections.Generic.List<BusSystemNetworkNode>();
             } 
@@ -2128,7 +2128,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads one network node. It takes Name and isMaster attributes, then up to eight named
         /// child blocks in any order.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemNetworkNode Read40_BusSystemNetworkNode(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemNetworkNode Read40_BusSystemNetworkNode(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -2143,7 +2143,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemNetworkNode o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemNetworkNode();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemNetworkNode o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemNetworkNode();
             bool[] paramsRead = new bool[10];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -2262,7 +2262,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// <summary>
         /// Reads a schedule block with optional Source and Status elements in any order.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemNetworkNodeSchedule Read39_BusSystemNetworkNodeSchedule(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemNetworkNodeSchedule Read39_BusSystemNetworkNodeSchedule(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -2277,7 +2277,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemNetworkNodeSchedule o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemNetworkNodeSchedule();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemNetworkNodeSchedule o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemNetworkNodeSchedule();
             bool[] paramsRead = new bool[2];
             while (Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(Reader.Name)) {
@@ -2328,7 +2328,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads the frames of a node. RXLPDU and TXLPDU elements may be mixed, and each kind goes
         /// to its own list in document order.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemNetworkNodeLPDUs Read38_BusSystemNetworkNodeLPDUs(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemNetworkNodeLPDUs Read38_BusSystemNetworkNodeLPDUs(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -2343,7 +2343,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemNetworkNodeLPDUs o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemNetworkNodeLPDUs();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemNetworkNodeLPDUs o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemNetworkNodeLPDUs();
             if ((o.@RXLPDUs == null)) {
                 o.@RXLPDUs = new System.Collections.Generic.List<BusSystemRXLPDU>();
             } 
@@ -2416,7 +2416,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads one transmit frame. It takes five attributes and eleven child blocks, which are
         /// accepted in any order, each once.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemTXLPDU Read37_BusSystemTXLPDU(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemTXLPDU Read37_BusSystemTXLPDU(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -2431,7 +2431,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemTXLPDU o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemTXLPDU();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemTXLPDU o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemTXLPDU();
             bool[] paramsRead = new bool[16];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -2617,7 +2617,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads a signal list of the bus configuration: repeated ISignal elements and an optional
         /// Type attribute.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemISignals Read31_BusSystemISignals(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignals Read31_BusSystemISignals(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -2632,7 +2632,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemISignals o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemISignals();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignals o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignals();
             if ((o.@Signals == null)) {
                 o.@Signals = new System.Collections.Generic.List<BusSystemISignal>();
             } 
@@ -2689,7 +2689,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// <summary>
         /// Reads one signal of the bus configuration: a Name attribute and up to four child blocks.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemISignal Read30_BusSystemISignal(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal Read30_BusSystemISignal(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -2704,7 +2704,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemISignal o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemISignal();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal();
             bool[] paramsRead = new bool[5];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -2781,7 +2781,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// <summary>
         /// Reads a dynamic signal: optional Countdown and Value elements, in any order.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemISignalDynamicSignal Read29_BusSystemISignalDynamicSignal(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignalDynamicSignal Read29_BusSystemISignalDynamicSignal(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -2796,7 +2796,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemISignalDynamicSignal o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemISignalDynamicSignal();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignalDynamicSignal o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignalDynamicSignal();
             bool[] paramsRead = new bool[2];
             while (Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(Reader.Name)) {
@@ -2847,7 +2847,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads a trigger: any number of TriggerEvent elements, each read as a TrcFeature and kept
         /// in document order.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemTrigger Read36_BusSystemTrigger(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemTrigger Read36_BusSystemTrigger(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -2862,7 +2862,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemTrigger o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemTrigger();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemTrigger o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemTrigger();
             if ((o.@TriggerEvent == null)) {
                 o.@TriggerEvent = new System.Collections.Generic.List<TrcFeature>();
             } 
@@ -2912,7 +2912,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// <summary>
         /// Reads custom code with optional PreCRC and PostCRC blocks.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemCustomCode Read35_BusSystemCustomCode(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemCustomCode Read35_BusSystemCustomCode(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -2927,7 +2927,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemCustomCode o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemCustomCode();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemCustomCode o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemCustomCode();
             bool[] paramsRead = new bool[2];
             while (Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(Reader.Name)) {
@@ -2978,7 +2978,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads the user checksum settings. It has four optional TrcFeature children, each taken
         /// once.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemUserChecksum Read34_BusSystemUserChecksum(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemUserChecksum Read34_BusSystemUserChecksum(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -2993,7 +2993,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemUserChecksum o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemUserChecksum();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemUserChecksum o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemUserChecksum();
             bool[] paramsRead = new bool[4];
             while (Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(Reader.Name)) {
@@ -3059,7 +3059,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// <summary>
         /// Reads a dynamic DLC block with optional Countdown and Value children.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemDynamicDLC Read33_BusSystemDynamicDLC(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemDynamicDLC Read33_BusSystemDynamicDLC(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -3074,7 +3074,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemDynamicDLC o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemDynamicDLC();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemDynamicDLC o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemDynamicDLC();
             bool[] paramsRead = new bool[2];
             while (Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(Reader.Name)) {
@@ -3126,14 +3126,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// and no whitespace is trimmed. For example, "Unconditional" or "UNCONDITIONAL " throws
         /// and ends the read.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.FrameType Read24_FrameType(string s) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.FrameType Read24_FrameType(string s) {
             switch (s) {
                 case "UNCONDITIONAL":
-                    return global::torneTec.BusNavigator.BusConfigurationDocument.LIN.FrameType.UNCONDITIONAL;
+                    return global::torneTec.BusNavigator.BusConfigurationDocument.FrameType.UNCONDITIONAL;
                 case "EVENTTRIGGERED":
-                    return global::torneTec.BusNavigator.BusConfigurationDocument.LIN.FrameType.EVENTTRIGGERED;
+                    return global::torneTec.BusNavigator.BusConfigurationDocument.FrameType.EVENTTRIGGERED;
                 default:
-                    throw this.CreateUnknownConstantException(s, typeof(global::torneTec.BusNavigator.BusConfigurationDocument.LIN.FrameType));
+                    throw this.CreateUnknownConstantException(s, typeof(global::torneTec.BusNavigator.BusConfigurationDocument.FrameType));
             }
         }
         
@@ -3141,7 +3141,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads one receive frame. It shares the five attributes of the transmit frame and adds
         /// receive-side children such as RXDeltaTime, DLC_Setpoint and Error.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemRXLPDU Read32_BusSystemRXLPDU(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemRXLPDU Read32_BusSystemRXLPDU(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -3156,7 +3156,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemRXLPDU o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemRXLPDU();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemRXLPDU o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemRXLPDU();
             bool[] paramsRead = new bool[15];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -3328,7 +3328,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads a variation switch: optional Switch, Variation and ActiveVariation blocks in any
         /// order.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemVariationSwitch Read23_BusSystemVariationSwitch(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemVariationSwitch Read23_BusSystemVariationSwitch(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -3343,7 +3343,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemVariationSwitch o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.BusSystemVariationSwitch();
+            global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemVariationSwitch o = new global::torneTec.BusNavigator.BusConfigurationDocument.BusSystemVariationSwitch();
             bool[] paramsRead = new bool[3];
             while (Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(Reader.Name)) {
@@ -3404,7 +3404,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// <summary>
         /// Reads the Databases block. Its only child is LIN, which holds the database entries.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsLINDatabases Read18_DsLINDatabases(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.DsLINDatabases Read18_DsLINDatabases(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -3419,7 +3419,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsLINDatabases o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsLINDatabases();
+            global::torneTec.BusNavigator.BusConfigurationDocument.DsLINDatabases o = new global::torneTec.BusNavigator.BusConfigurationDocument.DsLINDatabases();
             bool[] paramsRead = new bool[1];
             while (Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(Reader.Name)) {
@@ -3462,7 +3462,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads the database list: any number of Database elements. The list is never null
         /// afterwards.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.LINDatabaseContainer Read17_LINDatabaseContainer(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.LINDatabaseContainer Read17_LINDatabaseContainer(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -3477,7 +3477,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.LINDatabaseContainer o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.LINDatabaseContainer();
+            global::torneTec.BusNavigator.BusConfigurationDocument.LINDatabaseContainer o = new global::torneTec.BusNavigator.BusConfigurationDocument.LINDatabaseContainer();
             if ((o.@Databases == null)) {
                 o.@Databases = new System.Collections.Generic.List<DSLINDatabase>();
             } 
@@ -3526,7 +3526,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads one imported database: a DatabaseName attribute, then optional NetworkNodes and
         /// LPDUs blocks.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLINDatabase Read16_DSLINDatabase(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.DSLINDatabase Read16_DSLINDatabase(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -3541,7 +3541,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLINDatabase o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLINDatabase();
+            global::torneTec.BusNavigator.BusConfigurationDocument.DSLINDatabase o = new global::torneTec.BusNavigator.BusConfigurationDocument.DSLINDatabase();
             bool[] paramsRead = new bool[3];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -3602,7 +3602,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads the frames of a database. LPDU and EventLPDU elements may be mixed, and each kind
         /// goes to its own list.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLPDUs Read15_DSLPDUs(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.DSLPDUs Read15_DSLPDUs(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -3617,7 +3617,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLPDUs o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLPDUs();
+            global::torneTec.BusNavigator.BusConfigurationDocument.DSLPDUs o = new global::torneTec.BusNavigator.BusConfigurationDocument.DSLPDUs();
             if ((o.@LPDU == null)) {
                 o.@LPDU = new System.Collections.Generic.List<DSLPDU>();
             } 
@@ -3681,7 +3681,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads an event-triggered frame of a database: Name and CollisionResolver attributes, and
         /// repeated AssociatedLPDUs elements.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsEventLPDU Read14_DsEventLPDU(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.DsEventLPDU Read14_DsEventLPDU(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -3696,7 +3696,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsEventLPDU o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsEventLPDU();
+            global::torneTec.BusNavigator.BusConfigurationDocument.DsEventLPDU o = new global::torneTec.BusNavigator.BusConfigurationDocument.DsEventLPDU();
             if ((o.@AssociatedLPDUs == null)) {
                 o.@AssociatedLPDUs = new System.Collections.Generic.List<DsAssociatedLPDU>();
             } 
@@ -3766,7 +3766,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads one associated frame reference. Only its Name attribute is mapped, and any content
         /// is unknown.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsAssociatedLPDU Read13_DsAssociatedLPDU(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.DsAssociatedLPDU Read13_DsAssociatedLPDU(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -3781,7 +3781,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsAssociatedLPDU o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsAssociatedLPDU();
+            global::torneTec.BusNavigator.BusConfigurationDocument.DsAssociatedLPDU o = new global::torneTec.BusNavigator.BusConfigurationDocument.DsAssociatedLPDU();
             bool[] paramsRead = new bool[1];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -3824,7 +3824,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads one database frame. It takes four attributes, then repeated Sender and Receiver
         /// elements and one optional ISignals block.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLPDU Read12_DSLPDU(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.DSLPDU Read12_DSLPDU(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -3839,7 +3839,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLPDU o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLPDU();
+            global::torneTec.BusNavigator.BusConfigurationDocument.DSLPDU o = new global::torneTec.BusNavigator.BusConfigurationDocument.DSLPDU();
             if ((o.@SenderECUs == null)) {
                 o.@SenderECUs = new System.Collections.Generic.List<DSSenderECU>();
             } 
@@ -3960,7 +3960,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// <summary>
         /// Reads a database signal list: repeated ISignal elements and no attributes.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsISignals Read11_DsISignals(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.DsISignals Read11_DsISignals(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -3975,7 +3975,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsISignals o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsISignals();
+            global::torneTec.BusNavigator.BusConfigurationDocument.DsISignals o = new global::torneTec.BusNavigator.BusConfigurationDocument.DsISignals();
             if ((o.@ISignal == null)) {
                 o.@ISignal = new System.Collections.Generic.List<DsISignal>();
             } 
@@ -4023,7 +4023,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// <summary>
         /// Reads one database signal. It takes three attributes and at most one COMPU_TYPE child.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsISignal Read10_DsISignal(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.DsISignal Read10_DsISignal(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -4038,7 +4038,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsISignal o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DsISignal();
+            global::torneTec.BusNavigator.BusConfigurationDocument.DsISignal o = new global::torneTec.BusNavigator.BusConfigurationDocument.DsISignal();
             // Slot 0 is never set in this method. The three attributes use slots 1 to 3.
             bool[] paramsRead = new bool[4];
             while (Reader.MoveToNextAttribute()) {
@@ -4116,7 +4116,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads a signal scaling definition. It is a run of COMPU_SCALE elements followed by a run
         /// of COMPU_CONST elements, with the same state rules as the TrcFeature scaling reader.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.ISignalCOMPU_TYPE Read9_ISignalCOMPU_TYPE(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.ISignalCOMPU_TYPE Read9_ISignalCOMPU_TYPE(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -4131,7 +4131,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.ISignalCOMPU_TYPE o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.ISignalCOMPU_TYPE();
+            global::torneTec.BusNavigator.BusConfigurationDocument.ISignalCOMPU_TYPE o = new global::torneTec.BusNavigator.BusConfigurationDocument.ISignalCOMPU_TYPE();
             if ((o.@COMPU_SCALE == null)) {
                 o.@COMPU_SCALE = new System.Collections.Generic.List<ISignalCOMPU_TYPECOMPU_SCALE>();
             } 
@@ -4208,7 +4208,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads one signal constant entry. Its limits are unsigned 32-bit integers, not floats, so
         /// "1.5" or "-1" throws.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.ISignalCOMPU_TYPECOMPU_CONST Read8_ISignalCOMPU_TYPECOMPU_CONST(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.ISignalCOMPU_TYPECOMPU_CONST Read8_ISignalCOMPU_TYPECOMPU_CONST(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -4223,7 +4223,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.ISignalCOMPU_TYPECOMPU_CONST o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.ISignalCOMPU_TYPECOMPU_CONST();
+            global::torneTec.BusNavigator.BusConfigurationDocument.ISignalCOMPU_TYPECOMPU_CONST o = new global::torneTec.BusNavigator.BusConfigurationDocument.ISignalCOMPU_TYPECOMPU_CONST();
             bool[] paramsRead = new bool[3];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -4282,7 +4282,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads one signal scale entry. Its limits are unsigned 64-bit integers. Scale and offset
         /// are doubles in the XML number format, so "0.5" works and "0,5" throws.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.ISignalCOMPU_TYPECOMPU_SCALE Read7_ISignalCOMPU_TYPECOMPU_SCALE(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.ISignalCOMPU_TYPECOMPU_SCALE Read7_ISignalCOMPU_TYPECOMPU_SCALE(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -4297,7 +4297,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.ISignalCOMPU_TYPECOMPU_SCALE o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.ISignalCOMPU_TYPECOMPU_SCALE();
+            global::torneTec.BusNavigator.BusConfigurationDocument.ISignalCOMPU_TYPECOMPU_SCALE o = new global::torneTec.BusNavigator.BusConfigurationDocument.ISignalCOMPU_TYPECOMPU_SCALE();
             bool[] paramsRead = new bool[5];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -4374,7 +4374,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// <summary>
         /// Reads one receiver reference. Its Name attribute maps to ReceiverEcuName.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSReceivECU Read6_DSReceivECU(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.DSReceivECU Read6_DSReceivECU(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -4389,7 +4389,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSReceivECU o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSReceivECU();
+            global::torneTec.BusNavigator.BusConfigurationDocument.DSReceivECU o = new global::torneTec.BusNavigator.BusConfigurationDocument.DSReceivECU();
             bool[] paramsRead = new bool[1];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -4431,7 +4431,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// <summary>
         /// Reads one sender reference. Its Name attribute maps to SenderECUName.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSSenderECU Read5_DSSenderECU(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.DSSenderECU Read5_DSSenderECU(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -4446,7 +4446,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSSenderECU o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSSenderECU();
+            global::torneTec.BusNavigator.BusConfigurationDocument.DSSenderECU o = new global::torneTec.BusNavigator.BusConfigurationDocument.DSSenderECU();
             bool[] paramsRead = new bool[1];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -4488,7 +4488,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// <summary>
         /// Reads the node list of a database: repeated NetworkNode elements and no attributes.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLINNetworNodes Read4_DSLINNetworNodes(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.DSLINNetworNodes Read4_DSLINNetworNodes(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -4503,7 +4503,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLINNetworNodes o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLINNetworNodes();
+            global::torneTec.BusNavigator.BusConfigurationDocument.DSLINNetworNodes o = new global::torneTec.BusNavigator.BusConfigurationDocument.DSLINNetworNodes();
             if ((o.@NetworkNode == null)) {
                 o.@NetworkNode = new System.Collections.Generic.List<DSLINNetworkNode>();
             } 
@@ -4552,7 +4552,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads one database node. All seven values are attributes, and any child content is
         /// unknown.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLINNetworkNode Read3_DSLINNetworkNode(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.DSLINNetworkNode Read3_DSLINNetworkNode(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -4567,7 +4567,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLINNetworkNode o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.DSLINNetworkNode();
+            global::torneTec.BusNavigator.BusConfigurationDocument.DSLINNetworkNode o = new global::torneTec.BusNavigator.BusConfigurationDocument.DSLINNetworkNode();
             bool[] paramsRead = new bool[7];
             while (Reader.MoveToNextAttribute()) {
                 if (((paramsRead[0] == false) 
@@ -4660,7 +4660,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
         /// Reads the version block. It has six optional text children in any order, each taken
         /// once, and all are kept as unparsed strings.
         /// </summary>
-        private global::torneTec.BusNavigator.BusConfigurationDocument.LIN.VersionInformation Read2_VersionInformation(bool isNullable, bool checkType) {
+        private global::torneTec.BusNavigator.BusConfigurationDocument.VersionInformation Read2_VersionInformation(bool isNullable, bool checkType) {
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             bool isNull = false;
             if (isNullable) {
@@ -4675,7 +4675,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             } 
-            global::torneTec.BusNavigator.BusConfigurationDocument.LIN.VersionInformation o = new global::torneTec.BusNavigator.BusConfigurationDocument.LIN.VersionInformation();
+            global::torneTec.BusNavigator.BusConfigurationDocument.VersionInformation o = new global::torneTec.BusNavigator.BusConfigurationDocument.VersionInformation();
             bool[] paramsRead = new bool[6];
             while (Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(Reader.Name)) {

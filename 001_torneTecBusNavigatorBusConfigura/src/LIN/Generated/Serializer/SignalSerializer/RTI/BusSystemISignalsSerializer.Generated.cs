@@ -18,14 +18,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
     ///    Create an instance of this class:
     ///       BusSystemISignalsSerializer serializer = new BusSystemISignalsSerializer();
     ///    Serialize an object (of type 
-    ///    torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.BusSystemISignals)
+    ///    torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignals)
     ///       serializer.Serialize(textWriter or XmlWriter or streamObject, objectToSerialize);
     ///    Deserialize. Call the CanDeserialize method to test if the deserializer
     ///    can handle the object in the stream. If the method returns true, then
     ///    call Deserialize.
     ///       if (serializer.CanDeserialize(xmlReader, "RootNameInXml"))
-    ///         torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.BusSystemISignals o; 
-    ///         o = (torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.BusSystemISignals)serializer.Deserialize(xmlReader);
+    ///         torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignals o; 
+    ///         o = (torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignals)serializer.Deserialize(xmlReader);
     /// </code>
     /// </remarks>
     public sealed class BusSystemISignalsSerializer : XmlSerializer1 {
@@ -137,14 +137,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignals o;
-            o = new torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignals();
+            torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignals o;
+            o = new torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignals();
             // The list is created before reading children so each ISignal can be appended. As a
             // result, a document with no ISignal elements still yields an empty list, never null.
             if ((o.Signals == null)) {
-                o.Signals = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignal>();
+                o.Signals = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal>();
             }
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignal> a_1 = (System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignal>)o.Signals;
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal> a_1 = (System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal>)o.Signals;
             // Each flag lets the matching attribute be stored once. A repeated Type attribute
             // falls through to UnknownNode and the first value is kept.
             bool[] paramsRead = new bool[2];
@@ -206,8 +206,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignal o;
-            o = new torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignal();
+            torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal o;
+            o = new torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal();
             // Slot 0 is the Name attribute and slots 1 to 4 are the four child elements. A second
             // Value, Constant, ManipulationSwitch or DynamicSignal is treated as unknown, so the
             // first one wins.
@@ -279,8 +279,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignalDynamicSignal o;
-            o = new torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignalDynamicSignal();
+            torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignalDynamicSignal o;
+            o = new torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignalDynamicSignal();
             // Slot 0 is Countdown and slot 1 is Value. This element takes no attributes at all, so
             // every non-xmlns attribute is reported as unknown.
             bool[] paramsRead = new bool[2];
@@ -336,8 +336,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature o;
-            o = new torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature();
+            torneTec.BusNavigator.BusConfigurationDocument.TrcFeature o;
+            o = new torneTec.BusNavigator.BusConfigurationDocument.TrcFeature();
             // Slots 0 to 3 guard the four child elements and slots 4 and 5 guard the Type and
             // Tunable attributes. The indexes must stay distinct when a member is added.
             bool[] paramsRead = new bool[6];
@@ -417,18 +417,18 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPE o;
-            o = new torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPE();
+            torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPE o;
+            o = new torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPE();
             // Both lists are created up front, so a CODING_TYPE with no entries reads back with
             // two empty lists.
             if ((o.CompuScale == null)) {
-                o.CompuScale = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_SCALE>();
+                o.CompuScale = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE>();
             }
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_SCALE> a_1 = (System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_SCALE>)o.CompuScale;
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE> a_1 = (System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE>)o.CompuScale;
             if ((o.CompuConst == null)) {
-                o.CompuConst = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_CONST>();
+                o.CompuConst = new System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST>();
             }
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_CONST> a1_1 = (System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_CONST>)o.CompuConst;
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST> a1_1 = (System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST>)o.CompuConst;
             bool[] paramsRead = new bool[2];
             while (Reader.MoveToNextAttribute()) {
                 if (!IsXmlnsAttribute(Reader.Name)) {
@@ -510,8 +510,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_CONST o;
-            o = new torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_CONST();
+            torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST o;
+            o = new torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST();
             // Three attributes are read: UpperLimit, LowerLimit and VT. An attribute that is
             // absent leaves the property at its initial value.
             bool[] paramsRead = new bool[3];
@@ -573,8 +573,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             if (isNull) {
                 return null;
             }
-            torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_SCALE o;
-            o = new torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_SCALE();
+            torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE o;
+            o = new torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE();
             // Scale is optional in the XML because the writer leaves it out when it equals 1. A
             // missing Scale keeps whatever value the object was created with.
             bool[] paramsRead = new bool[4];
@@ -676,83 +676,83 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
                 return;
             }
             TopLevelElement();
-            Write8_BusSystemISignals(@"ISignals", @"", ((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignals)o), true, false);
+            Write8_BusSystemISignals(@"ISignals", @"", ((torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignals)o), true, false);
         }
         
-        private void Write8_BusSystemISignals(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignals o, bool isNullable, bool needType) {
+        private void Write8_BusSystemISignals(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignals o, bool isNullable, bool needType) {
             if ((o == null)) {
                 if (isNullable) WriteNullTagLiteral(n, ns);
                 return;
             }
             // Only the exact class is accepted; a subclass throws unless an xsi:type is being
             // written.
-            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignals))) throw CreateUnknownTypeException(o);
+            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignals))) throw CreateUnknownTypeException(o);
             WriteStartElement(n, ns, o, false, null);
             // needType is false on every call in this writer, so xsi:type is never emitted here.
             if (needType) WriteXsiType(@"ISignals", @"");
             // A null Type string leaves the attribute out. It reads back as null rather than as an
             // empty string.
             WriteAttribute(@"Type", @"", ((string)o.@Type));
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignal> a_1 = (System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignal>)((System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignal>)o.@Signals);
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal> a_1 = (System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal>)((System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal>)o.@Signals);
             // A null Signals list is written as an element with no children. The reader then turns
             // it into an empty list, so null does not survive a round trip.
-            if (((System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignal>)a_1) != null) {
+            if (((System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal>)a_1) != null) {
                 for (int ia = 0; ia < a_1.Count; ia++) {
-                    Write7_BusSystemISignal(@"ISignal", @"", ((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignal)a_1[ia]), false, false);
+                    Write7_BusSystemISignal(@"ISignal", @"", ((torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal)a_1[ia]), false, false);
                 }
             }
             WriteEndElement(o);
         }
         
-        private void Write7_BusSystemISignal(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignal o, bool isNullable, bool needType) {
+        private void Write7_BusSystemISignal(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal o, bool isNullable, bool needType) {
             if ((o == null)) {
                 if (isNullable) WriteNullTagLiteral(n, ns);
                 return;
             }
-            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignal))) throw CreateUnknownTypeException(o);
+            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignal))) throw CreateUnknownTypeException(o);
             WriteStartElement(n, ns, o, false, null);
             if (needType) WriteXsiType(@"BusSystemISignal", @"");
             WriteAttribute(@"Name", @"", ((string)o.@Name));
             // Null members are left out completely. The reader keeps them null because it only
             // assigns members it finds.
-            if (((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature)o.@Value) != null) {
-                Write5_TrcFeature(@"Value", @"", ((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature)o.@Value), false, false);
+            if (((torneTec.BusNavigator.BusConfigurationDocument.TrcFeature)o.@Value) != null) {
+                Write5_TrcFeature(@"Value", @"", ((torneTec.BusNavigator.BusConfigurationDocument.TrcFeature)o.@Value), false, false);
             }
-            if (((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature)o.@Constant) != null) {
-                Write5_TrcFeature(@"Constant", @"", ((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature)o.@Constant), false, false);
+            if (((torneTec.BusNavigator.BusConfigurationDocument.TrcFeature)o.@Constant) != null) {
+                Write5_TrcFeature(@"Constant", @"", ((torneTec.BusNavigator.BusConfigurationDocument.TrcFeature)o.@Constant), false, false);
             }
-            if (((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature)o.@ManipulationSwitch) != null) {
-                Write5_TrcFeature(@"ManipulationSwitch", @"", ((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature)o.@ManipulationSwitch), false, false);
+            if (((torneTec.BusNavigator.BusConfigurationDocument.TrcFeature)o.@ManipulationSwitch) != null) {
+                Write5_TrcFeature(@"ManipulationSwitch", @"", ((torneTec.BusNavigator.BusConfigurationDocument.TrcFeature)o.@ManipulationSwitch), false, false);
             }
-            if (((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignalDynamicSignal)o.@DynamicSignal) != null) {
-                Write6_BusSystemISignalDynamicSignal(@"DynamicSignal", @"", ((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignalDynamicSignal)o.@DynamicSignal), false, false);
+            if (((torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignalDynamicSignal)o.@DynamicSignal) != null) {
+                Write6_BusSystemISignalDynamicSignal(@"DynamicSignal", @"", ((torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignalDynamicSignal)o.@DynamicSignal), false, false);
             }
             WriteEndElement(o);
         }
         
-        private void Write6_BusSystemISignalDynamicSignal(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignalDynamicSignal o, bool isNullable, bool needType) {
+        private void Write6_BusSystemISignalDynamicSignal(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignalDynamicSignal o, bool isNullable, bool needType) {
             if ((o == null)) {
                 if (isNullable) WriteNullTagLiteral(n, ns);
                 return;
             }
-            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.BusSystemISignalDynamicSignal))) throw CreateUnknownTypeException(o);
+            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.BusSystemISignalDynamicSignal))) throw CreateUnknownTypeException(o);
             WriteStartElement(n, ns, o, false, null);
             if (needType) WriteXsiType(@"BusSystemISignalDynamicSignal", @"");
-            if (((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature)o.@Countdown) != null) {
-                Write5_TrcFeature(@"Countdown", @"", ((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature)o.@Countdown), false, false);
+            if (((torneTec.BusNavigator.BusConfigurationDocument.TrcFeature)o.@Countdown) != null) {
+                Write5_TrcFeature(@"Countdown", @"", ((torneTec.BusNavigator.BusConfigurationDocument.TrcFeature)o.@Countdown), false, false);
             }
-            if (((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature)o.@Value) != null) {
-                Write5_TrcFeature(@"Value", @"", ((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature)o.@Value), false, false);
+            if (((torneTec.BusNavigator.BusConfigurationDocument.TrcFeature)o.@Value) != null) {
+                Write5_TrcFeature(@"Value", @"", ((torneTec.BusNavigator.BusConfigurationDocument.TrcFeature)o.@Value), false, false);
             }
             WriteEndElement(o);
         }
         
-        private void Write5_TrcFeature(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature o, bool isNullable, bool needType) {
+        private void Write5_TrcFeature(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.TrcFeature o, bool isNullable, bool needType) {
             if ((o == null)) {
                 if (isNullable) WriteNullTagLiteral(n, ns);
                 return;
             }
-            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeature))) throw CreateUnknownTypeException(o);
+            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.TrcFeature))) throw CreateUnknownTypeException(o);
             WriteStartElement(n, ns, o, false, null);
             if (needType) WriteXsiType(@"TrcFeature", @"");
             WriteAttribute(@"Type", @"", ((string)o.@Type));
@@ -764,46 +764,46 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             WriteElementString(@"TrcFileHierarchy", @"", ((string)o.@TrcFileHierarchy));
             // The write order here is TrcFileHierarchy, CODING_TYPE, DataType, VariableName. The
             // reader accepts these in any order.
-            if (((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPE)o.@CodingType) != null) {
-                Write4_TrcFeatureCODING_TYPE(@"CODING_TYPE", @"", ((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPE)o.@CodingType), false, false);
+            if (((torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPE)o.@CodingType) != null) {
+                Write4_TrcFeatureCODING_TYPE(@"CODING_TYPE", @"", ((torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPE)o.@CodingType), false, false);
             }
             WriteElementString(@"DataType", @"", ((string)o.@DataType));
             WriteElementString(@"VariableName", @"", ((string)o.@VariableName));
             WriteEndElement(o);
         }
         
-        private void Write4_TrcFeatureCODING_TYPE(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPE o, bool isNullable, bool needType) {
+        private void Write4_TrcFeatureCODING_TYPE(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPE o, bool isNullable, bool needType) {
             if ((o == null)) {
                 if (isNullable) WriteNullTagLiteral(n, ns);
                 return;
             }
-            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPE))) throw CreateUnknownTypeException(o);
+            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPE))) throw CreateUnknownTypeException(o);
             WriteStartElement(n, ns, o, false, null);
             if (needType) WriteXsiType(null, @"");
             // Scales are written before constants, which the reader's state machine requires. If
             // this order were reversed, every COMPU_SCALE after the first COMPU_CONST would be
             // dropped on reading.
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_SCALE> a_1 = (System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_SCALE>)((System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_SCALE>)o.@CompuScale);
-            if (((System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_SCALE>)a_1) != null) {
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE> a_1 = (System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE>)((System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE>)o.@CompuScale);
+            if (((System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE>)a_1) != null) {
                 for (int ia = 0; ia < a_1.Count; ia++) {
-                    Write2_Item(@"COMPU_SCALE", @"", ((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_SCALE)a_1[ia]), false, false);
+                    Write2_Item(@"COMPU_SCALE", @"", ((torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE)a_1[ia]), false, false);
                 }
             }
-            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_CONST> a1_1 = (System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_CONST>)((System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_CONST>)o.@CompuConst);
-            if (((System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_CONST>)a1_1) != null) {
+            System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST> a1_1 = (System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST>)((System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST>)o.@CompuConst);
+            if (((System.Collections.Generic.List<torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST>)a1_1) != null) {
                 for (int ia = 0; ia < a1_1.Count; ia++) {
-                    Write3_Item(@"COMPU_CONST", @"", ((torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_CONST)a1_1[ia]), false, false);
+                    Write3_Item(@"COMPU_CONST", @"", ((torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST)a1_1[ia]), false, false);
                 }
             }
             WriteEndElement(o);
         }
         
-        private void Write3_Item(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_CONST o, bool isNullable, bool needType) {
+        private void Write3_Item(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST o, bool isNullable, bool needType) {
             if ((o == null)) {
                 if (isNullable) WriteNullTagLiteral(n, ns);
                 return;
             }
-            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_CONST))) throw CreateUnknownTypeException(o);
+            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_CONST))) throw CreateUnknownTypeException(o);
             WriteStartElement(n, ns, o, false, null);
             if (needType) WriteXsiType(null, @"");
             // XmlConvert.ToString writes floats in invariant form, for example 0.25 as "0.25".
@@ -814,12 +814,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
             WriteEndElement(o);
         }
         
-        private void Write2_Item(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_SCALE o, bool isNullable, bool needType) {
+        private void Write2_Item(string n, string ns, torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE o, bool isNullable, bool needType) {
             if ((o == null)) {
                 if (isNullable) WriteNullTagLiteral(n, ns);
                 return;
             }
-            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI.TrcFeatureCODING_TYPECOMPU_SCALE))) throw CreateUnknownTypeException(o);
+            if (!needType && !(o.GetType() == typeof(torneTec.BusNavigator.BusConfigurationDocument.TrcFeatureCODING_TYPECOMPU_SCALE))) throw CreateUnknownTypeException(o);
             WriteStartElement(n, ns, o, false, null);
             if (needType) WriteXsiType(null, @"");
             WriteAttribute(@"UpperLimit", @"", System.Xml.XmlConvert.ToString(((float)o.@UpperLimit)));
