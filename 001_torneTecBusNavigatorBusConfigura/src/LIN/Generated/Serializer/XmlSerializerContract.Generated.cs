@@ -52,7 +52,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serialize
                     System.Collections.Hashtable _tmp = new System.Collections.Hashtable();
                     // The key pairs the full type name with the root name and namespace. The value
                     // names the reader entry point used for that type.
-                    _tmp["torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.LINConfiguration::torneTec:False:"] = "Read51_torneTec";
+                    _tmp["torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.LINConfiguration::torneTec:False:"] = "Read52_torneTec";
                     if ((this.readMethods == null)) {
                         this.readMethods = _tmp;
                     }
