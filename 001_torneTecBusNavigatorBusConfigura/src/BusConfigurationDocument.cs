@@ -11,7 +11,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     using torneTec.BusNavigator.Data.Model.Extensions;
     using torneTec.BusNavigator.Data.Model.Features.Interfaces.BusManager;
     using torneTec.BusNavigator.Internal;
-    using torneTec.BusNavigator.Model.VIsWiseBusObjects.Configuration;
     using System.Runtime.InteropServices;
     using System;
     using torneTec.BusNavigator.BusConfigurationDocument.BusManager.Common;

@@ -887,7 +887,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // Aliases always go to the node's first channel; a node with no channels throws, and
             // HandleMessage catches that.
             IChannel channel = requiredNetworkNode.Channels[0];
-            IMessage busMessagealias = new CanAliasMessage(message as torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can.ICanMessage, direction, channel);
+            IMessage busMessagealias = new CanAliasMessage(message as torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can.ICanMessage, direction, channel, message.Name);
             channel.BusMessages.Add(busMessagealias);
             (message as IMessageInternal).IsECUPresent = true;
         }

@@ -1,5 +1,4 @@
 using torneTec.BusNavigator.Accessor;
-using torneTec.BusNavigator.BusConfigurationDocument.Configuration;
 using torneTec.BusNavigator.Business.Enums;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;

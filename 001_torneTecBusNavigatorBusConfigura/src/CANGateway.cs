@@ -61,7 +61,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
         public void LocateConsumer()
         {
-            IBusConfigurationInternal busConfig = ModelExtensions.GetParent<IBusConfigurationInternal>(this);
+            IBusConfigurationInternal busConfig = BnObjectExtensions.GetParent<IBusConfigurationInternal>(this);
             if (null != busConfig)
             {
                 busConfig.OnLocateConsumer(this);
@@ -170,7 +170,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         public object GenerateView()
         {
-            IBusConfigurationInternal busConfig = ModelExtensions.GetParent<IBusConfigurationInternal>(this);
+            IBusConfigurationInternal busConfig = BnObjectExtensions.GetParent<IBusConfigurationInternal>(this);
             return busConfig?.OnViewVisibleChangeEvent(this, new EventArgs());
         }
 

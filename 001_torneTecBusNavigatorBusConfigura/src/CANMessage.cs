@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
-using torneTec.BusNavigator.Extensibility.Features.CanMessageDialog;
 using torneTec.BusNavigator.BusConfigurationDocument.Properties;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;

@@ -7,6 +7,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.BusConfigurationDocument.Helper;
+using torneTec.BusNavigator.BusConfigurationDocument.BusManager.Common;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.Services.ErrorService;
 using torneTec.BusNavigator.BusConfigurationDocument.Properties;

@@ -119,5 +119,21 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
 
         #endregion IValueChangedReceiver Members
+
+        /// <summary>
+        /// Sets the variation value at which the matrix is active.
+        /// </summary>
+        public void SetRTICANMMBlockVariationValue(int variationValue)
+        {
+            VariationValue = variationValue;
+        }
+
+        /// <summary>
+        /// Switches the matrix off.
+        /// </summary>
+        public void DeActivate()
+        {
+            Active = false;
+        }
     }
 }

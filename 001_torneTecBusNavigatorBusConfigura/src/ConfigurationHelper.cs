@@ -12,7 +12,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     using System.Text;
     using System.Xml.Schema;
     using System.Xml.Serialization;
-    using torneTec.BusCodingLib;
     using torneTec.BusNavigator.Business.Enums;
     using torneTec.BusNavigator.BusConfigurationDocument.Properties;
     using torneTec.BusNavigator.BusNavigatorCommonTypes;

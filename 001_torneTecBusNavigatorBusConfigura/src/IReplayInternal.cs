@@ -1,6 +1,5 @@
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
-using torneTec.Runtime.InterfaceRegistry;
 using System;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument

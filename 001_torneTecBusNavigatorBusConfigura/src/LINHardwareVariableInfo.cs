@@ -48,7 +48,7 @@ public class LINHardwareVariableInfo : BnObject, IHardwareVariableInfo
                 // The variable name is the last segment of the slash-separated path and TrcPath
                 // keeps the full path, e.g. "A/B/Id" gives Name "Id".
                 var nodes = linMonitoring.DATA_1.TrcFileHierarchy.Split('/');
-                monitoringId.Name = nodes[^1];
+                monitoringId.Name = nodes[nodes.Length - 1];
                 monitoringId.TrcPath = linMonitoring.DATA_1.TrcFileHierarchy;
             }
 
@@ -56,7 +56,7 @@ public class LINHardwareVariableInfo : BnObject, IHardwareVariableInfo
             {
                 monitoringService = new Variable(string.Empty, this);
                 var nodes = linMonitoring.DATA_2.TrcFileHierarchy.Split('/');
-                monitoringService.Name = nodes[^1];
+                monitoringService.Name = nodes[nodes.Length - 1];
                 monitoringService.TrcPath = linMonitoring.DATA_2.TrcFileHierarchy;
             }
 
@@ -66,7 +66,7 @@ public class LINHardwareVariableInfo : BnObject, IHardwareVariableInfo
             {
                 var payLoad3 = new Variable(string.Empty, this);
                 var nodes = linMonitoring.DATA_3.TrcFileHierarchy.Split('/');
-                payLoad3.Name = nodes[^1];
+                payLoad3.Name = nodes[nodes.Length - 1];
                 payLoad3.TrcPath = linMonitoring.DATA_3.TrcFileHierarchy;
                 payloadVariables.Add(payLoad3);
             }
@@ -75,7 +75,7 @@ public class LINHardwareVariableInfo : BnObject, IHardwareVariableInfo
             {
                 var payLoad4 = new Variable(string.Empty, this);
                 var nodes = linMonitoring.DATA_4.TrcFileHierarchy.Split('/');
-                payLoad4.Name = nodes[^1];
+                payLoad4.Name = nodes[nodes.Length - 1];
                 payLoad4.TrcPath = linMonitoring.DATA_4.TrcFileHierarchy;
                 payloadVariables.Add(payLoad4);
             }
@@ -84,7 +84,7 @@ public class LINHardwareVariableInfo : BnObject, IHardwareVariableInfo
             {
                 monitoringTimeStamp = new Variable(string.Empty, this);
                 var nodes = linMonitoring.TimeStamp.TrcFileHierarchy.Split('/');
-                monitoringTimeStamp.Name = nodes[^1];
+                monitoringTimeStamp.Name = nodes[nodes.Length - 1];
                 monitoringTimeStamp.TrcPath = linMonitoring.TimeStamp.TrcFileHierarchy;
             }
 
@@ -93,7 +93,7 @@ public class LINHardwareVariableInfo : BnObject, IHardwareVariableInfo
                 monitoringTimeStampEnable = new Variable(string.Empty, this);
 
                 var nodes = linMonitoring.TimeStamp_Enable.TrcFileHierarchy.Split('/');
-                monitoringTimeStampEnable.Name = nodes[^1];
+                monitoringTimeStampEnable.Name = nodes[nodes.Length - 1];
                 monitoringTimeStampEnable.TrcPath = linMonitoring.TimeStamp_Enable.TrcFileHierarchy;
             }
         }

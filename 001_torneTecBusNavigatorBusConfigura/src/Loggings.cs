@@ -1,4 +1,3 @@
-using torneTec.BusNavigator.BusConfigurationDocument.Base;
 using torneTec.BusNavigator.BusConfigurationDocument.Helper;
 using torneTec.BusNavigator.BusConfigurationDocument.Wizards;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
@@ -43,7 +42,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // The name is made unique among the parent's objects before construction, so TryAdd is
             // not rejected for a duplicate name.
             string name = GenerateName(protocolType, StrLoggerPrefix, Parent);
-            Logging addedLogging = new Logging(Parent, protocolType, name);
+            Logging addedLogging = new Logging(Parent, protocolType, name, null);
 
             if (TryAdd(addedLogging))
             {

@@ -1,4 +1,3 @@
-using torneTec.BusNavigator.BusConfigurationDocument.Base;
 using torneTec.BusNavigator.BusConfigurationDocument.Wizards;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Helper;
@@ -50,7 +49,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
             // Option changes are forwarded as HostMonitoringOptionsChanged and as an object model
             // property change.
-            hostMonitoringOptions = new HostMonitoringOptions(parentMonitor: this);
+            hostMonitoringOptions = new HostMonitoringOptions(parent: this);
             this.hostMonitoringOptions.PropertyChanged += OnHostMonitoringOptionsChanged;
         }
 
@@ -88,7 +87,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             {
                 // A new configuration is built on every read from the current update rate and
                 // capture filter.
-                return new Capturing.ConfigSpecGeneratorCan().CreateMonitoringConfig(
+                return new ConfigSpecGeneratorCan().CreateMonitoringConfig(
                     this.Parent as IBnObject,
                     this.ProtocolType,
                     this.hostMonitoringOptions.UpdateRate,

@@ -18,6 +18,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         public static string RingBufferSizeValueRangeTip => $"[{RingBufferSizeValueMin}...{RingBufferSizeValueMax}]";
         public static double RingBufferSizeValueMax => 1000000;
         public static double RingBufferSizeValueMin => 10;
+        /// <summary>
+        /// The default lies between min 10 and max 1000000 records.
+        /// </summary>
+        public static double RingBufferSizeValueDefault => 40000;
 
         public static string UpdateRateValueRangeTip => $"[{UpdateRateValueMin}...{UpdateRateValueMax}]";
         public static int UpdateRateValueMax => 1000;

@@ -1,6 +1,5 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.FlexRay;
-using torneTec.BusNavigator.Localization;
 using torneTec.BusNavigator.Data.Model.Extensions;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY

@@ -2,7 +2,6 @@ using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.FlexRay;
 using torneTec.BusNavigator.Data.Model.Extensions;
-using torneTec.BusNavigator.Localization;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
 {

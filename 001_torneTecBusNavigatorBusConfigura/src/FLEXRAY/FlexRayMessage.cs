@@ -7,7 +7,6 @@ using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay;
 using torneTec.BusNavigator.Internal;
-using torneTec.ConfigurationIO;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -94,7 +93,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
             }
 
             this.PhysicalSignals = new PhysicalSignals(this);
-            foreach (var includedSigal in includedpdutype2.INCLUDEDSIGNALS)
+            foreach (INCLUDEDSIGNALTYPE1 includedSigal in includedpdutype2.INCLUDEDSIGNALS)
             {
                 // Each signal receives the enclosing PDU entry, not just the signal entry, so it
                 // can read data from the PDU it belongs to.

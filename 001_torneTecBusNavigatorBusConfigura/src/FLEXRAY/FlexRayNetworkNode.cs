@@ -2,7 +2,6 @@ using torneTec.BusNavigator.Data.Model.Base;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
-using torneTec.BusNavigator.Localization;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using torneTec.BusNavigator.Data.Model.Features;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay;
-using torneTec.BusNavigator.Exceptions.Write;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY;
 

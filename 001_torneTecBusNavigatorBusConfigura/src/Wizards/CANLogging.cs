@@ -326,7 +326,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards
         private Button btnOK;
         private Button btnCancel;
         private Button btnHelp;
-        private NumericTextBox numUpDownDuration;
+        private CommonControls.NumericTextBox numUpDownDuration;
         private Label lblLoggerName;
         private TextBox txtLoggerName;
         private ComboBox comboBoxTimeAxis;

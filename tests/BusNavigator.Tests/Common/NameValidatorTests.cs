@@ -22,7 +22,7 @@ namespace BusNavigator.Tests.Common
 
             public string Name { get; set; }
 
-            public object Parent => null;
+            public object Parent { get; set; }
 
             public bool IsNameUnique(string newName) =>
                 !Array.Exists(siblingNames, n => n.Equals(newName, StringComparison.InvariantCultureIgnoreCase)) &&

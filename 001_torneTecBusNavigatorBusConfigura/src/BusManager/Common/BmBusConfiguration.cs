@@ -1,3 +1,4 @@
+using System;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.BusManager.Common;

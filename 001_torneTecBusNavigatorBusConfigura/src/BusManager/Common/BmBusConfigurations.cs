@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace torneTec.BusNavigator.BusConfigurationDocument.BusManager.Common;
 
 /// <summary>

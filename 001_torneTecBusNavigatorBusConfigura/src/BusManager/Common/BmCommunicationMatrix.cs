@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Diagnostics.CodeAnalysis;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
@@ -196,5 +197,21 @@ public class BmCommunicationMatrix : BnNamedObject, IBmCommunicationMatrix, ICom
     public void OnValueChanged(object value, string variablePath)
     {
         Active = System.Convert.ToByte(VariationValue) == System.Convert.ToByte(value);
+    }
+
+    /// <summary>
+    /// Sets the variation value at which the matrix is active.
+    /// </summary>
+    public void SetRTICANMMBlockVariationValue(int variationValue)
+    {
+        VariationValue = variationValue;
+    }
+
+    /// <summary>
+    /// Switches the matrix off.
+    /// </summary>
+    public void DeActivate()
+    {
+        Active = false;
     }
 }

@@ -1,3 +1,4 @@
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using System.Diagnostics.CodeAnalysis;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;

@@ -6,7 +6,6 @@ using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
 using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
-using torneTec.BusNavigator.UserObjects;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.BusManager.Common;

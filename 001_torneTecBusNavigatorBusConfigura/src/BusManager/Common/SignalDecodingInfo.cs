@@ -13,6 +13,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.BusManager.Common;
 public class SignalDecodingInfo : ISignalDecodingInfo
 {
     /// <summary>
+    /// Codes of <see cref="DataType"/> as the signal configuration gives them (0 unsigned, 1 signed).
+    /// </summary>
+    public static class SignalDataType
+    {
+        public const int Unsigned = 0;
+    }
+
+    /// <summary>
     /// Defaults to an empty string instead of null, so callers can use it without a null check.
     /// </summary>
     public string Unit { get; set; } = string.Empty;

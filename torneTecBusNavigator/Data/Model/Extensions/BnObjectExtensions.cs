@@ -1,3 +1,4 @@
+using torneTec.BusNavigator.Business.Enums;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
@@ -37,6 +38,14 @@ namespace torneTec.BusNavigator.Data.Model.Extensions
         public static bool IsBelowBusManagerController(this IBnObject bnObject)
         {
             return bnObject.GetParent<IController>() is IBmIdentifier;
+        }
+
+        /// <summary>
+        /// True when the monitor lies below a bus manager controller or belongs to a standalone configuration.
+        /// </summary>
+        public static bool IsBusManagerOrCanStandalone(this IMonitor monitor)
+        {
+            return monitor.IsBelowBusManagerController() || monitor.GetParent<IBusConfiguration>()?.SystemType == SystemType.Standalone;
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using torneTec.BusNavigator.BusConfigurationDocument.Wizards.GeneralFrameGenerator;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN

@@ -5,5 +5,9 @@ namespace torneTec.BusNavigator.Data.Model.Base.Interfaces
     /// </summary>
     public interface IBnUniqueNamedObject : IBnNamedObject
     {
+        /// <summary>
+        /// True when no sibling already carries <paramref name="newName"/>.
+        /// </summary>
+        bool IsNameUnique(string newName);
     }
 }

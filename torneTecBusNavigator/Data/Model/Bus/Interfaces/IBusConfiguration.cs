@@ -1,3 +1,4 @@
+using torneTec.BusNavigator.Business.Enums;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
@@ -16,5 +17,7 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Interfaces
         IMonitors Monitors { get; }
 
         IMonitoringFilters Filters { get; }
+
+        SystemType SystemType { get; }
     }
 }

@@ -1,3 +1,4 @@
+using torneTec.BusNavigator.Business.Enums;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
@@ -16,5 +17,7 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
         string LogFileFullPath { get; set; }
 
         bool EnableBusStatistics { get; set; }
+
+        TimeAxis TimeAxis { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Internal.MonitoringViewSettings;
 
 namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
 {
@@ -10,5 +11,7 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
         bool IsMonitoring { get; set; }
 
         IHostMonitoringOptions HostMonitoringOptions { get; }
+
+        IMonitorSetting MonitorSetting { get; set; }
     }
 }

@@ -6,7 +6,7 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
     /// <summary>
     /// A user object: monitor, logger, filter or replay.
     /// </summary>
-    public interface IUserObject : IBnNamedObject
+    public interface IUserObject : IBnUniqueNamedObject
     {
         /// <summary>
         /// Gets the bus type.

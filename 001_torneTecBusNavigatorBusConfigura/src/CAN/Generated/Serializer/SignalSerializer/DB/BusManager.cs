@@ -346,6 +346,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.BusManager.J1939
 {
     using System.ComponentModel;
     using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager.J1939;
+    using torneTec.BusNavigator.Data.Model.Bus.Enums;
 
     /// <summary>
     /// ExpandableObjectConverter lets a property grid unfold these read-only values in place.
