@@ -2,7 +2,7 @@ using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.Internal.MonitoringViewSettings;
 using System.Collections.Generic;
 using System.ComponentModel;
-using torneTec.BusNavigator.Automation.Internal;
+using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
 
@@ -25,12 +25,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
         /// <summary>
         /// Hands the resync to the logger/monitor/replay service. It throws if Parent is not an
-        /// IBnMonitor, or if the service cannot be resolved.
+        /// IMonitor, or if the service cannot be resolved.
         /// </summary>
         public void ResyncFromControl()
         {
             var monitor = BusNavigatorServiceProvider.GetService<ILoggerMonitorReplayService>();
-            monitor.ResyncFromControl((IBnMonitor)Parent);
+            monitor.ResyncFromControl((IMonitor)Parent);
         }
 
         #region Implementation of IMonitoringViewSettings
