@@ -181,7 +181,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             {
                 // Either short-name property may hold the name. The first matching variable wins
                 // and the search stops there; with no match the method returns null.
-                if (dsVariable.ShortName == shortName || dsVariable.Short_Name == shortName)
+                if (dsVariable.ShortName == shortName || dsVariable.NewShortName == shortName)
                 {
                     // Each successful lookup builds a new wrapper, and the property getters cache
                     // it so repeated reads return the same object.
