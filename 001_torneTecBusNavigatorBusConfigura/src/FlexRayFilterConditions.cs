@@ -226,13 +226,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
       /// <summary>
       /// Clones each condition into a new collection that shares the same parent. Every item must
-      /// be a FlexRayFilterCondition, or the loop cast throws.
+      /// be cloneable, or the loop cast throws.
       /// </summary>
       public object Clone()
       {
          FlexRayFilterConditions blockInfos = new FlexRayFilterConditions(Parent);
 
-         foreach (FlexRayFilterCondition data in this)
+         foreach (ICloneable data in this)
          {
             blockInfos.Add((internal_Interface.IBnFlexRayFilterCondition)((ICloneable)data).Clone());
          }

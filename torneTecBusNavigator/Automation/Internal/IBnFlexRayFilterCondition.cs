@@ -1,3 +1,6 @@
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
+using torneTec.BusNavigator.Internal;
+
 namespace torneTec.BusNavigator.Automation.Internal
 {
     /// <summary>
@@ -14,9 +17,19 @@ namespace torneTec.BusNavigator.Automation.Internal
         /// </summary>
         object Channel { get; }
 
+        /// <summary>
+        /// The channels (A, B or both) that the condition covers.
+        /// </summary>
+        FlexRayChannelType ChannelType { get; }
+
         int CycleRepetition { get; }
 
         FilterConditionType FilterType { get; }
+
+        /// <summary>
+        /// The network node of a network node condition.
+        /// </summary>
+        INetworkNode NetworkNode { get; }
 
         bool NullFrame { get; }
 
