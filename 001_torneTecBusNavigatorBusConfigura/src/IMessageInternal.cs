@@ -21,7 +21,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         bool IsECUPresent { get; set; }
 
         /// <summary>
-        /// The underlying RTI client message.
+        /// The RTI message entry of the CAN configuration behind the message.
         /// </summary>
         DSRTIMessage RTIMessage { get; }
 

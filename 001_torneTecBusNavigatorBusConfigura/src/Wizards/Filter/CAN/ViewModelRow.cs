@@ -4,7 +4,6 @@ using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 
-
 namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
 {
     /// <summary>
