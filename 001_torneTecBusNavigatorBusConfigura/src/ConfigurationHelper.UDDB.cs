@@ -95,5 +95,19 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
             return null;
         }
+
+        /// <summary>
+        /// The DBC start value (GenMsgStartValue, a number) as the 16 hex digits of the 8 message bytes;
+        /// a text that is no number is returned as it is.
+        /// </summary>
+        public static string GetMsgStartValue(string startValue)
+        {
+            ulong value;
+            if (!ulong.TryParse(startValue, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out value))
+            {
+                return startValue;
+            }
+            return value.ToString("X16", System.Globalization.CultureInfo.InvariantCulture);
+        }
     }
 }

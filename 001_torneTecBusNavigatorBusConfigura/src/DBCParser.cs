@@ -65,6 +65,34 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IntializeParser();
         }
 
+        /// <summary>
+        /// Creates the native parser and registers this object as its client, unless that is done already
+        /// </summary>
+        public void Initialize()
+        {
+            if (m_DbcParser == null)
+                IntializeParser();
+        }
+
+        /// <summary>
+        /// Releases the native parser
+        /// </summary>
+        public void DeInitialize()
+        {
+            m_DbcParser = null;
+        }
+
+        /// <summary>
+        /// Returns the errors collected while parsing, one a line
+        /// </summary>
+        /// <returns>the error lines</returns>
+        public string GetErrorString()
+        {
+            string[] errorLines = new string[m_ErrorLines.Count];
+            m_ErrorLines.CopyTo(errorLines, 0);
+            return string.Join(Environment.NewLine, errorLines);
+        }
+
         private void IntializeParser()
         {
             DBCHandlerServerAssembly.DsCDBCHandlerServerParserClass dbcHandlerServerParser = new DBCHandlerServerAssembly.DsCDBCHandlerServerParserClass();

@@ -1,6 +1,4 @@
 using System;
-using RBS.Model.Dbc.Decoding;
-using RBS.MDF;
 using torneTec.BusNavigator.Internal;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument

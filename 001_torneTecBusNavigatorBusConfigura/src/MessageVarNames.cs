@@ -147,7 +147,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <summary>
         /// Append new members only at the end so that existing positions stay intact.
         /// </summary>
-        DNIDX
+        DNIDX,
+
+        MsgIdNumFormat
     }
 }
 
