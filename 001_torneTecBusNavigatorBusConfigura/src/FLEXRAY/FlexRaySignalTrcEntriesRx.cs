@@ -7,6 +7,8 @@ using torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY;
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
 {
     using torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay;
+    using IVariable = torneTec.BusNavigator.Data.Model.Features.Interfaces.IVariable;
+    using IBnObject = torneTec.BusNavigator.Data.Model.Base.Interfaces.IBnObject;
     /// <summary>
     /// Holds the receive trace variables of one signal, built once from the database entry.
     /// </summary>
@@ -58,25 +60,33 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
             }
         }
 
+        object IBnObject.Parent
+        {
+            get { return parent; }
+            set { parent = value; }
+        }
+
+        public string Name { get; set; }
+
         #endregion
 
         /// <summary>
         /// Setters do nothing, so the variables can only change by rebuilding the object from the
         /// database entry.
         /// </summary>
-        Automation.Internal.IBnVariable ISignalTrcEntriesRx.PhysicalValue
+        IVariable ISignalTrcEntriesRx.PhysicalValue
         {
-            get { return physicalValue; }
+            get { return physicalValue as IVariable; }
             set { }
         }
-        Automation.Internal.IBnVariable ISignalTrcEntriesRx.Status
+        IVariable ISignalTrcEntriesRx.Status
         {
-            get { return status; }
+            get { return status as IVariable; }
             set { }
         }
-        Automation.Internal.IBnVariable ISignalTrcEntriesRx.Value
+        IVariable ISignalTrcEntriesRx.Value
         {
-            get { return value; }
+            get { return value as IVariable; }
             set { }
         }
     }

@@ -1,6 +1,8 @@
 using torneTec.BusNavigator.Automation.Internal;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces.FlexRay;
 using torneTec.BusNavigator.BusConfigurationDocument.InternalInterfaces;
+using IVariable = torneTec.BusNavigator.Data.Model.Features.Interfaces.IVariable;
+using IBnObject = torneTec.BusNavigator.Data.Model.Base.Interfaces.IBnObject;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
 {
@@ -139,6 +141,26 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
         public object Parent
         {
             get { return parent; }
+        }
+
+        object IBnObject.Parent
+        {
+            get { return parent; }
+            set { parent = value; }
+        }
+
+        public string Name { get; set; }
+
+        IVariable ISignalTrcEntriesTx.PhysicalValue
+        {
+            get { return physicalValue as IVariable; }
+            set { }
+        }
+
+        IVariable ISignalTrcEntriesTx.Value
+        {
+            get { return value as IVariable; }
+            set { }
         }
 
         public IBnVariable PhysicalValue
