@@ -580,7 +580,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             if (!string.IsNullOrEmpty(uddbModel.UserDBName))
                 uddbModel.NewMatrix.Name = uddbModel.UserDBName;
 
-            (uddbModel.NewMatrix as ICommunicationMatrixInternal).IsFixConnection = uddbModel.IsFixConnection();
+            (uddbModel.NewMatrix as CANUDDBCommunicationMatrix).IsFixConnection = uddbModel.IsFixConnection();
             uddbModel.NewMatrix.VariationValue = oldVarValue;
         }
 

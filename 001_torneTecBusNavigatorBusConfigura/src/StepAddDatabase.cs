@@ -128,7 +128,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
       {
           if (m_UDDBModel.WizardFlow == WizardFlows.UpdateDatabase && m_IsValidationSuccess)
           {
-              ((ICommunicationMatrixInternal)m_UDDBModel.NewMatrix).AddReadOnlyMessages(m_UDDBModel.OldMatrix);
+              ((CANUDDBCommunicationMatrix)m_UDDBModel.NewMatrix).AddReadOnlyMessages(m_UDDBModel.OldMatrix);
           }
 
       }
@@ -140,7 +140,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     {
       if (m_UDDBModel.WizardFlow == WizardFlows.UpdateDatabase)
       {
-          ((ICommunicationMatrixInternal)m_UDDBModel.NewMatrix).AddReadOnlyMessages(m_UDDBModel.OldMatrix);
+          ((CANUDDBCommunicationMatrix)m_UDDBModel.NewMatrix).AddReadOnlyMessages(m_UDDBModel.OldMatrix);
       }
     }
 

@@ -313,7 +313,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // next call.
             if (m_ReadOnlyMessages.Count == 0)
             {
-                m_ReadOnlyMessages = (this.OldMatrix as ICommunicationMatrixInternal).ReadOnlyMessages;
+                m_ReadOnlyMessages = (this.OldMatrix as CANUDDBCommunicationMatrix).ReadOnlyMessages;
             }
             return m_ReadOnlyMessages;
         }
