@@ -24,6 +24,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
 
         /// <summary>
+        /// Empty list of a signal that has no RTI signal behind it (a user database signal).
+        /// </summary>
+        public CANPhysicalSignalVNPairs(object parent)
+            : this(null, 0, 0)
+        {
+        }
+
+        /// <summary>
         /// Finds a pair by exact, case-sensitive name match and returns the first match, or null if
         /// none matches; Name must not be null.
         /// </summary>

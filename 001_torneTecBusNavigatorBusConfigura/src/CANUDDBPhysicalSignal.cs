@@ -292,6 +292,65 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
         #endregion
 
+        #region IPhysicalSignalInternal
+        public bool IsSignalDefaultValueSameAsDBC()
+        {
+            return IniVal == DBCIniVal;
+        }
+
+        public bool IsSignalMinSameAsDBC()
+        {
+            return Min == DBCMin;
+        }
+
+        public bool IsSignalMaxSameAsDBC()
+        {
+            return Max == DBCMax;
+        }
+
+        public bool IsSignalErrorValSameAsDBC()
+        {
+            return SgnErrorValue == DBCSgnErrorValue;
+        }
+
+        /// <summary>
+        /// Takes over the configurable values (start, min, max and error value) of another user
+        /// database signal; false if the object is none.
+        /// </summary>
+        public bool UpdateConfiguration(object thisObject)
+        {
+            CANUDDBPhysicalSignal signal = thisObject as CANUDDBPhysicalSignal;
+            if (null == signal)
+                return false;
+            IniVal = signal.IniVal;
+            Min = signal.Min;
+            Max = signal.Max;
+            SgnErrorValue = signal.SgnErrorValue;
+            return true;
+        }
+
+        /// <summary>
+        /// The database value of the signal as text (invariant culture); empty for a value the
+        /// database part does not hold.
+        /// </summary>
+        public string GetDBCSignalValue(SignalVarNames sgnVarNames)
+        {
+            switch (sgnVarNames)
+            {
+                case SignalVarNames.Min:
+                    return DBCMin.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                case SignalVarNames.Max:
+                    return DBCMax.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                case SignalVarNames.IniVal:
+                    return DBCIniVal.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                case SignalVarNames.SgnErrorValue:
+                    return DBCSgnErrorValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                default:
+                    return string.Empty;
+            }
+        }
+        #endregion
+
         #region IBnCANPhysicalSignal
 
         string IBnCANPhysicalSignal.Comment
