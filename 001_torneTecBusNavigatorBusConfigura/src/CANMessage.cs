@@ -28,6 +28,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// </summary>
     public class CANMessage : BnNamedObject, ICanMessage, IMessageInternal, ILocatable, IDelayLoadable
     {
+        /// <summary>
+        /// Highest ID of a standard (11 bit) CAN message.
+        /// </summary>
+        public const int MessageStandardIDMaxVal = 0x7FF;
+        /// <summary>
+        /// Highest ID of an extended (29 bit) CAN message.
+        /// </summary>
+        public const int MessageExtendedIDMaxVal = 0x1FFFFFFF;
         private IDataSources checkSumDataSources;
         private DSRTIMessage message = null;
         private double delayTime = -1.0;

@@ -375,11 +375,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                VariablePaths variables = new VariablePaths();
+                VariablePaths variables = new VariablePaths(this);
 
                 for (int i = 1; i <= 8; i++)
                 {
-                    IBnVariable variable = new Variable(string.Empty, this);
+                    Variable variable = new Variable(string.Empty, this);
                     variable.Name = "RAW_Byte_" + i;
                     switch (this.Direction)
                     {

@@ -109,5 +109,21 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
             return value.ToString("X16", System.Globalization.CultureInfo.InvariantCulture);
         }
+    
+
+        /// <summary>
+        /// The matrix that holds the message: the first parent up the chain (Parent of the message, then
+        /// of each IChildInternal) that is a matrix; null if there is none.
+        /// </summary>
+        public static IBnCommunicationMatrix GetCommunicationMatrix(IBnMessage message)
+        {
+            object parent = message.Parent;
+            while (null != parent && !(parent is IBnCommunicationMatrix))
+            {
+                InternalInterfaces.IChildInternal child = parent as InternalInterfaces.IChildInternal;
+                parent = (null != child) ? child.Parent : null;
+            }
+            return parent as IBnCommunicationMatrix;
+        }
     }
 }

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using torneTec.BusNavigator.Automation;
 using torneTec.BusNavigator.Internal;
 using System.Collections.Generic;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Helper;
 
 
 namespace torneTec.BusNavigator.BusConfigurationDocument

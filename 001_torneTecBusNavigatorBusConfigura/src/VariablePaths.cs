@@ -10,7 +10,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class VariablePaths : BnNamedCollection<IVariable>, IVariablePaths
+    public class VariablePaths : BnNamedCollection<IVariable>, IVariablePaths, Automation.Internal.IBnVariablePaths
     {
         #region Constructors and Destructors
 
@@ -25,5 +25,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
         }
         #endregion
+
+        /// <summary>
+        /// The variable at the index, seen through the old automation interface.
+        /// </summary>
+        Automation.Internal.IBnVariable Automation.Internal.IBnVariablePaths.this[int index]
+        {
+            get { return this[index] as Automation.Internal.IBnVariable; }
+        }
     }
 }
