@@ -1,4 +1,3 @@
-using torneTec.BusNavigator.BusConfigurationDocument.Helper.BusMessage;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;

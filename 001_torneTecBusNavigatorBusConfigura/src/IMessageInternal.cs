@@ -1,4 +1,3 @@
-using DSRTIMessage = torneTec.RBSNETCLIENTLib1.IMessage;
 using IVariable = torneTec.BusNavigator.Data.Model.Features.Interfaces.IVariable;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;

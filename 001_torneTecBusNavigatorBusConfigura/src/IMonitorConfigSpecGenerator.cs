@@ -1,5 +1,4 @@
 using torneTec.BusNavigator.Accessor;
-using torneTec.BusNavigator.BusConfigurationDocument.Helper.BusMonitor;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
