@@ -149,7 +149,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 {
                     int commMatrixID = controller.ActiveCommunicationMatrix.UniqueID;
 
-                    foreach (MonitoringInfo monitorInfo in iBnMonitoringInfosPopulated)
+                    foreach (Internal.IBnMonitoringInfo monitorInfo in iBnMonitoringInfosPopulated)
                     {
                         // Convert.ToUInt32 throws on a negative UniqueID, and the exception is
                         // handled by PopulateConfigSpec's catch.

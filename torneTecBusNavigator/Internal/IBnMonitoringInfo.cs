@@ -8,13 +8,13 @@ namespace torneTec.BusNavigator.Internal
     /// </summary>
     public interface IBnMonitoringInfo
     {
-        int MinId { get; }
+        uint MinId { get; set; }
 
-        int MaxId { get; }
+        uint MaxId { get; set; }
 
-        uint UniqueId { get; }
+        uint UniqueID { get; set; }
 
-        Direction MsgDirection { get; }
+        Automation.Direction MsgDirection { get; set; }
 
         MessageFormat MsgFormat { get; }
     }
