@@ -125,5 +125,55 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
             return parent as IBnCommunicationMatrix;
         }
+    
+
+        /// <summary>
+        /// The bus type of an automation protocol: the CAN protocols give Can, the LIN ones Lin.
+        /// </summary>
+        public static BusType ProtocolType2BusType(ProtocolType protocolType)
+        {
+            switch (protocolType)
+            {
+                case ProtocolType.LIN:
+                case ProtocolType.GenericLIN:
+                    return BusType.Lin;
+                default:
+                    return BusType.Can;
+            }
+        }
+
+        /// <summary>
+        /// Adds to <paramref name="hardwareObjects"/> the hardware of the bus type of the master and the
+        /// slave processors of the configuration, in this order; a processor without such hardware adds
+        /// nothing.
+        /// </summary>
+        public static void GetHardwareObjects(IBnBusConfiguration busConfiguration, BusType busType, ref List<IBnHardware> hardwareObjects)
+        {
+            if (null == busConfiguration)
+            {
+                return;
+            }
+            List<IBnProcessor> processors = new List<IBnProcessor>();
+            processors.Add(busConfiguration.MasterProcessor);
+            if (null != busConfiguration.SlaveProcessors)
+            {
+                foreach (IBnProcessor slave in busConfiguration.SlaveProcessors)
+                {
+                    processors.Add(slave);
+                }
+            }
+            foreach (IBnProcessor processor in processors)
+            {
+                IBnHardware hardware = null;
+                if (null != processor)
+                {
+                    hardware = (busType == BusType.Lin) ? processor.LINHardware : processor.CANHardware;
+                }
+                if (null != hardware)
+                {
+                    hardwareObjects.Add(hardware);
+                }
+            }
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// Immutable holder for one monitoring task; all values are set once in the constructor. The
     /// lists are kept by reference, so later changes by the caller show through.
     /// </summary>
-    public class MonitoringConfig : IPlatformMonitoringConfig
+    public partial class MonitoringConfig : IPlatformMonitoringConfig
     {
         public MonitoringConfig(int taskId, List<IControllerInfo> controllerInfos, string idDescriptor, string serviceDescriptor, List<string> payloadDescriptors, string timeStampDescriptor, string timeStampEnablePath)
         {

@@ -6,6 +6,11 @@ namespace torneTec.BusNavigator.Automation.Internal
     public interface IBnBusConfiguration
     {
         /// <summary>
+        /// The kind of real-time system the configuration runs on.
+        /// </summary>
+        Business.Enums.SystemType SystemType { get; }
+
+        /// <summary>
         /// The registry path of the global monitoring settings.
         /// </summary>
         string GlobalMonitorRegistryPath { get; }
