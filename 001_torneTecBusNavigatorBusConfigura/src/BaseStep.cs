@@ -595,7 +595,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// Builds the monitoring configuration of one controller. A new configuration object is created
     /// on every read of MonitoringConfig.
     /// </summary>
-    public class MonitorConfigSpecGeneratorController : IMonitorConfigSpecGenerator
+    public class MonitorConfigSpecGeneratorController
     {
         private Automation.Internal.IBnController m_Controller;
         /// <summary>

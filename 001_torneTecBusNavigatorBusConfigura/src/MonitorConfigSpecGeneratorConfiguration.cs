@@ -12,7 +12,7 @@ using torneTec.BusNavigator.BusConfigurationDocument;
 namespace torneTec.BusNavigator.BusConfigurationDocument
 {
     // This class creates a monitor config spec object for a bus navigator configuration.
-    public class MonitorConfigSpecGeneratorConfiguration : IMonitorConfigSpecGenerator
+    public class MonitorConfigSpecGeneratorConfiguration
     {
         private IBnBusConfiguration m_BusConfiguration = null;
         private ProtocolType m_ProtocolType = ProtocolType.GenericCAN;

@@ -9,7 +9,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// Builds a monitoring configuration from the passed and blocked messages of a filter's
     /// conditions.
     /// </summary>
-    public class MonitorConfigSpecGeneratorFilter : IMonitorConfigSpecGenerator
+    public class MonitorConfigSpecGeneratorFilter
     {
         private IBnMonitoringFilter m_MonitoringFilter;
 

@@ -8,7 +8,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
   /// Merges the monitoring configurations of all controllers of one hardware into a single
   /// configuration.
   /// </summary>
-  public class MonitorConfigSpecGeneratorHardware : IMonitorConfigSpecGenerator
+  public class MonitorConfigSpecGeneratorHardware
   {
     IBnHardware m_Hardware;
     int m_MonitoringUnsupportedController = 0;

@@ -9,7 +9,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
    /// <summary>
    /// Configuration details for monitoring purpose.
    /// </summary>
-   public class MonitoringConfigSpecGenerator : IMonitorConfigSpecGenerator
+   public class MonitoringConfigSpecGenerator
    {
       /// <summary>
       /// Adds one hardware unit's config and grows count by its controller enable paths, so the
