@@ -28,7 +28,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
     public class AliasBusMessage : IAliasBusMessage,
-                                   IMessageInternal
+                                   IBnMessageInternal, IBnCANMessage, IBnMessage, ILayoutSupporter, IDeletable
     {
        #region Data Members
         /// <summary>
@@ -898,26 +898,26 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
         #endregion
 
-        #region Methods - IMessageInternal
+        #region Methods - IBnMessageInternal
         #region Events
 
         /// <summary>
         /// Dll user can register its event handler to get notifications when
         /// the ID gets changed.
         /// </summary>
-        event EventHandler IMessageInternal.IDChanged
+        event EventHandler IBnMessageInternal.IDChanged
         {
             // The handler is attached to the original, so it fires for ID changes made through any
             // alias, and the sender it receives is the original's choice, not this alias.
             add
             {
-                ((IMessageInternal)this.m_OriginalMessage).IDChanged += value;
+                ((IBnMessageInternal)this.m_OriginalMessage).IDChanged += value;
             }
             // Removal goes to the original too; a handler added through one alias can be removed
             // through another alias of the same message.
             remove
             {
-                ((IMessageInternal)this.m_OriginalMessage).IDChanged -= value;
+                ((IBnMessageInternal)this.m_OriginalMessage).IDChanged -= value;
             }
         }
 
@@ -940,32 +940,32 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <summary>
         /// Gets/Sets the default signal value type of the associated message.
         /// </summary>
-        SignalDefaultValueType IMessageInternal.SignalDefaultValType
+        SignalDefaultValueType IBnMessageInternal.SignalDefaultValType
         {
             get
             {
                 // The value type is held by the original and shared with all aliases.
-                return ((IMessageInternal)this.m_OriginalMessage).SignalDefaultValType;
+                return ((IBnMessageInternal)this.m_OriginalMessage).SignalDefaultValType;
             }
             set
             {
-                ((IMessageInternal)this.m_OriginalMessage).SignalDefaultValType = value;
+                ((IBnMessageInternal)this.m_OriginalMessage).SignalDefaultValType = value;
             }
         }
 
         /// <summary>
         /// Gets/Sets the value range value type of the associated message.
         /// </summary>
-        SignalRangeValueType IMessageInternal.SignalRangeValType
+        SignalRangeValueType IBnMessageInternal.SignalRangeValType
         {
             get
             {
                 // The range type is held by the original and shared with all aliases.
-                return ((IMessageInternal)this.m_OriginalMessage).SignalRangeValType;
+                return ((IBnMessageInternal)this.m_OriginalMessage).SignalRangeValType;
             }
             set
             {
-                ((IMessageInternal)this.m_OriginalMessage).SignalRangeValType = value;
+                ((IBnMessageInternal)this.m_OriginalMessage).SignalRangeValType = value;
             }
         }
 
@@ -973,16 +973,16 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// Gets/sets the message variable information associated with the message raw signal.
         /// This property is available on different message types like CAN message and J1939PG message.
         /// </summary>
-        IBnVariable IMessageInternal.FreeRawMessage
+        IBnVariable IBnMessageInternal.FreeRawMessage
         {
             get
             {
                 // The variable is held by the original and shared with all aliases.
-                return ((IMessageInternal)this.m_OriginalMessage).FreeRawMessage;
+                return ((IBnMessageInternal)this.m_OriginalMessage).FreeRawMessage;
             }
             set
             {
-                ((IMessageInternal)this.m_OriginalMessage).FreeRawMessage = value;
+                ((IBnMessageInternal)this.m_OriginalMessage).FreeRawMessage = value;
             }
         }
         #endregion
@@ -994,18 +994,18 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// Dll user can register its event handler to get notifications when
         /// the configured flags of the messages gets changed.
         /// </summary>
-        event EventHandler IMessageInternal.MessageConfiguredChangedEvent
+        event EventHandler IBnMessageInternal.MessageConfiguredChangedEvent
         {
             // Subscribes on the original, so the handler fires when the configured flag changes
             // through any alias.
             add
             {
-                ((IMessageInternal)this.m_OriginalMessage).MessageConfiguredChangedEvent += value;
+                ((IBnMessageInternal)this.m_OriginalMessage).MessageConfiguredChangedEvent += value;
             }
             // Removal goes to the original, so it undoes a subscription made through any alias.
             remove
             {
-                ((IMessageInternal)this.m_OriginalMessage).MessageConfiguredChangedEvent -= value;
+                ((IBnMessageInternal)this.m_OriginalMessage).MessageConfiguredChangedEvent -= value;
             }
         }
 
@@ -1014,18 +1014,18 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// Dll user can register its event handler to get notifications when
         /// the activate status of the message changes.
         /// </summary>
-        event EventHandler IMessageInternal.ActivateStatusChanged
+        event EventHandler IBnMessageInternal.ActivateStatusChanged
         {
             // Subscribes on the original, so the handler fires when the active state changes
             // through any alias.
             add
             {
-                ((IMessageInternal)this.m_OriginalMessage).ActivateStatusChanged += value;
+                ((IBnMessageInternal)this.m_OriginalMessage).ActivateStatusChanged += value;
             }
             // Removal goes to the original, so it undoes a subscription made through any alias.
             remove
             {
-                ((IMessageInternal)this.m_OriginalMessage).ActivateStatusChanged -= value;
+                ((IBnMessageInternal)this.m_OriginalMessage).ActivateStatusChanged -= value;
             }
         }
         #endregion
@@ -1036,9 +1036,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// Remarks: currently only ECU on TX and RX side of the node are being
         /// configured.
         /// </summary>
-        void IMessageInternal.Restore()
+        void IBnMessageInternal.Restore()
         {
-            ((IMessageInternal)this.m_OriginalMessage).Restore();
+            ((IBnMessageInternal)this.m_OriginalMessage).Restore();
         }
 
         /// <summary>
@@ -1048,10 +1048,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         /// <param name="thisObject">The message alias on which the update has to take place.</param>
         /// <returns>The result of the update on the original message.</returns>
-        bool IMessageInternal.UpdateConfiguration(object thisObject) 
+        bool IBnMessageInternal.UpdateConfiguration(object thisObject) 
         {
             // The original decides what the update means, and its result is returned unchanged.
-            return ((IMessageInternal)this.m_OriginalMessage).UpdateConfiguration(thisObject);
+            return ((IBnMessageInternal)this.m_OriginalMessage).UpdateConfiguration(thisObject);
         }
 
         /// <summary>
@@ -1061,26 +1061,26 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <param name="msgVarNames">Attribute names of the physical signal for which Dbc
         /// information is needed.</param>
         /// <returns>Comma separated string of the Dbc names.</returns>
-        string IMessageInternal.GetMessageDBCValues(MessageVarNames msgVarNames)
+        string IBnMessageInternal.GetMessageDBCValues(MessageVarNames msgVarNames)
         {
             // The original gathers the names, so the alias returns exactly what the original
             // returns.
-            return ((IMessageInternal)this.m_OriginalMessage).GetMessageDBCValues(msgVarNames);
+            return ((IBnMessageInternal)this.m_OriginalMessage).GetMessageDBCValues(msgVarNames);
         }
 
         /// <summary>
         /// Gets/Sets whether the message is previously active.
         /// </summary>
-        bool IMessageInternal.IsPrevioulsyActive
+        bool IBnMessageInternal.IsPrevioulsyActive
         {
             get
             {
                 // The flag is held by the original and shared with all aliases.
-                return ((IMessageInternal)this.m_OriginalMessage).IsPrevioulsyActive;
+                return ((IBnMessageInternal)this.m_OriginalMessage).IsPrevioulsyActive;
             }
             set
             {
-                ((IMessageInternal)this.m_OriginalMessage).IsPrevioulsyActive = value;
+                ((IBnMessageInternal)this.m_OriginalMessage).IsPrevioulsyActive = value;
             }
         }
 
@@ -1094,11 +1094,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             get
             {
                 // The flag is held by the original and shared with all aliases.
-                return ((IMessageInternal)this.m_OriginalMessage).IsECUPresent;
+                return ((IBnMessageInternal)this.m_OriginalMessage).IsECUPresent;
             }
             set
             {
-                ((IMessageInternal)this.m_OriginalMessage).IsECUPresent = value;
+                ((IBnMessageInternal)this.m_OriginalMessage).IsECUPresent = value;
             }
         }
 
@@ -1111,7 +1111,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // The comparison is made by the original against its own database values; the alias
             // adds nothing to it.
-            return ((IMessageInternal)this.m_OriginalMessage).IsCycleTimeSameAsDBC();
+            return ((IBnMessageInternal)this.m_OriginalMessage).IsCycleTimeSameAsDBC();
         }
 
         /// <summary>
@@ -1123,7 +1123,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // The comparison is made by the original against its own database values; the alias
             // adds nothing to it.
-            return ((IMessageInternal)this.m_OriginalMessage).IsMessageIDSameAsDBC();
+            return ((IBnMessageInternal)this.m_OriginalMessage).IsMessageIDSameAsDBC();
         }
 
         /// <summary>
@@ -1135,7 +1135,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // The comparison is made by the original against its own database values; the alias
             // adds nothing to it.
-            return ((IMessageInternal)this.m_OriginalMessage).IsMessageLengthSameAsDBC();
+            return ((IBnMessageInternal)this.m_OriginalMessage).IsMessageLengthSameAsDBC();
         }
 
         /// <summary>
@@ -1147,7 +1147,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // The comparison is made by the original against its own database values; the alias
             // adds nothing to it.
-            return ((IMessageInternal)this.m_OriginalMessage).IsMessageStartValSameAsDBC();
+            return ((IBnMessageInternal)this.m_OriginalMessage).IsMessageStartValSameAsDBC();
         }
 
         /// <summary>
@@ -1158,11 +1158,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             get
             {
                 // The flag is held by the original and shared with all aliases.
-                return ((IMessageInternal)this.m_OriginalMessage).IsTXViewPreviouslyVisible;
+                return ((IBnMessageInternal)this.m_OriginalMessage).IsTXViewPreviouslyVisible;
             }
             set
             {
-                ((IMessageInternal)this.m_OriginalMessage).IsTXViewPreviouslyVisible = value;
+                ((IBnMessageInternal)this.m_OriginalMessage).IsTXViewPreviouslyVisible = value;
             }
         }
 
@@ -1174,11 +1174,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             get
             {
                 // The flag is held by the original and shared with all aliases.
-                return ((IMessageInternal)this.m_OriginalMessage).IsRXViewPreviouslyVisible;
+                return ((IBnMessageInternal)this.m_OriginalMessage).IsRXViewPreviouslyVisible;
             }
             set
             {
-                ((IMessageInternal)this.m_OriginalMessage).IsRXViewPreviouslyVisible = value;
+                ((IBnMessageInternal)this.m_OriginalMessage).IsRXViewPreviouslyVisible = value;
             }
         }
 
@@ -1211,7 +1211,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // The given format is not passed on; "d" is always sent to the original whatever the
             // caller asks for.
-            return (m_OriginalMessage as IMessageInternal).ToString("d");
+            return (m_OriginalMessage as IBnMessageInternal).ToString("d");
         }
         #endregion
 
@@ -1238,7 +1238,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             get
             {
                 // The RTI message belongs to the original and is shared by all of its aliases.
-                return (m_OriginalMessage as IMessageInternal).RTIMessage;
+                return (m_OriginalMessage as IBnMessageInternal).RTIMessage;
             }
         }
 
@@ -1253,11 +1253,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             {
                 // The configured ID is held by the original, so a value set through one alias is
                 // seen by all of them.
-                return (m_OriginalMessage as IMessageInternal).ConfiguredID;
+                return (m_OriginalMessage as IBnMessageInternal).ConfiguredID;
             }
             set
             {
-                (m_OriginalMessage as IMessageInternal).ConfiguredID = value;
+                (m_OriginalMessage as IBnMessageInternal).ConfiguredID = value;
             }
         }
 
@@ -1269,7 +1269,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             get
             {
                 // The type comes from the original and cannot be set through the alias.
-                return (m_OriginalMessage as IMessageInternal).MessageTypeInternal;
+                return (m_OriginalMessage as IBnMessageInternal).MessageTypeInternal;
             }
         }
 
@@ -1280,7 +1280,22 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <param name="status">Boolean variable.</param>
         public void UpdateViewVisibility(Direction direction, bool status)
         {
-            (m_OriginalMessage as IMessageInternal).UpdateViewVisibility(direction, status);
+            (m_OriginalMessage as IBnMessageInternal).UpdateViewVisibility(direction, status);
+        }
+
+        object IAliasBusMessage.InternalMessage
+        {
+            get { return InternalMessage; }
+        }
+
+        void IBnMessage.GenerateRXView()
+        {
+            m_OriginalInternalMessage.GenerateRXView();
+        }
+
+        void IBnMessage.GenerateTXView()
+        {
+            m_OriginalInternalMessage.GenerateTXView();
         }
 
         /// <summary>

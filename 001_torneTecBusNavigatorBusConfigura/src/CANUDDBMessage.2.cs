@@ -194,6 +194,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         public void InitFromDSMessage(DSMessage dsMessage)
         {
+            m_DSMessage = dsMessage;
             Name = dsMessage.Name;
             // This comes before the ID parse, so a configured message is already deregistered and
             // MessageConfiguredChangedEvent raised even if parsing below throws. On a fresh

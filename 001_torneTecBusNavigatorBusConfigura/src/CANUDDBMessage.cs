@@ -13,7 +13,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     [Editor(typeof(torneTec.BusNavigator.BusConfigurationDocument.UIEditors.UIUDDBMessageTypeEditor)
         , typeof(System.Drawing.Design.UITypeEditor))]
     public partial class CANUDDBMessage : torneTec.BusNavigator.Automation.Internal.IBnCANMessage,
-        torneTec.BusNavigator.Automation.Internal.IBnMessage, IMessageInternal, IChildInternal, IBnCANMessage
+        torneTec.BusNavigator.Automation.Internal.IBnMessage, IBnMessageInternal, IChildInternal, IBnCANMessage
     {
          public event EventHandler MessageConfiguredChangedEvent = null;
          public event EventHandler ActivateStatusChanged = null;

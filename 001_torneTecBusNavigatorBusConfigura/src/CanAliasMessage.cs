@@ -530,6 +530,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
       }
     }
 
+    object IAliasBusMessage.InternalMessage
+    {
+      get { return originalMessage; }
+    }
+
     public DSRTIMessage RTIMessage
     {
         get

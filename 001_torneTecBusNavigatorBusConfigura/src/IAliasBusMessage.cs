@@ -8,11 +8,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// Presents a CAN message while also exposing the internal message members, so callers can
     /// reach the wrapped message behind the alias.
     /// </summary>
-    public interface IAliasBusMessage : ICanMessage, IMessageInternal
+    public interface IAliasBusMessage
     {
         /// <summary>
         /// The wrapped message that this alias stands in for.
         /// </summary>
-        ICanMessage InternalMessage { get; }
+        object InternalMessage { get; }
     }
 }

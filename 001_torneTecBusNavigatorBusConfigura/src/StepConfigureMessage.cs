@@ -302,8 +302,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 (canMsg as IBnMessage).Length = msgData.Length;
                 canMsg.Cyclic = msgData.Cyclic;
                 canMsg.MessageEnable = msgData.MessageEnable;
-                (canMsg as IMessageInternal).SignalDefaultValType = (SignalDefaultValueType)msgData.DefaultValueType;
-                (canMsg as IMessageInternal).SignalRangeValType = (SignalRangeValueType)msgData.RangeValueType;
+                (canMsg as IBnMessageInternal).SignalDefaultValType = (SignalDefaultValueType)msgData.DefaultValueType;
+                (canMsg as IBnMessageInternal).SignalRangeValType = (SignalRangeValueType)msgData.RangeValueType;
 
                 //Comments: Saving signal properties.
                 SignalDefaultValueType selectedDefaultValue = GetDefaultValueType(msgData.DefaultValueType);
@@ -467,8 +467,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 chkbxPeriodicalOn.Checked = selectedMsg.Cyclic;
                 chkbxMessageEnable.Checked = selectedMsg.MessageEnable;
 
-                SignalDefaultValueType defVal = (selectedMsg as IMessageInternal).SignalDefaultValType;
-                SignalRangeValueType rangeVal = (selectedMsg as IMessageInternal).SignalRangeValType;
+                SignalDefaultValueType defVal = (selectedMsg as IBnMessageInternal).SignalDefaultValType;
+                SignalRangeValueType rangeVal = (selectedMsg as IBnMessageInternal).SignalRangeValType;
 
                 LoadSignalData(defVal, rangeVal, null);
                 cmbDefaultValueType.SelectedIndex = (int)defVal;
@@ -1034,10 +1034,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         private bool CheckMessageOptionsControlsValidity()
         {
             bool messageControllersValid = true;
-            IMessageInternal msg = GetSelectedMsg() as IMessageInternal;
+            IBnMessageInternal msg = GetSelectedMsg() as IBnMessageInternal;
             if (msg == null)
             {
-                msg = m_PreviouslySelectedValidNode.Tag as IMessageInternal;
+                msg = m_PreviouslySelectedValidNode.Tag as IBnMessageInternal;
             }
             // Validate Cycle Time
             if (!ValidateFormControls.IsControlValueEmpty(this._errNotifier, this.txtbxCycleTime, this.txtbxCycleTime.Text, "Please enter valid value, it can not be blank."))
@@ -1145,10 +1145,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <returns>True if all the values are valid.</returns>
         private bool CheckSignalOptionsControlsValidity(SignalDefaultValueType defaultValueType, SignalRangeValueType rangeValueType, bool checkComparison)
         {
-            IMessageInternal msg = GetSelectedMsg() as IMessageInternal;
+            IBnMessageInternal msg = GetSelectedMsg() as IBnMessageInternal;
             if (msg == null)
             {
-                msg = m_PreviouslySelectedValidNode.Tag as IMessageInternal;
+                msg = m_PreviouslySelectedValidNode.Tag as IBnMessageInternal;
             }
 
             foreach (DataGridViewRow dgvrow in this.dGViewSignalDefault.Rows)
@@ -1741,7 +1741,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
         private void OntxtbxMessageIDMouseHover(object sender, EventArgs e)
         {
-            IMessageInternal selectedMsg = GetSelectedMsg() as IMessageInternal;
+            IBnMessageInternal selectedMsg = GetSelectedMsg() as IBnMessageInternal;
             if (selectedMsg != null)
             {
                 if (selectedMsg.MessageTypeInternal == MessageTypes.eBnCAN)

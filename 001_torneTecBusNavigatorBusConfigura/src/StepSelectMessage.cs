@@ -682,7 +682,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     }
                     if (messageData != null)
                     {
-                        (bnMessage as IMessageInternal).ConfiguredID = messageData.ID;
+                        (bnMessage as IBnMessageInternal).ConfiguredID = messageData.ID;
                     }
 
                     // The message's Configured flag is what LoadMsgs uses to sort it into the

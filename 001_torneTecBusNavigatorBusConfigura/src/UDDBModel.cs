@@ -141,8 +141,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             MessageDataHolder dataHolder = m_MessageDataHolderFactory.GetMessageDataHolder(bnMessage);
             dataHolder.CycleTime = (bnMessage as IBnCANMessage).CycleT;
             dataHolder.Cyclic = (bnMessage as IBnCANMessage).Cyclic;
-            dataHolder.DefaultValueType = (int)(bnMessage as IMessageInternal).SignalDefaultValType;
-            dataHolder.RangeValueType = (int)(bnMessage as IMessageInternal).SignalRangeValType;
+            dataHolder.DefaultValueType = (int)(bnMessage as IBnMessageInternal).SignalDefaultValType;
+            dataHolder.RangeValueType = (int)(bnMessage as IBnMessageInternal).SignalRangeValType;
             dataHolder.Length = bnMessage.Length;
             dataHolder.ID = bnMessage.ID;
             dataHolder.MessageEnable = (bnMessage as IBnCANMessage).MessageEnable;
@@ -189,8 +189,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             {
                 bnMessage.CycleT = dataHolder.CycleTime;
                 bnMessage.Cyclic = dataHolder.Cyclic;
-                (bnMessage as IMessageInternal).SignalDefaultValType = (SignalDefaultValueType)dataHolder.DefaultValueType;
-                (bnMessage as IMessageInternal).SignalRangeValType = (SignalRangeValueType)dataHolder.RangeValueType;
+                (bnMessage as IBnMessageInternal).SignalDefaultValType = (SignalDefaultValueType)dataHolder.DefaultValueType;
+                (bnMessage as IBnMessageInternal).SignalRangeValType = (SignalRangeValueType)dataHolder.RangeValueType;
                 (bnMessage as IBnMessage).Length = dataHolder.Length;
                 // The ID is restored from OriginalID, not from the ID field that AddMessageData
                 // recorded.
@@ -416,7 +416,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         private bool IsMessageDBSettingValid(IBnMessage bnMessage)
         {
             bool isValid = false;
-            IMessageInternal msgInternal = bnMessage as IMessageInternal;
+            IBnMessageInternal msgInternal = bnMessage as IBnMessageInternal;
             if(msgInternal.IsCycleTimeSameAsDBC() && msgInternal.IsMessageIDSameAsDBC() 
                 && msgInternal.IsMessageLengthSameAsDBC() && msgInternal.IsMessageStartValSameAsDBC())
             {
