@@ -175,5 +175,25 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 }
             }
         }
+    
+
+        /// <summary>
+        /// The bus configuration above an old message: the first parent up the chain (through the old
+        /// IBnObject and IChildInternal parents) that is one; null if there is none.
+        /// </summary>
+        public static IBnBusConfiguration GetBusConfiguration(IBnMessage message)
+        {
+            object parent = message.Parent;
+            while (null != parent && !(parent is IBnBusConfiguration))
+            {
+                if (parent is IBnObject)
+                    parent = ((IBnObject)parent).Parent;
+                else if (parent is InternalInterfaces.IChildInternal)
+                    parent = ((InternalInterfaces.IChildInternal)parent).Parent;
+                else
+                    parent = null;
+            }
+            return parent as IBnBusConfiguration;
+        }
     }
 }
