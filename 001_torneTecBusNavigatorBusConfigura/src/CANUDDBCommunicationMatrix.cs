@@ -39,7 +39,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // Parent is set first because several property getters read their values through it.
             this.Parent = parent;
-            this.BusMessages = new Messages(this);
+            this.BusMessages = new UDDBMessages(this);
             this.NetworkNodes = new NetworkNodes(this);
         }
 
@@ -51,7 +51,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         public bool InitFromDSDatabase(DSDatabase database)
         {
             this.Name = database.Name;           
-            this.BusMessages = new Messages(this);
+            this.BusMessages = new UDDBMessages(this);
             CANUDDBMessage busMessage;
             foreach (DSMessage message in database.MessageList.Messages)
             {
@@ -59,7 +59,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 // Each message is initialised before it is added, so the collection never holds a
                 // half-built message.
                 busMessage.InitFromDSMessage(message);
-                (this.BusMessages as Messages).Add(busMessage);
+                (this.BusMessages as UDDBMessages).Add(busMessage);
             }
             this.NetworkNodes = new NetworkNodes(this);
             return true;

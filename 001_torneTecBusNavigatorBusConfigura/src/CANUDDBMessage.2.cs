@@ -268,7 +268,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             (TXVariableInfo as CANUDDBMessageVariableInfo).InitFromDSMessage(dsMessage);
             
             //Physical Signals.
-            PhysicalSignals = new PhysicalSignals(this);
+            PhysicalSignals = new UDDBPhysicalSignals(this);
             // PhysicalSignals was replaced just above, so signals from the constructor or an
             // earlier initialisation are dropped. A reference to the old collection held elsewhere
             // still points at the old one.
@@ -278,7 +278,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 phySignal = new CANUDDBPhysicalSignal(this); 
                 // Each signal is initialised from its entry before it joins the collection.
                 phySignal.InitFromDSSignal(dsSig);
-                (this.PhysicalSignals as PhysicalSignals).Add(phySignal);
+                (this.PhysicalSignals as UDDBPhysicalSignals).Add(phySignal);
             } 
         }
 

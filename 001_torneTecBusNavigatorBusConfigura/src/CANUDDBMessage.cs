@@ -35,7 +35,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         public CANUDDBMessage(object parent)
         {
             Parent = parent;
-            PhysicalSignals = new PhysicalSignals(this);
+            PhysicalSignals = new UDDBPhysicalSignals(this);
         }
 
         #region VisibleProperties
