@@ -580,7 +580,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             if (!string.IsNullOrEmpty(uddbModel.UserDBName))
                 uddbModel.NewMatrix.Name = uddbModel.UserDBName;
 
-            (uddbModel.NewMatrix as ICommunicationMatrixInternal).IsFixConnection = uddbModel.IsFixConnection();
+            (uddbModel.NewMatrix as CANUDDBCommunicationMatrix).IsFixConnection = uddbModel.IsFixConnection();
             uddbModel.NewMatrix.VariationValue = oldVarValue;
         }
 
@@ -595,7 +595,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// Builds the monitoring configuration of one controller. A new configuration object is created
     /// on every read of MonitoringConfig.
     /// </summary>
-    public class MonitorConfigSpecGeneratorController : IMonitorConfigSpecGenerator
+    public class MonitorConfigSpecGeneratorController
     {
         private Automation.Internal.IBnController m_Controller;
         /// <summary>

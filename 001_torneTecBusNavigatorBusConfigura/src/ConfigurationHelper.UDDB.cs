@@ -95,5 +95,105 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
             return null;
         }
+
+        /// <summary>
+        /// The DBC start value (GenMsgStartValue, a number) as the 16 hex digits of the 8 message bytes;
+        /// a text that is no number is returned as it is.
+        /// </summary>
+        public static string GetMsgStartValue(string startValue)
+        {
+            ulong value;
+            if (!ulong.TryParse(startValue, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out value))
+            {
+                return startValue;
+            }
+            return value.ToString("X16", System.Globalization.CultureInfo.InvariantCulture);
+        }
+    
+
+        /// <summary>
+        /// The matrix that holds the message: the first parent up the chain (Parent of the message, then
+        /// of each IChildInternal) that is a matrix; null if there is none.
+        /// </summary>
+        public static IBnCommunicationMatrix GetCommunicationMatrix(IBnMessage message)
+        {
+            object parent = message.Parent;
+            while (null != parent && !(parent is IBnCommunicationMatrix))
+            {
+                InternalInterfaces.IChildInternal child = parent as InternalInterfaces.IChildInternal;
+                parent = (null != child) ? child.Parent : null;
+            }
+            return parent as IBnCommunicationMatrix;
+        }
+    
+
+        /// <summary>
+        /// The bus type of an automation protocol: the CAN protocols give Can, the LIN ones Lin.
+        /// </summary>
+        public static BusType ProtocolType2BusType(ProtocolType protocolType)
+        {
+            switch (protocolType)
+            {
+                case ProtocolType.LIN:
+                case ProtocolType.GenericLIN:
+                    return BusType.Lin;
+                default:
+                    return BusType.Can;
+            }
+        }
+
+        /// <summary>
+        /// Adds to <paramref name="hardwareObjects"/> the hardware of the bus type of the master and the
+        /// slave processors of the configuration, in this order; a processor without such hardware adds
+        /// nothing.
+        /// </summary>
+        public static void GetHardwareObjects(IBnBusConfiguration busConfiguration, BusType busType, ref List<IBnHardware> hardwareObjects)
+        {
+            if (null == busConfiguration)
+            {
+                return;
+            }
+            List<IBnProcessor> processors = new List<IBnProcessor>();
+            processors.Add(busConfiguration.MasterProcessor);
+            if (null != busConfiguration.SlaveProcessors)
+            {
+                foreach (IBnProcessor slave in busConfiguration.SlaveProcessors)
+                {
+                    processors.Add(slave);
+                }
+            }
+            foreach (IBnProcessor processor in processors)
+            {
+                IBnHardware hardware = null;
+                if (null != processor)
+                {
+                    hardware = (busType == BusType.Lin) ? processor.LINHardware : processor.CANHardware;
+                }
+                if (null != hardware)
+                {
+                    hardwareObjects.Add(hardware);
+                }
+            }
+        }
+    
+
+        /// <summary>
+        /// The bus configuration above an old message: the first parent up the chain (through the old
+        /// IBnObject and IChildInternal parents) that is one; null if there is none.
+        /// </summary>
+        public static IBnBusConfiguration GetBusConfiguration(IBnMessage message)
+        {
+            object parent = message.Parent;
+            while (null != parent && !(parent is IBnBusConfiguration))
+            {
+                if (parent is IBnObject)
+                    parent = ((IBnObject)parent).Parent;
+                else if (parent is InternalInterfaces.IChildInternal)
+                    parent = ((InternalInterfaces.IChildInternal)parent).Parent;
+                else
+                    parent = null;
+            }
+            return parent as IBnBusConfiguration;
+        }
     }
 }

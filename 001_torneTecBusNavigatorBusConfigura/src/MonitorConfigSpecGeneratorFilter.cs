@@ -9,7 +9,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// Builds a monitoring configuration from the passed and blocked messages of a filter's
     /// conditions.
     /// </summary>
-    public class MonitorConfigSpecGeneratorFilter : IMonitorConfigSpecGenerator
+    public class MonitorConfigSpecGeneratorFilter
     {
         private IBnMonitoringFilter m_MonitoringFilter;
 
@@ -149,7 +149,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 {
                     int commMatrixID = controller.ActiveCommunicationMatrix.UniqueID;
 
-                    foreach (MonitoringInfo monitorInfo in iBnMonitoringInfosPopulated)
+                    foreach (Internal.IBnMonitoringInfo monitorInfo in iBnMonitoringInfosPopulated)
                     {
                         // Convert.ToUInt32 throws on a negative UniqueID, and the exception is
                         // handled by PopulateConfigSpec's catch.

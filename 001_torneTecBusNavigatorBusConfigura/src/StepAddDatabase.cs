@@ -5,6 +5,7 @@ using System.ComponentModel;
 using torneTec.BusNavigator.Automation;
 using torneTec.BusNavigator.Internal;
 using System.Collections.Generic;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Helper;
 
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
@@ -128,7 +129,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
       {
           if (m_UDDBModel.WizardFlow == WizardFlows.UpdateDatabase && m_IsValidationSuccess)
           {
-              ((ICommunicationMatrixInternal)m_UDDBModel.NewMatrix).AddReadOnlyMessages(m_UDDBModel.OldMatrix);
+              ((CANUDDBCommunicationMatrix)m_UDDBModel.NewMatrix).AddReadOnlyMessages(m_UDDBModel.OldMatrix);
           }
 
       }
@@ -140,7 +141,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     {
       if (m_UDDBModel.WizardFlow == WizardFlows.UpdateDatabase)
       {
-          ((ICommunicationMatrixInternal)m_UDDBModel.NewMatrix).AddReadOnlyMessages(m_UDDBModel.OldMatrix);
+          ((CANUDDBCommunicationMatrix)m_UDDBModel.NewMatrix).AddReadOnlyMessages(m_UDDBModel.OldMatrix);
       }
     }
 
