@@ -1,3 +1,5 @@
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
+
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Interfaces
 {
     /// <summary>
@@ -5,5 +7,24 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Interfaces
     /// </summary>
     public interface ILayoutGenerator
     {
+        /// <summary>
+        /// An object of the tree was selected.
+        /// </summary>
+        void ItemSelected(object item);
+
+        /// <summary>
+        /// Shows where the given object is used in the host layouts.
+        /// </summary>
+        void LocateConsumer(object source);
+
+        /// <summary>
+        /// Makes or shows the named view of the given object; returns the layout.
+        /// </summary>
+        object GenerateLayout(object source, string viewName);
+
+        /// <summary>
+        /// Makes a layout after the given layout information; returns the layout.
+        /// </summary>
+        object GenerateDynamicLayout(object source, ILayoutInfo layoutInfo);
     }
 }

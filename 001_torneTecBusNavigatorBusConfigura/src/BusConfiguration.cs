@@ -1,0 +1,249 @@
+using System;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
+using torneTec.BusNavigator.Automation.Common;
+using torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated;
+using torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer;
+using torneTec.BusNavigator.BusConfigurationDocument.Ethernet;
+using torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY;
+using torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated;
+using torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Interfaces;
+using torneTec.BusNavigator.Business.Enums;
+using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
+using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
+using torneTec.BusNavigator.Data.Model.Extensions;
+using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
+using torneTec.BusNavigator.Internal;
+using EventArgs = System.EventArgs;
+
+namespace torneTec.BusNavigator.BusConfigurationDocument
+{
+    /// <summary>
+    /// The root of the plug-in, created by the host: loads a base configuration (BNVBaseConfig XML)
+    /// with its CAN, LIN, FlexRay and Ethernet configurations, builds the processors and their
+    /// hardware, and reads and writes variables through the host's value access.
+    /// </summary>
+    public class BusConfiguration : IBusConfiguration, IBusConfigurationBase, IBusConfigurationInternal
+    {
+        private readonly IBnValueAccess valueAccess;
+
+        /// <summary>
+        /// Loads the base configuration at baseConfigurationPath; the configuration files that it
+        /// names are found relative to its folder. layoutGenerator may be null.
+        /// </summary>
+        public BusConfiguration(IBnValueAccess valueAccess, string baseConfigurationPath, ILayoutGenerator layoutGenerator = null)
+        {
+            this.valueAccess = valueAccess;
+            this.LayoutGenerator = layoutGenerator;
+            this.ObjectModelEvents = new ObjectModelEvents();
+            this.IsOnline = new Property<bool>(false);
+            this.Loggings = new Loggings(this, new UserObjectRenamer());
+            this.Monitors = new Monitors(this, new UserObjectRenamer());
+            this.Filters = new MonitoringFilters(this, new UserObjectRenamer());
+
+            using (var reader = XmlReader.Create(baseConfigurationPath))
+            {
+                this.BaseConfiguration = (BNVBaseConfig)new XmlSerializer(typeof(BNVBaseConfig)).Deserialize(reader);
+            }
+            this.BaseConfiguration.Root = this;
+            string folder = Path.GetDirectoryName(Path.GetFullPath(baseConfigurationPath));
+            foreach (Processor processor in this.BaseConfiguration.Processor)
+            {
+                processor.Parent = this;
+                foreach (Configuration configuration in processor.Configuration ?? new ConfigurationCollection())
+                {
+                    this.Load(processor, configuration, Path.Combine(folder, configuration.SourcePath ?? string.Empty, configuration.SourceFileName ?? string.Empty));
+                }
+                processor.Init();
+            }
+        }
+
+        private void Load(Processor processor, Configuration configuration, string file)
+        {
+            switch (configuration.BusType)
+            {
+                case ConfigurationBusType.CAN:
+                    CANConfiguration can;
+                    using (var reader = XmlReader.Create(file))
+                    {
+                        can = (CANConfiguration)new CANConfigurationSerializer(false).Deserialize(reader);
+                    }
+                    processor.CANSystem = new DsCANSystem { Name = "CAN", GUID = can.GUID, VersionInfo = can.VersionInformation, DatabaseList = can.Databases, RTIList = can.RTI };
+                    break;
+                case ConfigurationBusType.LIN:
+                    LINConfiguration lin;
+                    using (var reader = XmlReader.Create(file))
+                    {
+                        lin = (LINConfiguration)new LINConfigurationSerializer(false).Deserialize(reader);
+                    }
+                    processor.LINSystem = new LINSystem { Name = "LIN", GUID = lin.GUID, VersionInfo = lin.VersionInformation, Databases = lin.Databases, LINBusSystem = lin.BusSystems };
+                    break;
+                case ConfigurationBusType.FLX:
+                    using (var reader = XmlReader.Create(file))
+                    {
+                        processor.FLEXRAYSystem = (FLEXRAYSystem)new XmlSerializer(typeof(FLEXRAYSystem)).Deserialize(reader);
+                    }
+                    var flexRay = new FlexRayHardware(processor, processor.FLEXRAYSystem.Name, processor.ServiceId, processor.FLEXRAYSystem.GUID);
+                    processor.FLEXRAYHardware = flexRay;
+                    foreach (BUSSYSTEMTYPE busSystem in processor.FLEXRAYSystem.EXP_SW_CFG_ROOT.BUSSYSTEMS)
+                    {
+                        flexRay.Controllers.Add(new FlexRayController(flexRay, busSystem));
+                    }
+                    break;
+                case ConfigurationBusType.ETH:
+                    var ethernet = new EthernetHardware(processor, "Ethernet", processor.ServiceId, Guid.NewGuid().ToString());
+                    ethernet.Controllers.Add(new EthernetController(ethernet, Path.GetFileNameWithoutExtension(file)));
+                    processor.ETHERNETHardware = ethernet;
+                    break;
+            }
+        }
+
+        public object Parent { get; set; }
+
+        public IProcessors Processors => this.BaseConfiguration.Processor;
+
+        public ILoggings Loggings { get; }
+
+        public IMonitors Monitors { get; }
+
+        public IMonitoringFilters Filters { get; }
+
+        public SystemType SystemType => SystemType.Standalone;
+
+        public bool Modified { get; set; }
+
+        public IObjectModelEvents ObjectModelEvents { get; }
+
+        public Property<bool> IsOnline { get; set; }
+
+        public BNVBaseConfig BaseConfiguration { get; }
+
+        public string SystemName => this.BaseConfiguration.SystemDisplayName;
+
+        public ILayoutGenerator LayoutGenerator { get; }
+
+        public bool VisualStyle { get; set; }
+
+        /// <summary>
+        /// Returns null when the value access cannot read the variable.
+        /// </summary>
+        public object ReadValue(string variablePath)
+        {
+            return this.valueAccess != null && this.valueAccess.ReadValue(out object value, variablePath) ? value : null;
+        }
+
+        public bool WriteValue(object value, string variablePath)
+        {
+            return this.valueAccess != null && this.valueAccess.WriteValue(value, variablePath);
+        }
+
+        /// <summary>
+        /// Only one matrix of a controller is active: the others of the same controller are turned off.
+        /// </summary>
+        public bool ActivateMatrix(ICommunicationMatrix matrixToActivate)
+        {
+            IController controller = matrixToActivate.GetParent<IController>();
+            if (controller?.CommunicationMatrices != null)
+            {
+                foreach (ICommunicationMatrix matrix in controller.CommunicationMatrices)
+                {
+                    if (matrix != matrixToActivate && matrix.Active)
+                    {
+                        matrix.Active = false;
+                    }
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// True when a monitor of the controller or of its hardware is monitoring.
+        /// </summary>
+        public bool IsMonitoring(IController controller)
+        {
+            return IsMonitoring(controller as IMonitorSupport) || IsMonitoring(controller.GetParent<IHardware>() as IMonitorSupport);
+        }
+
+        private static bool IsMonitoring(IMonitorSupport owner)
+        {
+            if (owner?.Monitors != null)
+            {
+                foreach (IMonitor monitor in owner.Monitors)
+                {
+                    if (monitor.IsMonitoring)
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Accepted when online.
+        /// </summary>
+        public bool OnReplayRunningStateChanged(IReplay replay, bool state)
+        {
+            return this.IsOnline.Value;
+        }
+
+        public bool OnReplayActiveStatusChanged(IReplay replay, bool activateState)
+        {
+            return true;
+        }
+
+        public void OnItemSelected(object item)
+        {
+            this.LayoutGenerator?.ItemSelected(item);
+        }
+
+        public void OnLocateConsumer(object source)
+        {
+            this.LayoutGenerator?.LocateConsumer(source);
+        }
+
+        public object OnGenerateDynamicLayout(IBnObject currentObject, ILayoutInfo dynamicLayoutInfo)
+        {
+            return this.LayoutGenerator?.GenerateDynamicLayout(currentObject, dynamicLayoutInfo);
+        }
+
+        public object OnRXViewVisibleChange(IMessage message)
+        {
+            return this.LayoutGenerator?.GenerateLayout(message, "RX");
+        }
+
+        public object OnTXViewVisibleChange(IMessage message)
+        {
+            return this.LayoutGenerator?.GenerateLayout(message, "TX");
+        }
+
+        public object OnInspectionViewVisibleChange(IMessage message)
+        {
+            return this.LayoutGenerator?.GenerateLayout(message, "Inspection");
+        }
+
+        public object OnManipulationViewVisibleChange(IMessage message)
+        {
+            return this.LayoutGenerator?.GenerateLayout(message, "Manipulation");
+        }
+
+        public object OnTxStatusViewVisibleChange(object sender, EventArgs e)
+        {
+            return this.LayoutGenerator?.GenerateLayout(sender, "TxStatus");
+        }
+
+        public object OnErrorStatusViewVisibleChange(object sender, EventArgs e)
+        {
+            return this.LayoutGenerator?.GenerateLayout(sender, "ErrorStatus");
+        }
+
+        public object OnViewVisibleChangeEvent(object sender, EventArgs e)
+        {
+            return this.LayoutGenerator?.GenerateLayout(sender, "View");
+        }
+    }
+}
