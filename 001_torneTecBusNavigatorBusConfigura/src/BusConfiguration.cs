@@ -9,7 +9,12 @@ using torneTec.BusNavigator.BusConfigurationDocument.Ethernet;
 using torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY;
 using torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated;
 using torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer;
+using torneTec.BusNavigator.BusConfigurationDocument.ServiceImplementations;
+using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Interfaces;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.ProgressbarService;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.ResourceService;
 using torneTec.BusNavigator.Business.Enums;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
@@ -18,6 +23,10 @@ using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using torneTec.BusNavigator.Internal;
+using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.Services.GlobalSettingsService;
+using torneTec.BusNavigator.Services.UniqueObjectIdentifierService;
+using torneTec.BusNavigator.Services.VCC;
 using EventArgs = System.EventArgs;
 
 namespace torneTec.BusNavigator.BusConfigurationDocument
@@ -44,6 +53,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             this.Loggings = new Loggings(this, new UserObjectRenamer());
             this.Monitors = new Monitors(this, new UserObjectRenamer());
             this.Filters = new MonitoringFilters(this, new UserObjectRenamer());
+            RegisterServices(valueAccess);
 
             using (var reader = XmlReader.Create(baseConfigurationPath))
             {
@@ -60,6 +70,21 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 }
                 processor.Init();
             }
+        }
+
+        private static void RegisterServices(IBnValueAccess valueAccess)
+        {
+            BusNavigatorServiceProvider.Register<IErrorMessageService>(new ErrorMessageService());
+            BusNavigatorServiceProvider.Register<IUniqueObjectIdentifierService>(new UniqueObjectIdentifierService());
+            BusNavigatorServiceProvider.Register<IOperationRequestService>(new OperationRequestService());
+            BusNavigatorServiceProvider.Register<IResourceService>(new ResourceService());
+            BusNavigatorServiceProvider.Register<IVisualizationInfoService>(new VisualizationInfoService());
+            BusNavigatorServiceProvider.Register<IGlobalSettingsService>(new GlobalSettingsService());
+            BusNavigatorServiceProvider.Register<IExperimentalMessagesService>(new ExperimentalMessagesService(valueAccess));
+            BusNavigatorServiceProvider.Register<IPlatformInfoService>(new PlatformInfoService());
+            BusNavigatorServiceProvider.Register<IProgressWindowFactory>(new ProgressWindowFactory());
+            BusNavigatorServiceProvider.Register<INameResolutionProviderService>(new NameResolutionProviderService());
+            BusNavigatorServiceProvider.Register<ILoggerMonitorReplayService>(new LoggerMonitorReplayService());
         }
 
         private void Load(Processor processor, Configuration configuration, string file)
