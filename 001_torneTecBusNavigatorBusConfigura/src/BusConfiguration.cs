@@ -70,6 +70,54 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 }
                 processor.Init();
             }
+            this.WatchVariations();
+        }
+
+        /// <summary>
+        /// Each matrix follows the variation variable of its controller: the value access reports
+        /// its changes, and the matrix whose variation it names turns active.
+        /// </summary>
+        private void WatchVariations()
+        {
+            if (this.valueAccess == null)
+            {
+                return;
+            }
+            foreach (IProcessor processor in this.Processors)
+            {
+                foreach (IHardware hardware in processor.Hardwares)
+                {
+                    foreach (IController controller in hardware.Controllers)
+                    {
+                        foreach (ICommunicationMatrix matrix in controller.CommunicationMatrices)
+                        {
+                            string path = (matrix as ICommunicationMatrixInternal)?.VariationPath;
+                            if (matrix is IValueChangedReceiver receiver && !string.IsNullOrEmpty(path))
+                            {
+                                this.valueAccess.AddVariableWatcher(new VariationWatcher(receiver), path);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Hands the changes that the value access reports on to a matrix.
+        /// </summary>
+        private class VariationWatcher : IBnValueChangedReceiver
+        {
+            private readonly IValueChangedReceiver matrix;
+
+            public VariationWatcher(IValueChangedReceiver matrix)
+            {
+                this.matrix = matrix;
+            }
+
+            public void OnValueChanged(object Value, string VariablePath)
+            {
+                this.matrix.OnValueChanged(Value, VariablePath);
+            }
         }
 
         private static void RegisterServices(IBnValueAccess valueAccess)

@@ -1,0 +1,209 @@
+// The example host: does the host program's part for the plug-in. It loads the application's
+// variables into the host stand-in, joins the value access (002) to it, creates the plug-in's
+// BusConfiguration (001) for a base configuration and takes typed commands (see README).
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using ControlDesk.BusNavigatorInterfacesCD;
+using ControlDesk.Common.BusNavigationInterfacesCD;
+using torneTec.BusNavigator.Automation.Common;
+using torneTec.BusNavigator.BusConfigurationDocument;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
+using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
+using torneTec.BusNavigator.Data.Model.Features.Interfaces;
+using torneTec.Swamp;
+
+namespace HostExample
+{
+    public static class Program
+    {
+        private const string Board = "DS1006";
+
+        private static string sdf;
+        private static BusConfiguration configuration;
+        private static BusNavigatorValueAccessCD valueAccess;
+        private static readonly List<IDataSource> dataSources = new List<IDataSource>();
+        private static readonly List<HostParts.FreeRawMessage> freeRawMessages = new List<HostParts.FreeRawMessage>();
+
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            if (args.Length != 1 || !File.Exists(args[0]))
+            {
+                Console.WriteLine("usage: mono HostExample.exe <base configuration>");
+                return 1;
+            }
+
+            // The real-time application: <name>.sdf beside the base configuration, its variables
+            // (path = value, one a line) in <name>.vars.
+            sdf = Path.ChangeExtension(Path.GetFullPath(args[0]), ".sdf");
+            var host = new ApplicationClass();
+            host.RegisterPlatform(Board.ToLowerInvariant());
+            RealTimeApplication application = host.AddApplication(sdf, 0.001);
+            application.Boards["MASTER"] = Board;
+            foreach (string line in File.ReadAllLines(Path.ChangeExtension(sdf, ".vars")))
+            {
+                int equals = line.IndexOf('=');
+                if (equals > 0)
+                {
+                    application.Variables[line.Substring(0, equals).Trim()] = Parse(line.Substring(equals + 1).Trim());
+                }
+            }
+            host.RunApplication(Board.ToLowerInvariant(), sdf);
+
+            valueAccess = new BusNavigatorValueAccessCD();
+            IControlDeskPlatformInfo platform = valueAccess;
+            platform.SetErrorHandler(new HostParts.ErrorHandler());
+            string board = Board;
+            if (!platform.InitValueAccess(host, new HostParts.AdapterEvents()) || !platform.LoadApplication(sdf, ref board) || !platform.OnRTApplLoaded(sdf, board))
+            {
+                Console.WriteLine("The application could not be loaded");
+                return 1;
+            }
+
+            configuration = new BusConfiguration(valueAccess, args[0], new HostParts.LayoutGenerator());
+            configuration.IsOnline.Value = true;
+            Console.WriteLine($"Loaded {configuration.SystemName}; commands: tree, select <n>, read <path>, write <path> <value>, watch <path>, frm <start path> <count>, release, platform, quit");
+
+            // Commands are read on their own thread, so that the watchers' timers run here.
+            var lines = new BlockingCollection<string>();
+            new Thread(() => { string l; while ((l = Console.ReadLine()) != null) lines.Add(l); lines.CompleteAdding(); }) { IsBackground = true }.Start();
+            while (!lines.IsCompleted)
+            {
+                if (lines.TryTake(out string line, 20))
+                {
+                    if (!Run(line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)))
+                    {
+                        break;
+                    }
+                }
+                Application.DoEvents();
+            }
+            platform.OnRTApplStopped(board);
+            return 0;
+        }
+
+        private static bool Run(string[] words)
+        {
+            if (words.Length == 0)
+            {
+                return true;
+            }
+            IBnValueAccess access = valueAccess;
+            switch (words[0])
+            {
+                case "tree":
+                    Tree();
+                    break;
+                case "select" when words.Length == 2 && int.TryParse(words[1], out int index) && index >= 0 && index < dataSources.Count:
+                    IDataSource source = dataSources[index];
+                    source.Selected = true;
+                    Console.WriteLine($"{source.Name} selected: {source.Selected}");
+                    break;
+                case "read" when words.Length >= 2:
+                    string path = Rest(words, 1, words.Length);
+                    Console.WriteLine(access.ReadValue(out object value, path) ? $"{path} = {value}" : $"{path}: not readable");
+                    break;
+                case "write" when words.Length >= 3:
+                    Console.WriteLine(access.WriteValue(Parse(words[words.Length - 1]), Rest(words, 1, words.Length - 1)) ? "written" : "not written");
+                    break;
+                case "watch" when words.Length >= 2:
+                    access.AddVariableWatcher(new HostParts.Watcher(), Rest(words, 1, words.Length));
+                    Console.WriteLine($"watching {Rest(words, 1, words.Length)}");
+                    break;
+                case "frm" when words.Length >= 3:
+                    for (int i = 0; i < int.Parse(words[words.Length - 1]); i++)
+                    {
+                        var message = new HostParts.FreeRawMessage();
+                        if (!((IBnFreeRawMessageProvider)valueAccess).AllocateFreeRawMessages(message, Rest(words, 1, words.Length - 1), 1))
+                        {
+                            Console.WriteLine("no free raw message left");
+                            break;
+                        }
+                        freeRawMessages.Add(message);
+                        Console.WriteLine($"allocated {message.TrcPath}");
+                    }
+                    break;
+                case "release":
+                    foreach (HostParts.FreeRawMessage message in freeRawMessages)
+                    {
+                        Console.WriteLine($"released {message.TrcPath}: {((IBnFreeRawMessageProvider)valueAccess).DeAllocateFreeRawMessages(message)}");
+                    }
+                    freeRawMessages.Clear();
+                    break;
+                case "platform":
+                    IControlDeskPlatformInfo platform = valueAccess;
+                    platform.GetRegisteredPlatforms(out object platforms);
+                    platform.GetCurrentBoard(out string board);
+                    platform.GetSamplingRate(out double rate);
+                    Console.WriteLine($"platforms: {string.Join(", ", (string[])platforms)}; board: {board}; sampling rate: {rate.ToString(CultureInfo.InvariantCulture)}; running: {platform.IsApplicationRunningOnPlatform(board, sdf)}");
+                    break;
+                case "quit":
+                    return false;
+                default:
+                    Console.WriteLine("unknown command");
+                    break;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Prints the tree down to the data sources, numbered for "select".
+        /// </summary>
+        private static void Tree()
+        {
+            dataSources.Clear();
+            Console.WriteLine(configuration.SystemName);
+            foreach (IProcessor processor in configuration.Processors)
+            {
+                Console.WriteLine($"  {processor.Name}");
+                foreach (IHardware hardware in processor.Hardwares)
+                {
+                    Console.WriteLine($"    {hardware.Name} ({hardware.BusType})");
+                    foreach (IController controller in hardware.Controllers)
+                    {
+                        Console.WriteLine($"      {controller.Name}");
+                        foreach (ICommunicationMatrix matrix in controller.CommunicationMatrices)
+                        {
+                            Console.WriteLine($"        {matrix.Name} (variation {matrix.VariationValue}, active {matrix.Active}, {(matrix as ICommunicationMatrixInternal)?.VariationPath})");
+                            foreach (IMessage message in matrix.BusMessages)
+                            {
+                                Console.WriteLine($"          {message.Name} ({message.ID})");
+                                foreach (IPhysicalSignal signal in message.PhysicalSignals)
+                                {
+                                    Console.WriteLine($"            {signal.Name}");
+                                    foreach (IDataSource source in signal.DataSources)
+                                    {
+                                        Console.WriteLine($"              [{dataSources.Count}] {source.Name} = {source.Value}");
+                                        dataSources.Add(source);
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The words from start up to end (exclusive) joined again: paths may hold blanks.
+        /// </summary>
+        private static string Rest(string[] words, int start, int end)
+        {
+            return string.Join(" ", words, start, end - start);
+        }
+
+        private static object Parse(string text)
+        {
+            if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out int number))
+            {
+                return number;
+            }
+            return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double real) ? (object)real : text;
+        }
+    }
+}
