@@ -12,6 +12,7 @@ using ControlDesk.BusNavigatorInterfacesCD;
 using ControlDesk.Common.BusNavigationInterfacesCD;
 using torneTec.BusNavigator.Automation.Common;
 using torneTec.BusNavigator.BusConfigurationDocument;
+using torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
@@ -67,7 +68,7 @@ namespace HostExample
 
             configuration = new BusConfiguration(valueAccess, args[0], new HostParts.LayoutGenerator());
             configuration.IsOnline.Value = true;
-            Console.WriteLine($"Loaded {configuration.SystemName}; commands: tree, select <n>, read <path>, write <path> <value>, watch <path>, frm <start path> <count>, release, platform, quit");
+            Console.WriteLine($"Loaded {configuration.SystemName}; commands: tree, select <n>, read <path>, write <path> <value>, watch <path>, frm <start path> <count>, release, platform, ldf <file>, quit");
 
             // Commands are read on their own thread, so that the watchers' timers run here.
             var lines = new BlockingCollection<string>();
@@ -142,6 +143,11 @@ namespace HostExample
                     platform.GetSamplingRate(out double rate);
                     Console.WriteLine($"platforms: {string.Join(", ", (string[])platforms)}; board: {board}; sampling rate: {rate.ToString(CultureInfo.InvariantCulture)}; running: {platform.IsApplicationRunningOnPlatform(board, sdf)}");
                     break;
+                case "ldf" when words.Length >= 2:
+                    var ldf = new LdfReader(Rest(words, 1, words.Length));
+                    ldf.Parse();
+                    PrintLdf(ldf.CommunicationMatrix);
+                    break;
                 case "quit":
                     return false;
                 default:
@@ -186,6 +192,35 @@ namespace HostExample
                         }
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Prints the matrix that an LDF file gave: nodes, frames with their signals, codings.
+        /// </summary>
+        private static void PrintLdf(LdfCommunicationMatrix matrix)
+        {
+            if (matrix == null)
+            {
+                Console.WriteLine("no matrix");
+                return;
+            }
+            Console.WriteLine($"{matrix.Name}: LIN {matrix.LangVersion}, {matrix.Speed.ToString(CultureInfo.InvariantCulture)} {matrix.Unit}");
+            foreach (LdfNetworkNode node in matrix.NetworkNodes)
+            {
+                Console.WriteLine($"  node {node.Name}{(node.IsMaster ? " (master)" : "")}");
+            }
+            foreach (LdfFrame frame in matrix.Frames)
+            {
+                Console.WriteLine($"  frame {frame.Name} (0x{frame.Id:X}, {frame.ByteLength} bytes, {frame.FrameType})");
+                foreach (LdfSignal signal in frame.Signals)
+                {
+                    Console.WriteLine($"    signal {signal.Name} (offset {signal.Offset}, {signal.BitLength} bits{(signal.LdfCoding != null ? ", " + signal.LdfCoding.Name : "")})");
+                }
+            }
+            foreach (LdfCoding coding in matrix.Codings)
+            {
+                Console.WriteLine($"  coding {coding.Name} ({coding.CompuConsts.Count} logical, {coding.CompuScale.Count} physical)");
             }
         }
 
