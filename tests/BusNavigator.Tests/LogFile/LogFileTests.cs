@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using torneTec.BusNavigator.BusConfigurationDocument;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
@@ -62,20 +63,17 @@ namespace BusNavigator.Tests.LogFile
         [Fact]
         public void CsvSectionsAndDistinctFramesPerController()
         {
-            LogFileCookie cookie = LogFileHelper.CreateReadCookie(NewFile("run.csv", CsvLog));
+            string path = NewFile("run.csv", CsvLog);
+            var data = new LogFileData { LogFilePath = path };
 
-            Assert.Equal(LogFileCookie.LogFileCookieStateEnum.Ok, cookie.State);
-            Assert.Equal(LogFileBusType.CAN, cookie.BusType);
-            Assert.True(cookie.HasCANFDFrames);
-            Assert.Equal(2, cookie.NumSections);
-            Assert.Equal("2026-12-13", cookie.SectionInfos[1].Date);
-            Assert.Equal("11:30:00", cookie.SectionInfos[1].Time);
-            var controllers = LogFileHelper.LineIterator(cookie, 0, 0.0)
-                .GroupBy(line => line.CanLinContainer.CANUniqueID)
-                .Select(g => g.Key + ":" + string.Join(" ", g.Select(line => line.FrameID.ToString("X") + (line.DirectionRx ? "r" : "t")).Distinct()));
+            var sections = data.GetSections();
+            Assert.Equal(new[] { "0 2026-12-13 10:00:00", "1 2026-12-13 11:30:00" }, sections.Select(s => s.SectionNumber + " " + s.Date + " " + s.Time));
+            Assert.True(data.Cookie.HasCANFDFrames);
+            var controllers = data.ParseLogFile(path, 0)
+                .Select(r => r.ControllerID + ":" + string.Join(" ", r.IDs.Select(f => f.Id.ToString("X") + (f.Direction == 0 ? "r" : "t"))));
             Assert.Equal(new[] { "1:100r 101r 101t", "2:200t" }, controllers);
-            Assert.Equal(2, LogFileHelper.LineIterator(cookie, 0, 0.025).Count());
-            Assert.Null(LogFileHelper.LineIterator(cookie, 2, 0.0));
+            Assert.Equal(2, LogFileHelper.LineIterator(data.Cookie, 0, 0.025).Count());
+            Assert.Null(data.ParseLogFile(path, 2));
         }
 
         [Fact]
@@ -126,12 +124,12 @@ namespace BusNavigator.Tests.LogFile
                 new Condition { ControllerMinId = 1, ControllerMaxId = 1, FrameMinId = 0x101, FrameMaxId = 0x101, FrameDirection = Direction.Tx, FilterBehavior = FilterConditionBehavior.Block }
             };
 
-            Assert.True(LogFileHelper.FilteredLogFileSingleSectionToV10(csv, dest, 0, conditions));
+            Assert.True(new LogFileData().GenerateFilteredReplayFile(csv, dest, conditions, 0, out string written));
             Assert.Equal(new[]
             {
                 Header, "Section,1,2026-12-13,10:00:00",
                 "0.010000,1,0x100,Rx,2,01 02", "0.010000,1,0x100,Rx,2,03 04", "0.030000,1,0x101,Rx,1,05"
-            }, File.ReadAllLines(dest.LogFilePath));
+            }, File.ReadAllLines(written));
         }
 
         [Fact]
