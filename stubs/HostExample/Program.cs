@@ -70,9 +70,10 @@ namespace HostExample
             configuration.IsOnline.Value = true;
             Console.WriteLine($"Loaded {configuration.SystemName}; commands: tree, select <n>, read <path>, write <path> <value>, watch <path>, frm <start path> <count>, release, platform, ldf <file>, quit");
 
-            // Commands are read on their own thread, so that the watchers' timers run here.
+            // Commands are read on their own thread, so that the watchers' timers run here. The
+            // thread ends at "quit": one still blocked in a read can hang mono's shutdown.
             var lines = new BlockingCollection<string>();
-            new Thread(() => { string l; while ((l = Console.ReadLine()) != null) lines.Add(l); lines.CompleteAdding(); }) { IsBackground = true }.Start();
+            new Thread(() => { string l; while ((l = Console.ReadLine()) != null) { lines.Add(l); if (l.Trim() == "quit") break; } lines.CompleteAdding(); }) { IsBackground = true }.Start();
             while (!lines.IsCompleted)
             {
                 if (lines.TryTake(out string line, 20))

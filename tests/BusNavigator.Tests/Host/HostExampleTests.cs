@@ -29,28 +29,39 @@ namespace BusNavigator.Tests.Host
             };
             var output = new StringBuilder();
             var loaded = new ManualResetEventSlim();
-            using (var host = new Process { StartInfo = start })
+            using (var host = Process.Start(start))
             {
-                host.OutputDataReceived += (sender, e) =>
+                // Read on a thread of its own (not the asynchronous events), line by line.
+                var reader = new Thread(() =>
                 {
-                    lock (output) output.AppendLine(e.Data);
-                    if (e.Data != null && e.Data.StartsWith("Loaded")) loaded.Set();
-                };
-                host.Start();
-                host.BeginOutputReadLine();
-                Assert.True(loaded.Wait(60000));
-                foreach (string command in commands)
-                {
-                    if (command == null)
+                    string line;
+                    while ((line = host.StandardOutput.ReadLine()) != null)
                     {
-                        Thread.Sleep(1500);
-                        continue;
+                        lock (output) output.AppendLine(line);
+                        if (line.StartsWith("Loaded")) loaded.Set();
                     }
-                    host.StandardInput.WriteLine(command);
+                });
+                reader.Start();
+                try
+                {
+                    Assert.True(loaded.Wait(60000), "not loaded: " + output);
+                    foreach (string command in commands)
+                    {
+                        if (command == null)
+                        {
+                            Thread.Sleep(1500);
+                            continue;
+                        }
+                        host.StandardInput.WriteLine(command);
+                    }
+                    host.StandardInput.WriteLine("quit");
+                    Assert.True(host.WaitForExit(60000), "not ended: " + output);
                 }
-                host.StandardInput.WriteLine("quit");
-                Assert.True(host.WaitForExit(60000));
-                host.WaitForExit();
+                finally
+                {
+                    if (!host.HasExited) host.Kill();
+                }
+                reader.Join();
                 lock (output) return output.ToString();
             }
         }
