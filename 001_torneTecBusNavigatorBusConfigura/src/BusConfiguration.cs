@@ -215,22 +215,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
 
         /// <summary>
-        /// Only one matrix of a controller is active: the others of the same controller are turned off.
+        /// A matrix that may be activated (online, no monitoring on its controller, no replay
+        /// running) writes its variation value to the variation variable; the watchers of the
+        /// controller's matrices then turn the others inactive.
         /// </summary>
         public bool ActivateMatrix(ICommunicationMatrix matrixToActivate)
         {
-            IController controller = matrixToActivate.GetParent<IController>();
-            if (controller?.CommunicationMatrices != null)
-            {
-                foreach (ICommunicationMatrix matrix in controller.CommunicationMatrices)
-                {
-                    if (matrix != matrixToActivate && matrix.Active)
-                    {
-                        matrix.Active = false;
-                    }
-                }
-            }
-            return true;
+            string path = (matrixToActivate as ICommunicationMatrixInternal)?.VariationPath;
+            return ConfigurationHelper.CanActivateDatabase(matrixToActivate) && !string.IsNullOrEmpty(path) && this.WriteValue(matrixToActivate.VariationValue, path);
         }
 
         /// <summary>

@@ -33,6 +33,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             if (null != communicationMatrix)
             {
                 this.communicationMatrix = communicationMatrix;
+                // The gateway hears of the matrix's active state through this object.
+                if (communicationMatrix is CANCommunicationMatrix canMatrix)
+                {
+                    canMatrix.ActiveStatusChangedEvent += this.OnCANGWCommunicationMatrixActiveStatusChangedEvent;
+                }
             }
         }
 

@@ -148,6 +148,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                         this.Controllers.Add(controller);
                     }
                 }
+                // The gateways follow the matrices of their two controllers from the start; their
+                // sides can be built once the controllers are.
+                foreach (IGateway gateway in this.Gateways)
+                {
+                    _ = gateway.GatewayController1;
+                    _ = gateway.GatewayController2;
+                }
                 if (canSystem.RTIList.RTICANMMContainer.CANMonitoringList != null &&
                     canSystem.RTIList.RTICANMMContainer.CANMonitoringList.Count > 0)
                 {

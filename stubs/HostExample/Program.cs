@@ -66,9 +66,12 @@ namespace HostExample
                 return 1;
             }
 
+            // The plug-in's records (starts, monitoring specs ...) are printed.
+            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener(Console.Out));
+            System.Diagnostics.Trace.AutoFlush = true;
             configuration = new BusConfiguration(valueAccess, args[0], new HostParts.LayoutGenerator());
             configuration.IsOnline.Value = true;
-            Console.WriteLine($"Loaded {configuration.SystemName}; commands: tree, select <n>, read <path>, write <path> <value>, watch <path>, frm <start path> <count>, release, platform, ldf <file>, quit");
+            Console.WriteLine($"Loaded {configuration.SystemName}; commands: tree, select <n>, read <path>, write <path> <value>, watch <path>, frm <start path> <count>, release, platform, ldf <file>, activate <matrix>, gateways, view <name>, start monitor|logger <name>, quit");
 
             // Commands are read on their own thread, so that the watchers' timers run here. The
             // thread ends at "quit": one still blocked in a read can hang mono's shutdown.
@@ -148,6 +151,18 @@ namespace HostExample
                     var ldf = new LdfReader(Rest(words, 1, words.Length));
                     ldf.Parse();
                     PrintLdf(ldf.CommunicationMatrix);
+                    break;
+                case "activate" when words.Length >= 2:
+                    TreeCommands.Activate(configuration, Rest(words, 1, words.Length));
+                    break;
+                case "gateways":
+                    TreeCommands.Gateways(configuration, access);
+                    break;
+                case "view" when words.Length >= 2:
+                    TreeCommands.View(configuration, Rest(words, 1, words.Length));
+                    break;
+                case "start" when words.Length >= 3:
+                    TreeCommands.Start(configuration, words[1], Rest(words, 2, words.Length));
                     break;
                 case "quit":
                     return false;

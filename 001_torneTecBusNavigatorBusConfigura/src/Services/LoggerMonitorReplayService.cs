@@ -1,6 +1,8 @@
 // Stand-in for the real-time capture on the hardware (monitoring, logging, replay access): a plain
-// stand-in that records starts, stops and activations (trace output) and grants them.
+// stand-in that records starts, stops and activations (trace output) and grants them; at a start
+// it reads the monitoring spec that the capture would be set up with and records it too.
 using System.Diagnostics;
+using System.Linq;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.LogFileSuccessInfo;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.MonitorService;
@@ -51,6 +53,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.ServiceImplementations
         public bool MonitorStarted(IMonitor monitor)
         {
             Record("MonitorStarted", monitor);
+            RecordSpec((monitor as Monitor)?.MonitoringConfig);
             return true;
         }
 
@@ -65,10 +68,35 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.ServiceImplementations
         public bool LoggerStarted(ILogging logger)
         {
             Record("LoggerStarted", logger);
+            RecordSpec((logger as Logging)?.MonitoringConfig);
             return true;
         }
 
         public void LoggerStopped(ILogging logger) => Record("LoggerStopped", logger);
+
+        /// <summary>
+        /// The spec: update rate, per hardware its service id and controllers (enable path, selected),
+        /// then the pass and block infos (controller, id range, direction, format).
+        /// </summary>
+        private static void RecordSpec(IMonitoringConfiguration spec)
+        {
+            if (spec is MonitoringConfiguration configuration)
+            {
+                Trace.WriteLine($"spec: {configuration.BusType}, update rate {configuration.UpdateRate}");
+                foreach (MonitoringConfig hardware in configuration.MonitoringConfigs.OfType<MonitoringConfig>())
+                {
+                    Trace.WriteLine($"  hardware service {hardware.TaskId}: " + string.Join(", ", hardware.ControllerInfos.OfType<ControllerInfo>().Select(c => $"controller {c.ControllerId} {c.ControllerEnablePath} {(c.EnableIt ? "on" : "off")}")));
+                }
+                foreach (MonitoringInfo info in configuration.MonitoringPassInfos.OfType<MonitoringInfo>())
+                {
+                    Trace.WriteLine($"  pass: controller {info.UniqueId}, ids 0x{info.MinId:X}-0x{info.MaxId:X}, {info.MsgDirection}, {info.MsgFormat}");
+                }
+                foreach (MonitoringInfo info in configuration.MonitoringBlockInfos.OfType<MonitoringInfo>())
+                {
+                    Trace.WriteLine($"  block: controller {info.UniqueId}, ids 0x{info.MinId:X}-0x{info.MaxId:X}, {info.MsgDirection}, {info.MsgFormat}");
+                }
+            }
+        }
 
         private static void Record(string what, object userObject, string file = null)
         {

@@ -24,5 +24,7 @@ namespace torneTec.BusNavigator.Data.Model.Configuration.Interfaces
         IMonitors Monitors { get; set; }
 
         IMonitoringFilters Filters { get; set; }
+
+        IBaseGateways Gateways { get; set; }
     }
 }
