@@ -185,7 +185,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
         public IMonitoringFilters Filters { get; }
 
-        public SystemType SystemType => SystemType.Standalone;
+        /// <summary>
+        /// The kind of system that the host runs the plug-in in (standalone unless the host says
+        /// otherwise); it decides the platform paths and what a monitoring spec holds.
+        /// </summary>
+        public SystemType SystemType { get; set; } = SystemType.Standalone;
 
         public bool Modified { get; set; }
 
