@@ -284,12 +284,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             return this.LayoutGenerator?.GenerateDynamicLayout(currentObject, dynamicLayoutInfo);
         }
 
-        public object OnRXViewVisibleChange(IMessage message)
+        public object OnRXViewVisibleChange(object message)
         {
             return this.LayoutGenerator?.GenerateLayout(message, "RX");
         }
 
-        public object OnTXViewVisibleChange(IMessage message)
+        public object OnTXViewVisibleChange(object message)
         {
             return this.LayoutGenerator?.GenerateLayout(message, "TX");
         }

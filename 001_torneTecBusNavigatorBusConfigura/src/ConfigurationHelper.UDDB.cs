@@ -97,6 +97,23 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
 
         /// <summary>
+        /// The RTI message entry of a message of <paramref name="database"/> for the user database
+        /// block: its ID, hex ID, name and configured flag, and its DBC name and ID (the same message).
+        /// </summary>
+        public static DSRTIMessage GetRTIMessage(DSDatabase database, DSMessage message)
+        {
+            DSRTIMessage rtiMessage = new DSRTIMessage();
+            rtiMessage.ID = message.ID;
+            rtiMessage.HexID = message.HexID;
+            rtiMessage.Name = message.Name;
+            rtiMessage.IsConfigured = message.IsConfigured;
+            rtiMessage.DBCName = message.Name;
+            rtiMessage.DBCID = message.ID;
+            rtiMessage.DBMessage = message;
+            return rtiMessage;
+        }
+
+        /// <summary>
         /// The DBC start value (GenMsgStartValue, a number) as the 16 hex digits of the 8 message bytes;
         /// a text that is no number is returned as it is.
         /// </summary>
@@ -126,6 +143,68 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             return parent as IBnCommunicationMatrix;
         }
     
+
+        /// <summary>
+        /// The matrix above an old object (message, network node ...), null if there is none.
+        /// </summary>
+        public static IBnCommunicationMatrix GetCommunicationMatrix(object objToSearch)
+        {
+            return GetOldParent<IBnCommunicationMatrix>(objToSearch);
+        }
+
+        /// <summary>
+        /// The controller above an old message, null if there is none.
+        /// </summary>
+        public static IBnController GetController(IBnMessage message)
+        {
+            return GetOldParent<IBnController>(message);
+        }
+
+        /// <summary>
+        /// The controller above an old network node, null if there is none.
+        /// </summary>
+        public static IBnController GetController(IBnNetworkNode networkNode)
+        {
+            return GetOldParent<IBnController>(networkNode);
+        }
+
+        /// <summary>
+        /// The controllers of all hardware of the protocol's bus type (see GetHardwareObjects).
+        /// </summary>
+        public static List<IBnController> GetAllControllers(IBnBusConfiguration busConfiguration, ProtocolType protocolType)
+        {
+            List<IBnHardware> hardwareObjects = new List<IBnHardware>();
+            GetHardwareObjects(busConfiguration, ProtocolType2BusType(protocolType), ref hardwareObjects);
+            List<IBnController> controllers = new List<IBnController>();
+            foreach (IBnHardware hardware in hardwareObjects)
+            {
+                foreach (IBnController controller in hardware.Controllers)
+                {
+                    controllers.Add(controller);
+                }
+            }
+            return controllers;
+        }
+
+        /// <summary>
+        /// The object itself or the first parent up the chain (through the old IBnObject, IBnMessage
+        /// and IChildInternal parents) that is a <typeparamref name="T"/>; null if there is none.
+        /// </summary>
+        private static T GetOldParent<T>(object current) where T : class
+        {
+            while (null != current && !(current is T))
+            {
+                if (current is IBnObject)
+                    current = ((IBnObject)current).Parent;
+                else if (current is IBnMessage)
+                    current = ((IBnMessage)current).Parent;
+                else if (current is InternalInterfaces.IChildInternal)
+                    current = ((InternalInterfaces.IChildInternal)current).Parent;
+                else
+                    current = null;
+            }
+            return current as T;
+        }
 
         /// <summary>
         /// The bus type of an automation protocol: the CAN protocols give Can, the LIN ones Lin.

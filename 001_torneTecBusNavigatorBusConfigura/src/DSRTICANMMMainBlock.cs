@@ -155,6 +155,19 @@ public class DSRTICANMMMainBlock
         get => hasMessages;
     }
 
+
+    /// <summary>
+    /// Name of the user database (UDDB) that the block was generated for
+    /// </summary>
+    [XmlIgnore]
+    public string UDDBName { get; set; }
+
+    /// <summary>
+    /// True if the block holds a user database (UDDB)
+    /// </summary>
+    [XmlIgnore]
+    public bool IsUDDB { get; set; }
+
     #endregion
 
     #region Public Methods

@@ -579,5 +579,54 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
       return filterCondition;
     }
     #endregion
+
+    #region IFilterConditionsInternal Members of the old version
+
+    /// <summary>
+    /// Fills the old monitoring configuration with the entries that the conditions give (the
+    /// <see cref="MonitoringInfo"/> entries serve both versions).
+    /// </summary>
+    void IFilterConditionsInternal.CreateMonitoringInfos(Internal.IBnMonitoringConfig monitoringConfig)
+    {
+      MonitoringConfiguration configuration = new MonitoringConfiguration(0, ModelBusEnums.BusType.CAN, monitoringConfig.SystemType, null,
+        new List<ModelInterfaces.IBnMonitoringInfo>(), new List<ModelInterfaces.IBnMonitoringInfo>(), string.Empty);
+      CreateMonitoringInfos(configuration, this);
+      configuration.MonitoringPassInfos.ForEach(info => ((System.Collections.ArrayList)monitoringConfig.MonitoringPassInfos).Add(info));
+      configuration.MonitoringBlockInfos.ForEach(info => ((System.Collections.ArrayList)monitoringConfig.MonitoringBlockInfos).Add(info));
+    }
+
+    /// <summary>
+    /// The old version's passed messages by old controller; the conditions hold controller ids of
+    /// the model, so no old controller has entries.
+    /// </summary>
+    Dictionary<Automation.Internal.IBnController, MonitoringInfos> IFilterConditionsInternal.PassedMessages
+    {
+      get { return new Dictionary<Automation.Internal.IBnController, MonitoringInfos>(); }
+    }
+
+    /// <summary>
+    /// The old version's blocked messages by old controller (see PassedMessages).
+    /// </summary>
+    Dictionary<Automation.Internal.IBnController, MonitoringInfos> IFilterConditionsInternal.BlockedMessages
+    {
+      get { return new Dictionary<Automation.Internal.IBnController, MonitoringInfos>(); }
+    }
+
+    /// <summary>
+    /// A message was added to a matrix that a condition follows; the conditions keep ids only,
+    /// so nothing changes.
+    /// </summary>
+    void IFilterConditionsInternal.OnMessageAdded()
+    {
+    }
+
+    /// <summary>
+    /// A message was removed from a matrix that a condition follows; the conditions keep ids only,
+    /// so nothing changes.
+    /// </summary>
+    void IFilterConditionsInternal.OnMessageRemoved(ModelBusInterfaces.IMessage message)
+    {
+    }
+    #endregion
   }
 }

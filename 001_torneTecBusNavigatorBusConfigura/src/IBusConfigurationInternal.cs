@@ -51,8 +51,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         bool ActivateMatrix(ICommunicationMatrix matrixToActivate);
         void OnLocateConsumer(object source);
-        object OnRXViewVisibleChange(IMessage message);
-        object OnTXViewVisibleChange(IMessage message);
+        object OnRXViewVisibleChange(object message);
+        object OnTXViewVisibleChange(object message);
         object OnInspectionViewVisibleChange(IMessage message);
         object OnManipulationViewVisibleChange(IMessage message);
         string SystemName { get; }

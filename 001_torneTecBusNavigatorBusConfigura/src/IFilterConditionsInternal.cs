@@ -12,6 +12,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     public interface IFilterConditionsInternal
     {
         void CreateMonitoringInfos(IMonitoringConfiguration monitoringConfig, IFilterConditions filterConditions);
+        void CreateMonitoringInfos(Internal.IBnMonitoringConfig monitoringConfig);
+        System.Collections.Generic.Dictionary<Automation.Internal.IBnController, MonitoringInfos> PassedMessages { get; }
+        System.Collections.Generic.Dictionary<Automation.Internal.IBnController, MonitoringInfos> BlockedMessages { get; }
+        void OnMessageAdded();
+        void OnMessageRemoved(Data.Model.Bus.Interfaces.IMessage message);
     } 
 }
 #pragma warning restore 1591

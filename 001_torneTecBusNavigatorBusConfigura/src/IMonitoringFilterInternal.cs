@@ -13,6 +13,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     {
         event EventHandler FilterNameChanged;
         void StartEditWizard();
+        Automation.ProtocolType ProtocolType { get; }
     } 
 }
 #pragma warning restore 1591

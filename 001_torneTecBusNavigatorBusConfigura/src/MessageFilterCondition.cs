@@ -90,7 +90,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             m_Controllers = new Controllers();
             if ((this as IBnMessageFilterCondition).Message != null)
             {
-                IBnController controller = ConfigurationHelper.GetController((this as IBnMessageFilterCondition).Message);
+                IBnController controller = ConfigurationHelper.GetController((this as IBnMessageFilterCondition).Message as IBnMessage);
                 if (controller != null)
                 {
                     (m_Controllers as Controllers).Add(controller);

@@ -133,6 +133,26 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
 
         /// <summary>
+        /// The protocol in the old version's terms (CAN FD counts as CAN; a bus that the old version
+        /// has no protocol for gives CAN).
+        /// </summary>
+        Automation.ProtocolType IMonitoringFilterInternal.ProtocolType
+        {
+            get
+            {
+                switch (protocolType)
+                {
+                    case ProtocolType.LIN:
+                        return Automation.ProtocolType.LIN;
+                    case ProtocolType.J1939:
+                        return Automation.ProtocolType.J1939;
+                    default:
+                        return Automation.ProtocolType.CAN;
+                }
+            }
+        }
+
+        /// <summary>
         /// A null dialog means the protocol has no filter editor, and nothing happens. The false
         /// argument selects edit rather than create mode.
         /// </summary>

@@ -82,7 +82,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
         /// BusMessages and Frames are created here, before InitMembers runs, because the database
         /// constructor adds to BusMessages straight away.
         /// </summary>
-        public FlexRayChannel(object parent, string name)
+        public FlexRayChannel(object parent, string name) : base(name, parent)
 		{
 			this.Parent = parent;
             this.BusMessages = new Messages(this);
@@ -109,7 +109,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
                 // First throws if a PDU reference names no PDU in the variation, so a dangling
                 // reference stops the whole channel from loading.
                 PDUTYPE pduType = variation.ELEMENTS.PDUS.Where(pdu => includedpdutype2.PDUREF.IDREF == pdu.ID).First();
-                Automation.Internal.IBnMessage item = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pduType, Automation.Direction.Tx, Automation.MessageType.StandardMessage);
+                Data.Model.Bus.Interfaces.IMessage item = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pduType, Data.Model.Bus.Enums.Direction.Tx, Data.Model.Bus.Enums.MessageType.Normal);
                 ((Messages)this.BusMessages).Add(item);
             }
             // Inputs become receive standard messages; a PDU listed in more than one connector or
@@ -118,7 +118,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
             {
                 INCLUDEDPDUTYPE2 includedpdutype2 = (INCLUDEDPDUTYPE2)pdus;
                 PDUTYPE pduType = variation.ELEMENTS.PDUS.Where(pdu => includedpdutype2.PDUREF.IDREF == pdu.ID).First();
-                Automation.Internal.IBnMessage item = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pduType, Automation.Direction.Rx, MessageType.StandardMessage);
+                Data.Model.Bus.Interfaces.IMessage item = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pduType, Data.Model.Bus.Enums.Direction.Rx, Data.Model.Bus.Enums.MessageType.Normal);
                 ((Messages)this.BusMessages).Add(item);
             }
             // Monitored PDUs are added as receive network management messages.
@@ -126,7 +126,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
             {
                 INCLUDEDPDUTYPE2 includedpdutype2 = (INCLUDEDPDUTYPE2)pdus;
 			    PDUTYPE pduType = variation.ELEMENTS.PDUS.Where(pdu => includedpdutype2.PDUREF.IDREF == pdu.ID).First();
-                Automation.Internal.IBnMessage item = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pduType, Automation.Direction.Rx, MessageType.NMMessage);
+                Data.Model.Bus.Interfaces.IMessage item = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pduType, Data.Model.Bus.Enums.Direction.Rx, Data.Model.Bus.Enums.MessageType.Monitored);
                 ((Messages)this.BusMessages).Add(item);
             }
             // The numeric channel name is cast to the enum so its member name can be read, giving

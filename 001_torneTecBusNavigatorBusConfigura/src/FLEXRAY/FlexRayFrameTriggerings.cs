@@ -10,7 +10,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
     /// </summary>
     /// <seealso cref="BnCollection{IFlexRayFrameTriggering}" />
     /// <seealso cref="IFlexRayFrameTriggerings" />
-    public class FlexRayFrameTriggerings : BnCollection<IFlexRayFrameTriggering>, IFlexRayFrameTriggerings
+    public class FlexRayFrameTriggerings : BnCollection<IFlexRayFrameTriggering>, IFlexRayFrameTriggerings, Automation.Internal.IBnFlexRayFrameTriggerings
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="FlexRayFrameTriggerings"/> class.

@@ -5,7 +5,7 @@ namespace torneTec.BusNavigator.Automation.Internal
     /// </summary>
     public interface IBnFlexRayFrameTriggerings
     {
-        void Add(IBnFlexRayFrameTriggering FrameTriggering);
+        void Add(Data.Model.Bus.Interfaces.FlexRay.IFlexRayFrameTriggering FrameTriggering);
 
         System.Collections.IEnumerator GetEnumerator();
     }
