@@ -93,6 +93,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     {
                         // Parsing was completly successful.
                     }
+                    this.InitFromDSDatabase(parser.Database);
                 }
                 else
                 {
