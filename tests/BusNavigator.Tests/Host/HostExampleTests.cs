@@ -15,7 +15,8 @@ namespace BusNavigator.Tests.Host
         private const string SwitchPath = "ds1006()://Model Root/CAN/TX/Status/mode_sw";
 
         /// <summary>
-        /// Runs the host on the example configuration; a null command waits 1.5 s (watcher ticks).
+        /// Runs the host on the example configuration; a null command waits 1.5 s (watcher ticks, 500 ms
+        /// each, come later under load).
         /// </summary>
         internal static string Run(params string[] commands)
         {

@@ -14,7 +14,7 @@ namespace BusNavigator.Tests.Tree
         [Fact]
         public void ActivatingAMatrixWritesItsVariationAndTheWatcherTurnsTheOtherOff()
         {
-            string output = HostExampleTests.Run(null, null, "activate MainBlock2", null, null, "tree", "read " + Variation);
+            string output = HostExampleTests.Run(null, null, "activate MainBlock2", null, null, null, "tree", "read " + Variation);
             Assert.Contains("MainBlock2 active: True", output);
             Assert.Contains(Variation + " = 1", output);
             Assert.Contains("MainBlock (variation 0, active False", output);
@@ -32,7 +32,7 @@ namespace BusNavigator.Tests.Tree
         [Fact]
         public void GatewayFollowsBothMatricesAndItsVariablesGoThroughTheValueAccess()
         {
-            string output = HostExampleTests.Run(null, null, "gateways", "activate MainBlock2", null, null, "write ds1006()://Model Root/CAN/GW/Request/prio 3", "gateways");
+            string output = HostExampleTests.Run(null, null, "gateways", "activate MainBlock2", null, null, null, "write ds1006()://Model Root/CAN/GW/Request/prio 3", "gateways");
             Assert.Contains("Gateway1 1.0 (active True), enable ds1006()://Model Root/CAN/GW/enable = 1", output);
             Assert.Contains("bus 1: Controller1, MainBlock (active True), tx ds1006()://Model Root/CAN/GW/c1_tx = 0", output);
             Assert.Contains("bus 2: Controller2, BodyBlock (active True)", output);
