@@ -42,6 +42,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Replay
             // bindings resolve against it from the start.
             viewModel = new ReplayConfigurationViewModel(replaySettings, canActivate, defaultActive, mode);
             viewModel.CloseRequested += ViewModelCloseRequested;
+            viewModel.PropertyChanged += ViewModelPropertyChanged;
             DataContext = viewModel;
             InitializeComponent();
 
@@ -72,6 +73,17 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Replay
             if (this.txtLogFile.GetBindingExpression(System.Windows.Controls.TextBox.TextProperty) != null)
             {
                 this.txtLogFile.GetBindingExpression(System.Windows.Controls.TextBox.TextProperty).UpdateSource();
+            }
+        }
+
+        /// <summary>
+        /// OK and Cancel end the dialog through the view model's DialogResult.
+        /// </summary>
+        private void ViewModelPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(ReplayConfigurationViewModel.DialogResult))
+            {
+                this.DialogResult = this.viewModel.DialogResult;
             }
         }
 
@@ -132,6 +144,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Replay
                     // Unhooks the close handler so the view model no longer holds a reference to
                     // this window.
                     this.viewModel.CloseRequested -= ViewModelCloseRequested;
+                    this.viewModel.PropertyChanged -= ViewModelPropertyChanged;
                     this.viewModel = null;
                 }
                 this.disposed = true;

@@ -10,6 +10,7 @@ using torneTec.Common.Types.Utilities;
 using torneTec.Common.WindowServices;
 using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -37,6 +38,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
       this.viewModel.FiltersChanged += new FiltersChangedEvent(this.ViewModelOnFiltersChanged);
       this.viewModel.FilterChanged += new FilterChangedEvent(this.ViewModelOnFilterChanged);
       this.viewModel.SaveRequested += new SaveRequestedEvent(this.ViewModelOnSaveRequested);
+      this.viewModel.PropertyChanged += new PropertyChangedEventHandler(this.ViewModelOnPropertyChanged);
       this.DataContext = (object) this.viewModel;
       // Lets the expression control request BPF validation from the view model.
       this.TextBoxValue.ValidateFilterFunc = new Func<string>(this.viewModel.ValidateFilter);
@@ -99,6 +101,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
       this.viewModel.FiltersChanged -= new FiltersChangedEvent(this.ViewModelOnFiltersChanged);
       this.viewModel.FilterChanged -= new FilterChangedEvent(this.ViewModelOnFilterChanged);
       this.viewModel.SaveRequested -= new SaveRequestedEvent(this.ViewModelOnSaveRequested);
+      this.viewModel.PropertyChanged -= new PropertyChangedEventHandler(this.ViewModelOnPropertyChanged);
     }
 
     /// <summary>
@@ -134,6 +137,15 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
       if (filtersSavedEvent == null)
         return;
       filtersSavedEvent(sender, filtersSavedEventArgs);
+    }
+
+    /// <summary>
+    /// OK and Cancel end the dialog through the view model's DialogResult.
+    /// </summary>
+    private void ViewModelOnPropertyChanged(object sender, PropertyChangedEventArgs e)
+    {
+      if (e.PropertyName == nameof(CustomizeFiltersDialogViewModel.DialogResult))
+        this.DialogResult = this.viewModel.DialogResult;
     }
 
     private void ViewModelOnFiltersChanged(object sender, EventArgs e) => this.TextBoxValue.CustomFiltersViewModel = this.GetCustomFiltersViewModel();
