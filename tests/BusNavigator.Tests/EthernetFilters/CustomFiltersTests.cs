@@ -43,6 +43,8 @@ namespace BusNavigator.Tests.EthernetFilters
         public void ExportedFiltersAreImportedIntoAnEmptySet()
         {
             Settings(Tuple.Create("Web", "tcp port 80"), Tuple.Create("Local", "host 127.0.0.1"), Tuple.Create("Dns", "udp port 53"));
+            var errors = new ErrorRecorder();
+            BusNavigatorServiceProvider.Register<IErrorMessageService>(errors);
             var userFilters = new CustomFiltersViewModel(null);
             Assert.Equal(new[] { "Web", "Local", "Dns" }, userFilters.Elements.Select(f => f.Name));
 
@@ -65,6 +67,7 @@ namespace BusNavigator.Tests.EthernetFilters
 
             Assert.Equal(new[] { Tuple.Create("Web", "tcp port 80"), Tuple.Create("Dns", "udp port 53") }, settings.CustomEthernetFilters);
             Assert.All(imported, f => Assert.Equal(Category, f.Category));
+            Assert.Empty(errors.Codes);
         }
 
         [Fact]
