@@ -149,6 +149,9 @@ namespace HostExample
                     ldf.Parse();
                     PrintLdf(ldf.CommunicationMatrix);
                     break;
+                case "dbc" when words.Length >= 2:
+                    ImportDbc(Rest(words, 1, words.Length));
+                    break;
                 case "quit":
                     return false;
                 default:
@@ -222,6 +225,40 @@ namespace HostExample
             foreach (LdfCoding coding in matrix.Codings)
             {
                 Console.WriteLine($"  coding {coding.Name} ({coding.CompuConsts.Count} logical, {coding.CompuScale.Count} physical)");
+            }
+        }
+
+        /// <summary>
+        /// Imports a DBC file into a user database (UDDB) matrix on the first CAN controller and prints
+        /// its messages and signals.
+        /// </summary>
+        private static void ImportDbc(string file)
+        {
+            IController controller = null;
+            foreach (IProcessor processor in configuration.Processors)
+            {
+                foreach (IHardware hardware in processor.Hardwares)
+                {
+                    foreach (IController candidate in hardware.Controllers)
+                    {
+                        controller = controller ?? (candidate is torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can.ICanController ? candidate : null);
+                    }
+                }
+            }
+            var matrix = new CANUDDBCommunicationMatrix(controller);
+            if (controller == null || !matrix.InitFromDBCFile(file))
+            {
+                Console.WriteLine("not imported");
+                return;
+            }
+            Console.WriteLine($"{matrix.Name} on {controller.Name}");
+            foreach (CANUDDBMessage message in (UDDBMessages)matrix.BusMessages)
+            {
+                Console.WriteLine($"  message {message.Name} (0x{message.ID:X}, {message.MessageTypeInternal})");
+                foreach (CANUDDBPhysicalSignal signal in (UDDBPhysicalSignals)message.PhysicalSignals)
+                {
+                    Console.WriteLine($"    signal {signal.Name} (start {signal.SignalStartBit}, {signal.Length} bits, factor {signal.Factor.ToString(CultureInfo.InvariantCulture)}, offset {signal.Offset.ToString(CultureInfo.InvariantCulture)}, unit '{signal.Unit}')");
+                }
             }
         }
 
