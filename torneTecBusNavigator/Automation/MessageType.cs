@@ -5,10 +5,19 @@ namespace torneTec.BusNavigator.Automation
     /// </summary>
     public enum MessageType
     {
+        /// <summary>
+        /// A CAN message of a user database (the type of every UDDB message).
+        /// </summary>
         mtCAN,
-        StandardMessage,
-        BusMessage,
-        NMMessage,
-        User
+
+        /// <summary>
+        /// The UDDB wizard's name of a user database message (the model's snapshot of configured messages).
+        /// </summary>
+        BusMessage = mtCAN,
+
+        /// <summary>
+        /// The UDDB wizard's name of a user database message (the messages that the select step offers).
+        /// </summary>
+        User = mtCAN
     }
 }
