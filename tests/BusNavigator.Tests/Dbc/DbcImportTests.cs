@@ -58,7 +58,13 @@ namespace BusNavigator.Tests.Dbc
             Assert.Equal(new[] { "Speed", "Temperature", "Pressure" }, ((UDDBPhysicalSignals)messages[0].PhysicalSignals).Cast<CANUDDBPhysicalSignal>().Select(s => s.Name));
             CANUDDBPhysicalSignal temperature = ((UDDBPhysicalSignals)messages[0].PhysicalSignals).Cast<CANUDDBPhysicalSignal>().ElementAt(1);
             Assert.Equal(new object[] { 16, 8, 1.0, -40.0, "degC" }, new object[] { temperature.SignalStartBit, temperature.Length, temperature.Factor, temperature.Offset, temperature.Unit });
-            Assert.Equal(new[] { "Mode", "Voltage", "Current", "Lamp" }, ((UDDBPhysicalSignals)messages[1].PhysicalSignals).Cast<CANUDDBPhysicalSignal>().Select(s => s.Name));
+            List<CANUDDBPhysicalSignal> diagnosis = ((UDDBPhysicalSignals)messages[1].PhysicalSignals).Cast<CANUDDBPhysicalSignal>().ToList();
+            Assert.Equal(new[] { "Mode", "Voltage", "Current", "Lamp" }, diagnosis.Select(s => s.Name));
+            Assert.True(messages[1].ModeMsg);
+            Assert.Same(diagnosis[0], messages[1].ModeSignal);
+            Assert.Equal(new[] { 0, 1 }, new[] { diagnosis[1].ModeIndex, diagnosis[2].ModeIndex });
+            // Motorola signals (Pressure 31|12@0, Current 8|16@0) start at their least significant bit.
+            Assert.Equal(new object[] { 36, 25 }, new object[] { ((UDDBPhysicalSignals)messages[0].PhysicalSignals).Cast<CANUDDBPhysicalSignal>().Last().SignalStartBit, diagnosis[2].SignalStartBit });
         }
 
         [Fact]
