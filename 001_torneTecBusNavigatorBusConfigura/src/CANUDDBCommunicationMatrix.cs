@@ -94,6 +94,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                         // Parsing was completly successful.
                     }
                     this.InitFromDSDatabase(parser.Database);
+                    this.SourceDBCFile = path;
                 }
                 else
                 {
