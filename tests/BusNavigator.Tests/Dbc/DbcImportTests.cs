@@ -55,6 +55,9 @@ namespace BusNavigator.Tests.Dbc
             Assert.Equal(new[] { "EngineData", "Diagnosis" }, messages.Select(m => m.Name));
             Assert.Equal(new[] { 256, 0x301 }, messages.Select(m => m.ID));
             Assert.Equal(torneTec.BusNavigator.Automation.Internal.MessageTypes.Extended, messages[1].MessageTypeInternal);
+            // Comments and attributes stay with the messages as their database values.
+            Assert.Equal(new[] { "Engine status", "20", "Cyclic", "Spontaneous" }, new[] { messages[0].GetMessageDBCValues(MessageVarNames.Com),
+                messages[0].GetMessageDBCValues(MessageVarNames.CycleT), messages[0].GetMessageDBCValues(MessageVarNames.SendType), messages[1].GetMessageDBCValues(MessageVarNames.SendType) });
             Assert.Equal(new[] { "Speed", "Temperature", "Pressure" }, ((UDDBPhysicalSignals)messages[0].PhysicalSignals).Cast<CANUDDBPhysicalSignal>().Select(s => s.Name));
             CANUDDBPhysicalSignal temperature = ((UDDBPhysicalSignals)messages[0].PhysicalSignals).Cast<CANUDDBPhysicalSignal>().ElementAt(1);
             Assert.Equal(new object[] { 16, 8, 1.0, -40.0, "degC" }, new object[] { temperature.SignalStartBit, temperature.Length, temperature.Factor, temperature.Offset, temperature.Unit });
