@@ -58,16 +58,20 @@ namespace BusNavigator.Tests.Dbc
             // Comments and attributes stay with the messages as their database values.
             Assert.Equal(new[] { "Engine status", "20", "Cyclic", "Spontaneous" }, new[] { messages[0].GetMessageDBCValues(MessageVarNames.Com),
                 messages[0].GetMessageDBCValues(MessageVarNames.CycleT), messages[0].GetMessageDBCValues(MessageVarNames.SendType), messages[1].GetMessageDBCValues(MessageVarNames.SendType) });
-            Assert.Equal(new[] { "Speed", "Temperature", "Pressure" }, ((UDDBPhysicalSignals)messages[0].PhysicalSignals).Cast<CANUDDBPhysicalSignal>().Select(s => s.Name));
-            CANUDDBPhysicalSignal temperature = ((UDDBPhysicalSignals)messages[0].PhysicalSignals).Cast<CANUDDBPhysicalSignal>().ElementAt(1);
-            Assert.Equal(new object[] { 16, 8, 1.0, -40.0, "degC" }, new object[] { temperature.SignalStartBit, temperature.Length, temperature.Factor, temperature.Offset, temperature.Unit });
-            List<CANUDDBPhysicalSignal> diagnosis = ((UDDBPhysicalSignals)messages[1].PhysicalSignals).Cast<CANUDDBPhysicalSignal>().ToList();
+            List<CANUDDBPhysicalSignal> engine = Signals(messages[0]), diagnosis = Signals(messages[1]);
+            Assert.Equal(new[] { "Speed", "Temperature", "Pressure" }, engine.Select(s => s.Name));
+            Assert.Equal(new object[] { 16, 8, 1.0, -40.0, "degC" }, new object[] { engine[1].SignalStartBit, engine[1].Length, engine[1].Factor, engine[1].Offset, engine[1].Unit });
             Assert.Equal(new[] { "Mode", "Voltage", "Current", "Lamp" }, diagnosis.Select(s => s.Name));
             Assert.True(messages[1].ModeMsg);
             Assert.Same(diagnosis[0], messages[1].ModeSignal);
             Assert.Equal(new[] { 0, 1 }, new[] { diagnosis[1].ModeIndex, diagnosis[2].ModeIndex });
             // Motorola signals (Pressure 31|12@0, Current 8|16@0) start at their least significant bit.
-            Assert.Equal(new object[] { 36, 25 }, new object[] { ((UDDBPhysicalSignals)messages[0].PhysicalSignals).Cast<CANUDDBPhysicalSignal>().Last().SignalStartBit, diagnosis[2].SignalStartBit });
+            Assert.Equal(new[] { 36, 25 }, new[] { engine[2].SignalStartBit, diagnosis[2].SignalStartBit });
+        }
+
+        private static List<CANUDDBPhysicalSignal> Signals(CANUDDBMessage message)
+        {
+            return ((UDDBPhysicalSignals)message.PhysicalSignals).Cast<CANUDDBPhysicalSignal>().ToList();
         }
 
         [Fact]
