@@ -53,7 +53,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         public bool UpdateDatabase(string Database)
         {
-            SourceDBCFile = Database;
             return InitFromDBCFile(Database);
         }
 
