@@ -71,7 +71,7 @@ namespace HostExample
             System.Diagnostics.Trace.AutoFlush = true;
             configuration = new BusConfiguration(valueAccess, args[0], new HostParts.LayoutGenerator());
             configuration.IsOnline.Value = true;
-            Console.WriteLine($"Loaded {configuration.SystemName}; commands: tree, select <n>, read <path>, write <path> <value>, watch <path>, frm <start path> <count>, release, platform, ldf <file>, activate <matrix>, gateways, view <name>, start monitor|logger <name>, quit");
+            Console.WriteLine($"Loaded {configuration.SystemName}; commands: tree, select <n>, read <path>, write <path> <value>, watch <path>, frm <start path> <count>, release, platform, ldf <file>, dbc <file>, activate <matrix>, gateways, view <name>, start monitor|logger <name>, quit");
 
             // Commands are read on their own thread, so that the watchers' timers run here. The
             // thread ends at "quit": one still blocked in a read can hang mono's shutdown.
@@ -164,6 +164,9 @@ namespace HostExample
                 case "start" when words.Length >= 3:
                     TreeCommands.Start(configuration, words[1], Rest(words, 2, words.Length));
                     break;
+                case "dbc" when words.Length >= 2:
+                    ImportDbc(Rest(words, 1, words.Length));
+                    break;
                 case "quit":
                     return false;
                 default:
@@ -237,6 +240,40 @@ namespace HostExample
             foreach (LdfCoding coding in matrix.Codings)
             {
                 Console.WriteLine($"  coding {coding.Name} ({coding.CompuConsts.Count} logical, {coding.CompuScale.Count} physical)");
+            }
+        }
+
+        /// <summary>
+        /// Imports a DBC file into a user database (UDDB) matrix on the first CAN controller and prints
+        /// its messages and signals.
+        /// </summary>
+        private static void ImportDbc(string file)
+        {
+            IController controller = null;
+            foreach (IProcessor processor in configuration.Processors)
+            {
+                foreach (IHardware hardware in processor.Hardwares)
+                {
+                    foreach (IController candidate in hardware.Controllers)
+                    {
+                        controller = controller ?? (candidate is torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can.ICanController ? candidate : null);
+                    }
+                }
+            }
+            var matrix = new CANUDDBCommunicationMatrix(controller);
+            if (controller == null || !matrix.InitFromDBCFile(file))
+            {
+                Console.WriteLine("not imported");
+                return;
+            }
+            Console.WriteLine($"{matrix.Name} on {controller.Name}");
+            foreach (CANUDDBMessage message in (UDDBMessages)matrix.BusMessages)
+            {
+                Console.WriteLine($"  message {message.Name} (0x{message.ID:X}, {message.MessageTypeInternal})");
+                foreach (CANUDDBPhysicalSignal signal in (UDDBPhysicalSignals)message.PhysicalSignals)
+                {
+                    Console.WriteLine($"    signal {signal.Name} (start {signal.SignalStartBit}, {signal.Length} bits, factor {signal.Factor.ToString(CultureInfo.InvariantCulture)}, offset {signal.Offset.ToString(CultureInfo.InvariantCulture)}, unit '{signal.Unit}')");
+                }
             }
         }
 
