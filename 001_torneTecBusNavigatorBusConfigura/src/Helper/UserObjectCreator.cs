@@ -58,11 +58,20 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Helper
                         break;
                     }
                 case ProtocolType.Ethernet:
-                    dialog = new Wizards.Filter.Ethernet.EthernetFilterSettingDialog();
+                    dialog = CreateEthernetFilterDialog();
                     break;
             }
             return dialog;
 
+        }
+
+        /// <summary>
+        /// The WPF dialog is made in a method of its own: compiling a method that names it loads
+        /// WPF, which a host without WPF (Mono) lacks, so the CAN/LIN dialog stays reachable there.
+        /// </summary>
+        private static cInternal.IFilterSettingsDialog CreateEthernetFilterDialog()
+        {
+            return new Wizards.Filter.Ethernet.EthernetFilterSettingDialog();
         }
     }
 }
