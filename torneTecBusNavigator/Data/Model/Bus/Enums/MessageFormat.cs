@@ -5,12 +5,12 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Enums
     /// </summary>
     public enum MessageFormat
     {
-        Unknown,
-        Undefined,
-
-        // Any frame format (filters).
+        // Any frame format (filters); a filter condition with an unknown or undefined format
+        // matches every format.
         Any,
-        All,
+        All = Any,
+        Unknown = Any,
+        Undefined = Any,
 
         // Identifier kinds of filter rows.
         StandardId,
@@ -31,12 +31,13 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Enums
         CanFDExtended,
         CanFDExtendedNonBRS,
 
-        // Protocol of a CAN message.
-        CAN_CLASSIC,
-        CAN_TP_20,
-        CAN_FD,
-        CAN_SAE_J1939,
-        CAN_FD_TP_16,
-        CAN_FD_TP_20
+        // Identifier format of a CAN message (its IDFormat 0, 1, 2, 3, 6, 7): the same formats as
+        // the filter rows' (standard or extended identifier, CAN FD, bit rate switch).
+        CAN_CLASSIC = StandardId,
+        CAN_TP_20 = ExtendedId,
+        CAN_FD = StandardIdFd1,
+        CAN_SAE_J1939 = ExtendedIdFd3,
+        CAN_FD_TP_16 = StandardIdFd2,
+        CAN_FD_TP_20 = ExtendedIdFd4
     }
 }

@@ -9,7 +9,9 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Enums
     public enum MessageType
     {
         Unknown = 0,
-        CANMSG = 1 << 0,
+        // A CAN message is a frame instance; simple PDUs and N-SDUs are PDUs (the filter tree
+        // lists the PDUs and instances).
+        CANMSG = 1 << 0 | Instance,
         FREERAWMSG = 1 << 1,
         CAPTURING = 1 << 2,
         ECU = 1 << 3,
@@ -21,8 +23,8 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Enums
         FlexRayDynamic = 1 << 9,
         IsBelongingToMultiSenderPdu = 1 << 10,
         PDU = 1 << 11,
-        SimplePDU = 1 << 12,
-        N_SDU = 1 << 13,
+        SimplePDU = 1 << 12 | PDU,
+        N_SDU = 1 << 13 | PDU,
         Instance = 1 << 14,
         InvalidCodedSignal = 1 << 15
     }

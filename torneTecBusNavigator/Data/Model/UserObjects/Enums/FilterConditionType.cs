@@ -8,18 +8,22 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Enums
         Message,
         NetworkNode,
         Controller,
-        ECU,
-        Signal,
         Range,
-        Frame,
         FrameId,
         FrameRange,
-        Node,
         ControllerIdAndId,
         FilterRangesOnly,
         FilterTypeMessage,
-        MessageFilter,
-        NetworkNodeFilter,
-        StandardIdentifierFilter
+
+        // The same kinds under the names that the filter API (Frame, Node), the filter dialog's
+        // new rows (MessageFilter, NetworkNodeFilter, StandardIdentifierFilter) and its grid
+        // (ECU, Signal) give them: a condition made by one is read by the others.
+        Frame = Message,
+        MessageFilter = Message,
+        Node = NetworkNode,
+        NetworkNodeFilter = NetworkNode,
+        ECU = NetworkNode,
+        StandardIdentifierFilter = Range,
+        Signal = Range
     }
 }
