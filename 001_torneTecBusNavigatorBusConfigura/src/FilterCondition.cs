@@ -18,7 +18,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument {
    /// <summary>
    /// class FilterCondition
    /// </summary>
-   public class FilterCondition : BnObject, IFilterCondition {
+   public class FilterCondition : BnObject, IFilterCondition, System.ICloneable {
       private FilterConditionType filterType = FilterConditionType.FilterTypeMessage;
       private FilterConditionBehavior filterConditionBehavior;
       private int frameId;
