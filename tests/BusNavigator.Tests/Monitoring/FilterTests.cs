@@ -73,6 +73,83 @@ namespace BusNavigator.Tests.Monitoring
             Assert.Equal(new[] { "changed", "deleted" }, events);
         }
 
+        /// <summary>
+        /// The grid's model: stored conditions become rows and rows become conditions again; an
+        /// identifier range that the validator refuses marks its row and falls back to the whole
+        /// range.
+        /// </summary>
+        [Fact]
+        public void ModelTurnsConditionsIntoRowsAndBack()
+        {
+            BusConfiguration configuration = Example.Load(new Messages());
+            IController controller = Example.CanHardware(configuration).Controllers.Item(0);
+            IMonitoringFilter filter = ((IMonitoringFilterSupport)controller).Filters.Add(ProtocolType.CAN);
+            filter.FilterConditions.AddRangeCondition(0x100, 0x1FF, true, false, true);
+            ((FilterConditions)filter.FilterConditions).AddFrameCondition("Controller1", "MainBlock", "Engine", "Status", true, true, false);
+
+            var model = new ViewModel(FilterAtLevel.Controller, filter.Name);
+            new ViewModelCreator(model).InitializeModelByFilterConditions(filter.FilterConditions);
+            Assert.Equal(new[] { "Range 0x100-0x1FF RX Pass", "Status 0x009 RX/TX Block" },
+                model.Rows.Select(r => $"{r.FilterName} {r.IdentifierText} {r.FilterDirection} {r.FilterMode}"));
+            Assert.False(model.IsDirty);
+
+            model.SetIdentifierValue(0, "0x200-0x100");
+            Assert.True(model.IsDirty);
+            Assert.Equal("The from range should be less than the to range.", model.Rows.First().ErrorText);
+
+            IFilterCondition[] conditions = new FilterConditionsCreator(filter).GenerateFilterConditionsFromViewModel(model).Cast<IFilterCondition>().ToArray();
+            Assert.Equal(new[] { 0, int.MaxValue }, new[] { conditions[0].FrameMinId, conditions[0].FrameMaxId });
+            Assert.Equal(9, conditions[1].FrameId);
+            Assert.Equal(controller.UniqueID, conditions[1].ControllerIDs.Single());
+        }
+
+        /// <summary>
+        /// Identifier ranges: decimal or 0x-hexadecimal, one value or from-to; refused when from
+        /// exceeds to, beyond the int range, too long or not a number.
+        /// </summary>
+        [Fact]
+        public void IdentifierRangesFollowTheValidatorRules()
+        {
+            Assert.Equal(new[] { "31", "31" }, InputValidator.GetSplitIdentifierStringAndEvaluate("0x1F", out string error));
+            Assert.Equal(string.Empty, error);
+            Assert.Equal(new[] { "10", "0x7FF" }, InputValidator.GetSplitIdentifierStringAndEvaluate("10-0x7FF", out _));
+
+            var refused = new Dictionary<string, string>
+            {
+                ["20-10"] = "The from range should be less than the to range.",
+                ["0-0x80000000"] = "The value is outside the valid range.",
+                ["0-99999999999"] = "The range value is too long.",
+                ["0x1G"] = "The range value is not valid.",
+                [""] = "The range value is not valid.",
+            };
+            foreach (KeyValuePair<string, string> range in refused)
+            {
+                Assert.Null(InputValidator.GetSplitIdentifierStringAndEvaluate(range.Key, out error));
+                Assert.Equal(range.Value, error);
+            }
+        }
+
+        /// <summary>
+        /// A filter name that a sibling holds or that is invalid is refused; cancelling the add
+        /// dialog withdraws the new filter.
+        /// </summary>
+        [Fact]
+        public void ClashingNamesAreRefusedAndCancelledAddIsWithdrawn()
+        {
+            BusConfiguration configuration = Example.Load(new Messages());
+            var filters = (MonitoringFilters)((IMonitoringFilterSupport)Example.CanHardware(configuration)).Filters;
+            IMonitoringFilter first = filters.Add(ProtocolType.CAN);
+            IMonitoringFilter second = filters.Add(ProtocolType.CAN);
+
+            Assert.Equal(new[] { "Filter1_CAN", "Filter2_CAN" }, filters.Select(f => f.Name));
+            Assert.Throws<ArgumentException>(() => ((IBnNamedObject)second).Name = "filter1_can");
+            Assert.Throws<ArgumentException>(() => ((IBnNamedObject)second).Name = "Filter|2");
+            Assert.Equal("Filter2_CAN", second.Name);
+
+            Example.WithDialog(() => filters.StartAddWizard(ProtocolType.CAN), dialog => Example.Find<Button>(dialog, "buttonCancel").PerformClick());
+            Assert.Equal(new[] { first, second }, filters);
+        }
+
         private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) =>
             nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
