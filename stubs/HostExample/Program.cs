@@ -149,6 +149,10 @@ namespace HostExample
                     ldf.Parse();
                     PrintLdf(ldf.CommunicationMatrix);
                     break;
+                case "monitor" when words.Length >= 3:
+                case "filter" when words.Length >= 3:
+                    UserObjectCommands.Run(configuration, words);
+                    break;
                 case "quit":
                     return false;
                 default:

@@ -17,7 +17,7 @@ namespace BusNavigator.Tests.Host
         /// <summary>
         /// Runs the host on the example configuration; a null command waits 1.5 s (watcher ticks).
         /// </summary>
-        private static string Run(params string[] commands)
+        internal static string Run(params string[] commands)
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
             var start = new ProcessStartInfo("mono", "HostExample.exe Example/example.xml")

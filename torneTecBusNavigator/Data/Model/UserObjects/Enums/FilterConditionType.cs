@@ -5,25 +5,26 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Enums
     /// </summary>
     public enum FilterConditionType
     {
-        Message,
+        // Each kind under the names that the filter API (Frame, Node), the filter dialog's new
+        // rows (MessageFilter, NetworkNodeFilter, StandardIdentifierFilter) and its grid (ECU,
+        // Signal) give it: a condition made by one is read by the others. The order puts the name
+        // that the grid's type column shows (Message, NetworkNode, Range) where the name lookup of
+        // a value lands.
+        MessageFilter,
+        Message = MessageFilter,
+        Frame = MessageFilter,
         NetworkNode,
+        Node = NetworkNode,
+        NetworkNodeFilter = NetworkNode,
+        ECU = NetworkNode,
         Controller,
-        Range,
+        StandardIdentifierFilter,
+        Range = StandardIdentifierFilter,
+        Signal = StandardIdentifierFilter,
         FrameId,
         FrameRange,
         ControllerIdAndId,
         FilterRangesOnly,
-        FilterTypeMessage,
-
-        // The same kinds under the names that the filter API (Frame, Node), the filter dialog's
-        // new rows (MessageFilter, NetworkNodeFilter, StandardIdentifierFilter) and its grid
-        // (ECU, Signal) give them: a condition made by one is read by the others.
-        Frame = Message,
-        MessageFilter = Message,
-        Node = NetworkNode,
-        NetworkNodeFilter = NetworkNode,
-        ECU = NetworkNode,
-        StandardIdentifierFilter = Range,
-        Signal = Range
+        FilterTypeMessage
     }
 }
