@@ -35,16 +35,22 @@ namespace BusNavigator.Tests.Monitoring
 
             IMonitoringFilter filter = null;
             string[] tree = null;
+            int splitter = 0;
+            string header = null;
             Example.WithDialog(() => filter = filters.StartAddWizard(ProtocolType.CAN), dialog =>
             {
                 var treeView = Example.Find<TreeView>(dialog, "treeViewFilterElements");
                 tree = Nodes(treeView.Nodes).Select(n => n.FullPath).ToArray();
+                splitter = Example.Find<SplitContainer>(dialog, "splitContainer").SplitterDistance;
+                header = Example.Find<DataGridView>(dialog, "dataGridFilterSettings").Columns[1].HeaderText;
                 Drop(dialog, Nodes(treeView.Nodes).Single(n => n.Text == "Status (0x009)").Tag);
                 Drop(dialog, Nodes(treeView.Nodes).Single(n => n.Text == "Range").Tag);
                 Example.Find<Button>(dialog, "buttonOk").PerformClick();
             });
             Assert.Contains(@"Bus\Nodes\Engine (MainBlock)\Status (0x009)", tree);
             Assert.Contains(@"Bus\Events\Range", tree);
+            Assert.InRange(splitter, 230, 250);
+            Assert.Equal("Identifier", header);
             Assert.Same(filter, filters.Item(0));
             Assert.Equal(new[] { "Filter1_Controller1" }, filters.Select(f => f.Name));
             IFilterCondition[] conditions = filter.FilterConditions.Cast<IFilterCondition>().ToArray();

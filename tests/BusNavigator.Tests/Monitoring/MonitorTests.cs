@@ -34,14 +34,17 @@ namespace BusNavigator.Tests.Monitoring
 
             IMonitor monitor = null;
             string title = null;
+            string ok = null;
             Example.WithDialog(() => monitor = monitors.StartAddWizard(ProtocolType.CAN), dialog =>
             {
                 title = dialog.Text;
+                ok = $"{Example.Find<Button>(dialog, "btnOk").Text} {Example.Find<Button>(dialog, "btnOk").Size}";
                 Example.Find<CustomSpinControl>(dialog, "SpinControlUpdateRate").CurrentValue = 250;
                 Example.Find<RadioButton>(dialog, "rdbtnFixedBufferMode").Checked = true;
                 Example.Find<Button>(dialog, "btnOk").PerformClick();
             });
             Assert.Equal("Add Monitor: Monitor1_Controller1", title);
+            Assert.Equal("OK {Width=75, Height=23}", ok);
             Assert.Same(monitor, monitors.Item(0));
             Assert.Equal(250, monitor.HostMonitoringOptions.UpdateRate);
             Assert.Equal(RingBufferMode.Fixed, monitor.HostMonitoringOptions.RingBufferMode);
