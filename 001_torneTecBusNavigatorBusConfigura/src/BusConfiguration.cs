@@ -185,7 +185,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
         public IMonitoringFilters Filters { get; }
 
-        public SystemType SystemType => SystemType.Standalone;
+        /// <summary>
+        /// The kind of system that the host runs the plug-in in (standalone unless the host says
+        /// otherwise); it decides the platform paths and what a monitoring spec holds.
+        /// </summary>
+        public SystemType SystemType { get; set; } = SystemType.Standalone;
 
         public bool Modified { get; set; }
 
@@ -215,22 +219,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
 
         /// <summary>
-        /// Only one matrix of a controller is active: the others of the same controller are turned off.
+        /// A matrix that may be activated (online, no monitoring on its controller, no replay
+        /// running) writes its variation value to the variation variable; the watchers of the
+        /// controller's matrices then turn the others inactive.
         /// </summary>
         public bool ActivateMatrix(ICommunicationMatrix matrixToActivate)
         {
-            IController controller = matrixToActivate.GetParent<IController>();
-            if (controller?.CommunicationMatrices != null)
-            {
-                foreach (ICommunicationMatrix matrix in controller.CommunicationMatrices)
-                {
-                    if (matrix != matrixToActivate && matrix.Active)
-                    {
-                        matrix.Active = false;
-                    }
-                }
-            }
-            return true;
+            string path = (matrixToActivate as ICommunicationMatrixInternal)?.VariationPath;
+            return ConfigurationHelper.CanActivateDatabase(matrixToActivate) && !string.IsNullOrEmpty(path) && this.WriteValue(matrixToActivate.VariationValue, path);
         }
 
         /// <summary>
@@ -284,12 +280,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             return this.LayoutGenerator?.GenerateDynamicLayout(currentObject, dynamicLayoutInfo);
         }
 
-        public object OnRXViewVisibleChange(IMessage message)
+        public object OnRXViewVisibleChange(object message)
         {
             return this.LayoutGenerator?.GenerateLayout(message, "RX");
         }
 
-        public object OnTXViewVisibleChange(IMessage message)
+        public object OnTXViewVisibleChange(object message)
         {
             return this.LayoutGenerator?.GenerateLayout(message, "TX");
         }

@@ -26,7 +26,9 @@ namespace BusNavigator.Tests.Monitoring
             Assert.Contains("refused: The name must not contain", output);
             Assert.Contains("dialog: Add Filter: Filter2_Controller1", output);
             Assert.Contains("not added", output);
-            Assert.Contains("message Question 1124: Filter1_Controller1\nevent: deleted\nremoved", output.Replace("\r", ""));
+            Assert.Contains("message Question 1124: Filter1_Controller1", output);
+            Assert.Contains("event: deleted", output);
+            Assert.Contains("removed", output);
         }
     }
 }

@@ -6,11 +6,11 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Enums
     public enum MessageFormat
     {
         // Any frame format (filters); a filter condition with an unknown or undefined format
-        // matches every format.
-        Any,
-        All = Any,
-        Unknown = Any,
-        Undefined = Any,
+        // matches every format. The order puts "Any" where the name lookup of the value lands.
+        Unknown,
+        Undefined = Unknown,
+        Any = Unknown,
+        All = Unknown,
 
         // Identifier kinds of filter rows.
         StandardId,
