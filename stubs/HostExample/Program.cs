@@ -152,6 +152,10 @@ namespace HostExample
                     ldf.Parse();
                     PrintLdf(ldf.CommunicationMatrix);
                     break;
+                case "monitor" when words.Length >= 3:
+                case "filter" when words.Length >= 3:
+                    UserObjectCommands.Run(configuration, words);
+                    break;
                 case "activate" when words.Length >= 2:
                     TreeCommands.Activate(configuration, Rest(words, 1, words.Length));
                     break;

@@ -5,21 +5,26 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Enums
     /// </summary>
     public enum FilterConditionType
     {
-        Message,
+        // Each kind under the names that the filter API (Frame, Node), the filter dialog's new
+        // rows (MessageFilter, NetworkNodeFilter, StandardIdentifierFilter) and its grid (ECU,
+        // Signal) give it: a condition made by one is read by the others. The order puts the name
+        // that the grid's type column shows (Message, NetworkNode, Range) where the name lookup of
+        // a value lands.
+        MessageFilter,
+        Message = MessageFilter,
+        Frame = MessageFilter,
         NetworkNode,
+        Node = NetworkNode,
+        NetworkNodeFilter = NetworkNode,
+        ECU = NetworkNode,
         Controller,
-        ECU,
-        Signal,
-        Range,
-        Frame,
+        StandardIdentifierFilter,
+        Range = StandardIdentifierFilter,
+        Signal = StandardIdentifierFilter,
         FrameId,
         FrameRange,
-        Node,
         ControllerIdAndId,
         FilterRangesOnly,
-        FilterTypeMessage,
-        MessageFilter,
-        NetworkNodeFilter,
-        StandardIdentifierFilter
+        FilterTypeMessage
     }
 }
