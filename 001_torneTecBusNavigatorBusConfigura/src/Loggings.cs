@@ -202,14 +202,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     logFilePath = System.IO.Directory.GetCurrentDirectory();
                 }
 
-                return String.Format(@"{0}\{1}{2}", logFilePath, name, fileExtension);
+                return String.Format("{0}{1}{2}{3}", logFilePath, System.IO.Path.DirectorySeparatorChar, name, fileExtension);
             }
             catch
             {
             }
             // Reached only when an exception is thrown; the file name then becomes "Logfile" and
             // the folder may be empty.
-            return string.Format(@"{0}\Logfile{1}", logFilePath, fileExtension);
+            return string.Format("{0}{1}Logfile{2}", logFilePath, System.IO.Path.DirectorySeparatorChar, fileExtension);
         }
 
         /// <summary>

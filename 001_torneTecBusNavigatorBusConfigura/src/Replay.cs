@@ -116,8 +116,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                // When both parts are empty this returns a bare "\", which is not a usable path.
-                return logFileDirectoryName + "\\" + logFileFileName;
+                // When both parts are empty this returns a bare separator, which is not a usable path.
+                return logFileDirectoryName + Path.DirectorySeparatorChar + logFileFileName;
             }
             set
             {
@@ -430,13 +430,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
                         switch (filterCondition.FilterType)
                         {
-                            case FilterConditionType.FrameId:
+                            case FilterConditionType.Frame:
                                 rapFilterConfig.FilterType = FilterConditionType.FrameId;
                                 rapFilterConfig.FrameMaxId = filterCondition.FrameId;
                                 rapFilterConfig.FrameMinId = filterCondition.FrameId;
                                 rapFilterList.Add(rapFilterConfig);
                                 break;
-                            case FilterConditionType.FrameRange:
+                            case FilterConditionType.Range:
                                 // A frame-range filter applies across all controllers, so the
                                 // controller bounds are widened to the full int range.
                                 rapFilterConfig.ControllerMinId = int.MinValue;
