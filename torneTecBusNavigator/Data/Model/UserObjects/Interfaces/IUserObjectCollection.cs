@@ -17,5 +17,10 @@ namespace torneTec.BusNavigator.Data.Model.UserObjects.Interfaces
         /// Removes every user object without asking for permission or confirmation.
         /// </summary>
         void SilentClear();
+
+        /// <summary>
+        /// Removes the user object without asking for permission or confirmation.
+        /// </summary>
+        void SilentRemove(T obj);
     }
 }
