@@ -29,6 +29,7 @@ namespace HostExample
         private static BusNavigatorValueAccessCD valueAccess;
         private static readonly List<IDataSource> dataSources = new List<IDataSource>();
         private static readonly List<HostParts.FreeRawMessage> freeRawMessages = new List<HostParts.FreeRawMessage>();
+        private static readonly BlockingCollection<string> lines = new BlockingCollection<string>();
 
         [STAThread]
         public static int Main(string[] args)
@@ -68,11 +69,10 @@ namespace HostExample
 
             configuration = new BusConfiguration(valueAccess, args[0], new HostParts.LayoutGenerator());
             configuration.IsOnline.Value = true;
-            Console.WriteLine($"Loaded {configuration.SystemName}; commands: tree, select <n>, read <path>, write <path> <value>, watch <path>, frm <start path> <count>, release, platform, ldf <file>, quit");
+            Console.WriteLine($"Loaded {configuration.SystemName}; commands: tree, select <n>, read <path>, write <path> <value>, watch <path>, frm <start path> <count>, release, platform, ldf <file>, logger add|edit|remove <name>, replay add <controller> <log file>, replay filter|activate|remove <name>, quit");
 
             // Commands are read on their own thread, so that the watchers' timers run here. The
             // thread ends at "quit": one still blocked in a read can hang mono's shutdown.
-            var lines = new BlockingCollection<string>();
             new Thread(() => { string l; while ((l = Console.ReadLine()) != null) { lines.Add(l); if (l.Trim() == "quit") break; } lines.CompleteAdding(); }) { IsBackground = true }.Start();
             while (!lines.IsCompleted)
             {
@@ -148,6 +148,10 @@ namespace HostExample
                     var ldf = new LdfReader(Rest(words, 1, words.Length));
                     ldf.Parse();
                     PrintLdf(ldf.CommunicationMatrix);
+                    break;
+                case "logger" when words.Length >= 3:
+                case "replay" when words.Length >= 3:
+                    LogReplayCommands.Run(configuration, lines, words);
                     break;
                 case "quit":
                     return false;

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Text;
 using System.Threading;
 using Xunit;
@@ -100,6 +101,29 @@ namespace BusNavigator.Tests.Host
             Assert.Contains("no free raw message left", output);
             Assert.Contains("released \"Model Root\"/\"CAN\"/\"RT\"/\"FreeRawMessages\"/\"FRM1\": True", output);
             Assert.Contains("platforms: ds1006; board: ds1006; sampling rate: 0.001; running: True", output);
+        }
+
+        [Fact]
+        public void LoggerAndReplayThroughTheirDialogs()
+        {
+            string log = Path.Combine(Path.GetTempPath(), "hostreplay" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(log, "Time,Channel,Identifier,Direction,DLC,Data\n0.010,1,0x100,Rx,2,01 02\n0.020,2,0x200,Tx,1,FF\n");
+            string output = Run(
+                "logger add Controller1", "set txtLoggerName Engine", "click btnOK", null,
+                "logger edit Engine", "show", "click Cancel", null,
+                "replay add Controller1 " + log, "replay activate Replay1_Controller1",
+                "replay filter Replay1_Controller1", "show", "click btnOk", null,
+                "logger remove Engine", "click Yes", null);
+
+            Assert.Contains("logger Engine on Controller1: " + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logger1_Controller1.asc") + ", append, 60 s, OriginalTimes, bus statistics False, active True", output);
+            Assert.Contains("dialog Edit Logger: Engine", output);
+            Assert.Contains("  cmbLogfileFormat = ASCII log", output);
+            Assert.Contains($"replay Replay1_Controller1 on Controller1: {log} section 0, active True, replay file {Path.Combine(Path.GetDirectoryName(log), "Replay1_Controller1" + Path.GetFileName(log))}", output);
+            Assert.Contains("dialog Add Filter: Controller1", output);
+            Assert.Contains("      Controller 2" + Environment.NewLine + "        0x200", output);
+            Assert.Contains($"replay Replay1_Controller1 on Filter1_Controller1: {log} section 0, active False", output);
+            // Listed after each of the five commands before the removal, and not after it.
+            Assert.Equal(5, output.Split(new[] { "logger Engine on" }, StringSplitOptions.None).Length - 1);
         }
     }
 }
