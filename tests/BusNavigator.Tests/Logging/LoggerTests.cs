@@ -84,13 +84,15 @@ namespace BusNavigator.Tests.Logging
             {
                 var objects = new UserObjects();
                 ILogging logging = objects.Controller("Controller1").Loggings.Add(ProtocolType.CAN);
+                objects.Controller("Controller1").Loggings.Add(ProtocolType.CAN);
                 string existing = objects.NewFile("existing.asc", "");
                 string readOnly = objects.NewFile("readonly.asc", "");
                 File.SetAttributes(readOnly, FileAttributes.ReadOnly);
                 string fine = Path.Combine(objects.Folder, "new.asc");
 
-                // A missing folder, a file that exists (and is not appended to), a read-only file
-                // (even appended to): each is refused and the dialog stays open.
+                // A name that another logger has, a missing folder, a file that exists (and is not
+                // appended to), a read-only file (even appended to): each is refused and the dialog
+                // stays open.
                 void TryFile(Form form, string path, bool append)
                 {
                     Get<TextBox>(form, "txtLogFileName").Text = path;
@@ -98,6 +100,12 @@ namespace BusNavigator.Tests.Logging
                     Get<Button>(form, "btnOK").PerformClick();
                 }
                 WithDialog(((ILoggingInternal)logging).StartEditWizard,
+                    form =>
+                    {
+                        Get<TextBox>(form, "txtLoggerName").Text = "logger2_controller1";
+                        Get<Button>(form, "btnOK").PerformClick();
+                        Get<TextBox>(form, "txtLoggerName").Text = "Logger1_Controller1";
+                    },
                     form => TryFile(form, Path.Combine(objects.Folder, "missing", "log.asc"), false),
                     form => TryFile(form, existing, false),
                     form => TryFile(form, readOnly, true),
@@ -106,6 +114,7 @@ namespace BusNavigator.Tests.Logging
                 string name = logging.Name;
                 Assert.Equal(new[]
                 {
+                    "2058 logger2_controller1, The name is already used.",
                     (int)CommonError.LoggerFilePathNotValid + "",
                     (int)CommonError.FileAccessDenied + " " + name + ", " + existing,
                     (int)CommonError.FileAccessDenied + " " + name + ", " + readOnly
