@@ -74,10 +74,13 @@ namespace HostExample
         {
             foreach (IHardware hardware in configuration.Processors.SelectMany(p => p.Hardwares))
             {
-                foreach (object item in new object[] { hardware }.Concat(hardware.Controllers).SelectMany(o => new[] { o }.Concat((o as IMonitoringFilterSupport)?.Filters ?? Enumerable.Empty<object>())))
+                var owners = new List<object> { hardware };
+                owners.AddRange(hardware.Controllers);
+                owners.AddRange(owners.OfType<IMonitoringFilterSupport>().SelectMany(o => o.Filters).ToList());
+                foreach (object owner in owners)
                 {
-                    yield return (IBnNamedObject)item;
-                    foreach (object user in (Loggings(item) ?? Enumerable.Empty<object>()).Concat(Replays(item) ?? Enumerable.Empty<object>()))
+                    yield return (IBnNamedObject)owner;
+                    foreach (object user in (Loggings(owner) ?? Enumerable.Empty<object>()).Concat(Replays(owner) ?? Enumerable.Empty<object>()))
                     {
                         yield return (IBnNamedObject)user;
                     }
