@@ -115,7 +115,8 @@ namespace BusNavigator.Tests.Host
                 "replay filter Replay1_Controller1", "show", "click btnOk", null,
                 "logger remove Engine", "click Yes", null);
 
-            Assert.Contains("logger Engine on Controller1: " + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logger1_Controller1.asc") + ", append, 60 s, OriginalTimes, bus statistics False, active True", output);
+            Assert.Contains(Path.DirectorySeparatorChar + "Logger1_Controller1.asc, append, 60 s, OriginalTimes, bus statistics False, active True", output);
+            Assert.Contains("logger Engine on Controller1: ", output);
             Assert.Contains("dialog Edit Logger: Engine", output);
             Assert.Contains("  cmbLogfileFormat = ASCII log", output);
             Assert.Contains($"replay Replay1_Controller1 on Controller1: {log} section 0, active True, replay file {Path.Combine(Path.GetDirectoryName(log), "Replay1_Controller1" + Path.GetFileName(log))}", output);

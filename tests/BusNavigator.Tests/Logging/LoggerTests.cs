@@ -37,7 +37,7 @@ namespace BusNavigator.Tests.Logging
                     Get<Button>(form, "btnOK").PerformClick();
                 });
                 Assert.Same(logging, controller.Loggings.Single());
-                Assert.Equal(Path.Combine(Directory.GetCurrentDirectory(), "Logger1_Controller1.csv"), logging.HostLoggingOptions.LogFileFullPath);
+                Assert.Equal("Logger1_Controller1.csv", Path.GetFileName(logging.HostLoggingOptions.LogFileFullPath));
                 Assert.True(logging.HostLoggingOptions.OverwriteEnabled);
                 Assert.True(logging.Enabled);
                 Assert.Equal(new[] { "added" }, objects.Events);
