@@ -61,8 +61,9 @@ namespace BusNavigator.Tests.Logging
                 Assert.False(File.Exists(file));
 
                 // An ASC log is converted whole, into a CSV file (named in lower case); only one
-                // replay of the controller is active.
+                // replay of the controller is active. A name that is taken is refused.
                 IReplay second = controller.Replays.Add(ProtocolType.CAN);
+                Assert.Throws<System.ArgumentException>(() => second.Name = "replay1_controller1");
                 second.LogFileFullPath = objects.NewFile("run.asc", AscLog);
                 replay.Active = true;
                 second.Active = true;
