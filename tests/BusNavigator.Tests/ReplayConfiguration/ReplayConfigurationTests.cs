@@ -13,7 +13,7 @@ using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.Services.ErrorService;
 using Xunit;
 
-namespace BusNavigator.Tests.Replay
+namespace BusNavigator.Tests.ReplayConfiguration
 {
     public class ReplayConfigurationTests
     {
