@@ -57,6 +57,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             if (null != canSystem)
             {
                 this.GUID = canSystem.GUID;
+                this.BusType = BusType.CAN;
 
                 if (null != canSystem.VersionInfo)
                 {

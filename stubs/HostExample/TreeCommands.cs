@@ -153,6 +153,7 @@ namespace HostExample
             else if (kind == "logger" && owner is ILoggerSupport loggers)
             {
                 var logger = loggers.Loggings.FirstOrDefault() ?? loggers.Loggings.Add(ProtocolType.CAN);
+                logger.Enabled = true;
                 logger.IsLoggingRunning = true;
                 Console.WriteLine($"{logger.Name} logging: {logger.IsLoggingRunning}");
             }

@@ -6,8 +6,8 @@ namespace BusNavigator.Tests.Monitoring
     public class HostCommandTests
     {
         /// <summary>
-        /// The example host's monitor and filter commands on the CAN controller, through the
-        /// plug-in's dialogs.
+        /// The example host's monitor and filter commands on the CAN controller and hardware,
+        /// through the plug-in's dialogs.
         /// </summary>
         [Fact]
         public void MonitorAndFilterCommandsGoThroughTheDialogs()
@@ -18,7 +18,8 @@ namespace BusNavigator.Tests.Monitoring
                 "filter add Controller1 drop=Status drop=Range",
                 "filter rename Filter1_Controller1 Engine:Filter",
                 "filter add Controller1 cancel",
-                "filter remove Filter1_Controller1");
+                "filter remove Filter1_Controller1",
+                "filter add CAN drop=Status");
             Assert.Contains("dialog: Add Monitor: Monitor1_Controller1", output);
             Assert.Contains("Monitor1_Controller1 on Controller1: update rate 1000, ring buffer 40000 Fixed, monitoring True", output);
             Assert.Contains("  row Status | 0x009 | CAN STD | Message | RX/TX | Block", output);
@@ -29,6 +30,8 @@ namespace BusNavigator.Tests.Monitoring
             Assert.Contains("message Question 1124: Filter1_Controller1", output);
             Assert.Contains("event: deleted", output);
             Assert.Contains("removed", output);
+            // On the hardware, the tree finds the messages through the hardware's bus type.
+            Assert.Contains("added Filter1_CAN on CAN: Block Rx_Tx id 9", output);
         }
     }
 }

@@ -45,13 +45,15 @@ namespace BusNavigator.Tests.Tree
         }
 
         [Fact]
-        public void StartingAMonitorReadsItsSpec()
+        public void StartingAMonitorOrLoggerReadsItsSpec()
         {
-            string output = HostExampleTests.Run("start monitor Controller1");
+            string output = HostExampleTests.Run("start monitor Controller1", "start logger Controller1");
             Assert.Contains("MonitorStarted Monitor1_Controller1", output);
             Assert.Contains("spec: CAN, update rate 100", output);
             Assert.Contains("pass: controller 1, ids 0x7FFFFFFF-0x7FFFFFFF, Rx_Tx, Any", output);
             Assert.Contains("Monitor1_Controller1 monitoring: True", output);
+            Assert.Contains("spec: CAN, update rate 200", output);
+            Assert.Contains("Logger1_Controller1 logging: True", output);
         }
 
         [Fact]
