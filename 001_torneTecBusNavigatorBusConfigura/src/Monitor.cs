@@ -28,7 +28,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class Monitor : BnNamedObject, IMonitor, IMonitorInternal
+    public class Monitor : BnNamedObject, IMonitor, IMonitorInternal, IMonitoringConfigurationProvider
     {
         public event EventHandler HostMonitoringOptionsChanged;
         public event EventHandler MonitorNameChanged;

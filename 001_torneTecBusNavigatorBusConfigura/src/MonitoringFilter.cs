@@ -22,7 +22,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class MonitoringFilter : BnNamedObject, IMonitoringFilter, IMonitoringFilterInternal, INameEditable, IMonitorSupport
+    public class MonitoringFilter : BnNamedObject, IMonitoringFilter, IMonitoringFilterInternal, INameEditable, IMonitorSupport, ILoggerSupport, IReplaySupport
     {
 
         #region Private Members

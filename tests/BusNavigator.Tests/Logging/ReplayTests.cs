@@ -123,6 +123,8 @@ namespace BusNavigator.Tests.Logging
                 Assert.Empty(controller.Replays);
                 Assert.Same(replay, filter.Replays.Single());
                 Assert.Same(filter, ((IBnObject)replay).Parent);
+                ((IBnNamedObject)replay).Name = "Filtered";
+                Assert.Equal("Filtered", ((IBnNamedObject)replay).Name);
 
                 // With a frame condition the replay file holds the frames that pass it.
                 filter.FilterConditions.AddFrameDataCondition(1, 0x100, true, true, true);

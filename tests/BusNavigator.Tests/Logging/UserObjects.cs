@@ -56,7 +56,8 @@ namespace BusNavigator.Tests.Logging
             {
                 timer.Tick += (s, e) =>
                 {
-                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                    // The progress window of a parse is no dialog to answer.
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name != "ProgressBarWindow");
                     if (form != null && queue.Count > 0)
                     {
                         Action<Form> step = queue.Dequeue();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using torneTec.BusNavigator.BusConfigurationDocument;
@@ -7,6 +8,7 @@ using torneTec.BusNavigator.BusConfigurationDocument.Wizards.CommonControls;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
+using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using Xunit;
@@ -63,6 +65,33 @@ namespace BusNavigator.Tests.Monitoring
             Assert.Equal(new[] { "changed", "changed", "changed", "deleted" }, events);
         }
     
+        /// <summary>
+        /// A LIN monitor on a controller that syncs with its parent follows the monitor on its
+        /// hardware; a CAN one does not.
+        /// </summary>
+        [Fact]
+        public void ChildMonitorsFollowTheirParentButOnCan()
+        {
+            BusConfiguration configuration = Example.Load(new Messages());
+            configuration.IsOnline.Value = true;
+            IHardware[] hardwares = configuration.Processors.Cast<IProcessor>().SelectMany(p => p.Hardwares.Cast<IHardware>()).ToArray();
+            IMonitor Add(object owner, ProtocolType protocol) => ((IMonitorSupport)owner).Monitors.Add(protocol);
+            IHardware lin = hardwares.OfType<LINHardware>().Single();
+            IMonitor linParent = Add(lin, ProtocolType.LIN);
+            IMonitor linChild = Add(lin.Controllers.Item(0), ProtocolType.LIN);
+            IMonitor canParent = Add(Example.CanHardware(configuration), ProtocolType.CAN);
+            IMonitor canChild = Add(Example.CanHardware(configuration).Controllers.Item(0), ProtocolType.CAN);
+            ((HostMonitoringOptions)linChild.HostMonitoringOptions).SyncMonitoringWithParent = true;
+            ((HostMonitoringOptions)canChild.HostMonitoringOptions).SyncMonitoringWithParent = true;
+
+            linParent.IsMonitoring = true;
+            canParent.IsMonitoring = true;
+            Assert.True(linChild.IsMonitoring);
+            Assert.False(canChild.IsMonitoring);
+            linParent.IsMonitoring = false;
+            Assert.False(linChild.IsMonitoring);
+        }
+
         /// <summary>
         /// The settings refuse a ring buffer size or update rate outside the ranges of UserDefaults;
         /// the edit dialog clips what is typed to them, says so in its tooltips and writes the
