@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using torneTec.BusNavigator.BusConfigurationDocument;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
-using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.Services.ErrorService;
 using Xunit;
 
@@ -13,30 +12,7 @@ namespace BusNavigator.Tests.Dbc
 {
     public class DbcImportTests
     {
-        /// <summary>
-        /// Records the dialogs instead of showing them.
-        /// </summary>
-        private class Dialogs : IErrorMessageService
-        {
-            public readonly List<string> Shown = new List<string>();
-            public DialogResultCode Show(int messageCode, Severity severity, DialogFormat dialogFormat, params string[] messageParameters) => Record(messageCode, messageParameters);
-            public DialogResultCode ShowError(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => Record(messageCode, messageParameters);
-            public DialogResultCode ShowWarning(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => Record(messageCode, messageParameters);
-            public DialogResultCode ShowInformation(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => Record(messageCode, messageParameters);
-            public DialogResultCode ShowQuestion(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => Record(messageCode, messageParameters);
-            public void AddToLogView(int messageCode, Severity severity, params string[] messageParameters) { }
-            public void AddToLogFile(int messageCode, Severity severity, params string[] messageParameters) { }
-            public void SetStackTraceMessage(string message) => Shown.Add(message);
-            public void ShowHelp(int windowHandle, int helpId) { }
-
-            private DialogResultCode Record(int messageCode, string[] messageParameters)
-            {
-                Shown.Add(messageCode + ": " + string.Join("|", messageParameters ?? new string[0]));
-                return default(DialogResultCode);
-            }
-        }
-
-        private static CANUDDBCommunicationMatrix Import(string file, Dialogs dialogs)
+        private static CANUDDBCommunicationMatrix Import(string file, MessageRecorder dialogs)
         {
             BusNavigatorServiceProvider.Register<IErrorMessageService>(dialogs);
             var matrix = new CANUDDBCommunicationMatrix(null);
@@ -47,7 +23,7 @@ namespace BusNavigator.Tests.Dbc
         [Fact]
         public void ImportFillsTheMatrixWithMessagesAndSignals()
         {
-            var dialogs = new Dialogs();
+            var dialogs = new MessageRecorder();
             CANUDDBCommunicationMatrix matrix = Import("example.dbc", dialogs);
 
             Assert.Empty(dialogs.Shown);
@@ -77,11 +53,11 @@ namespace BusNavigator.Tests.Dbc
         [Fact]
         public void SyntaxErrorsAreShownWithTheirLinesAndTheRestIsImported()
         {
-            var dialogs = new Dialogs();
+            var dialogs = new MessageRecorder();
             CANUDDBCommunicationMatrix matrix = Import("syntaxerror.dbc", dialogs);
 
             string shown = Assert.Single(dialogs.Shown);
-            Assert.StartsWith("1119: ", shown);
+            Assert.StartsWith("1119 ", shown);
             Assert.Equal(new[] { "[Line 7]", "[Line 9]", "[Line 16]" }, Regex.Matches(shown, @"\[Line \d+\]").Cast<Match>().Select(m => m.Value));
             Assert.Equal(new[] { "EngineData", "Light" }, ((UDDBMessages)matrix.BusMessages).Cast<CANUDDBMessage>().Select(m => m.Name));
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using torneTec.BusNavigator.BusConfigurationDocument;
 using torneTec.BusNavigator.BusConfigurationDocument.Ethernet.FilterExpressionControl.ViewModel;
 using torneTec.BusNavigator.BusConfigurationDocument.ServiceImplementations;
 using torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet.ImportExportFilters;
@@ -43,7 +44,7 @@ namespace BusNavigator.Tests.EthernetFilters
         public void ExportedFiltersAreImportedIntoAnEmptySet()
         {
             Settings(Tuple.Create("Web", "tcp port 80"), Tuple.Create("Local", "host 127.0.0.1"), Tuple.Create("Dns", "udp port 53"));
-            var errors = new ErrorRecorder();
+            var errors = new MessageRecorder();
             BusNavigatorServiceProvider.Register<IErrorMessageService>(errors);
             var userFilters = new CustomFiltersViewModel(null);
             Assert.Equal(new[] { "Web", "Local", "Dns" }, userFilters.Elements.Select(f => f.Name));
@@ -67,14 +68,15 @@ namespace BusNavigator.Tests.EthernetFilters
 
             Assert.Equal(new[] { Tuple.Create("Web", "tcp port 80"), Tuple.Create("Dns", "udp port 53") }, settings.CustomEthernetFilters);
             Assert.All(imported, f => Assert.Equal(Category, f.Category));
-            Assert.Empty(errors.Codes);
+            Assert.Empty(errors.Shown);
+            Assert.Empty(errors.LogView);
         }
 
         [Fact]
         public void BadFilesReportTheirErrors()
         {
             Settings();
-            var errors = new ErrorRecorder();
+            var errors = new MessageRecorder();
             BusNavigatorServiceProvider.Register<IErrorMessageService>(errors);
             var filters = new List<FilterItemViewModel>();
 
@@ -94,8 +96,8 @@ namespace BusNavigator.Tests.EthernetFilters
                 "</CustomFilters></CustomFiltersRoot>");
             FilterImportExportService.Import(badExpression, filters, Category);
             Assert.Equal(new[] { "Good" }, filters.Select(f => f.Name));
-            Assert.Single(errors.Texts);
-            Assert.StartsWith("Bad: port eighty (", errors.Texts[0]);
+            Assert.StartsWith((int)CommonError.EthernetMessageProcessingXsdValidationFailed + " Bad: port eighty (", Assert.Single(errors.Shown));
+            Assert.Empty(errors.LogView);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace BusNavigator.Tests.EthernetFilters
         public void FilterTakesAValidExpressionAndRefusesAnInvalidOne()
         {
             BusConfiguration configuration = EthernetConfiguration();
-            BusNavigatorServiceProvider.Register<IErrorMessageService>(new ErrorRecorder());
+            BusNavigatorServiceProvider.Register<IErrorMessageService>(new MessageRecorder());
             var controller = (IMonitoringFilterSupport)configuration.Processors.Single().Hardwares.Single().Controllers.Single();
             IMonitoringFilter other = controller.Filters.Add(ProtocolType.Ethernet);
             IMonitoringFilter filter = controller.Filters.Add(ProtocolType.Ethernet);

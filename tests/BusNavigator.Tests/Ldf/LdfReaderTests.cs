@@ -1,11 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using torneTec.BusNavigator.BusConfigurationDocument;
 using torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
-using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.Services.ErrorService;
 using Xunit;
 
@@ -13,24 +11,7 @@ namespace BusNavigator.Tests.Ldf
 {
     public class LdfReaderTests
     {
-        /// <summary>
-        /// Records what goes to the log view.
-        /// </summary>
-        private class LogView : IErrorMessageService
-        {
-            public readonly List<int> Codes = new List<int>();
-            public DialogResultCode Show(int messageCode, Severity severity, DialogFormat dialogFormat, params string[] messageParameters) => default(DialogResultCode);
-            public DialogResultCode ShowError(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => default(DialogResultCode);
-            public DialogResultCode ShowWarning(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => default(DialogResultCode);
-            public DialogResultCode ShowInformation(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => default(DialogResultCode);
-            public DialogResultCode ShowQuestion(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => default(DialogResultCode);
-            public void AddToLogView(int messageCode, Severity severity, params string[] messageParameters) => Codes.Add(messageCode);
-            public void AddToLogFile(int messageCode, Severity severity, params string[] messageParameters) { }
-            public void SetStackTraceMessage(string message) { }
-            public void ShowHelp(int windowHandle, int helpId) { }
-        }
-
-        private static LdfCommunicationMatrix Parse(string file, LogView logView)
+        private static LdfCommunicationMatrix Parse(string file, MessageRecorder logView)
         {
             BusNavigatorServiceProvider.Register<IErrorMessageService>(logView);
             var reader = new LdfReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ldf", file));
@@ -41,10 +22,10 @@ namespace BusNavigator.Tests.Ldf
         [Fact]
         public void ParsesNodesFramesSignalsAndCodings()
         {
-            var logView = new LogView();
+            var logView = new MessageRecorder();
             LdfCommunicationMatrix matrix = Parse("example.ldf", logView);
 
-            Assert.Empty(logView.Codes);
+            Assert.Empty(logView.LogView);
             Assert.Equal(19.2, matrix.Speed);
             Assert.Equal(new[] { "Gateway_LIN1", "Seat_LIN1", "Mirror_LIN1" }, matrix.NetworkNodes.Select(n => n.Name));
             Assert.True(matrix.NetworkNodes[0].IsMaster);
@@ -61,9 +42,9 @@ namespace BusNavigator.Tests.Ldf
         [Fact]
         public void MalformedFileIsReportedAsNotParsed()
         {
-            var logView = new LogView();
+            var logView = new MessageRecorder();
             Parse("malformed.ldf", logView);
-            Assert.Equal(new[] { (int)CommonError.BusDocumentNotParsed }, logView.Codes);
+            Assert.StartsWith((int)CommonError.BusDocumentNotParsed + " ", Assert.Single(logView.LogView));
         }
     }
 }

@@ -70,7 +70,8 @@ namespace BusNavigator.Tests.Logging
 
                 // Removing asks first (answered Yes here).
                 Assert.True(controller.Loggings.Remove(logging));
-                Assert.Equal(new[] { "1124 Engine" }, objects.Messages);
+                Assert.Equal(new[] { "1124 Engine" }, objects.Messages.Shown);
+                Assert.Empty(objects.Messages.LogView);
                 Assert.Equal(new[] { "added", "added", "deleted" }, objects.Events);
                 Assert.Same(second, controller.Loggings.Single());
                 Assert.Empty(Application.OpenForms.Cast<Form>());
@@ -118,21 +119,22 @@ namespace BusNavigator.Tests.Logging
                     (int)CommonError.LoggerFilePathNotValid + "",
                     (int)CommonError.FileAccessDenied + " " + name + ", " + existing,
                     (int)CommonError.FileAccessDenied + " " + name + ", " + readOnly
-                }, objects.Messages);
+                }, objects.Messages.Shown);
                 Assert.Equal(fine, logging.HostLoggingOptions.LogFileFullPath);
                 File.SetAttributes(readOnly, FileAttributes.Normal);
 
                 // Set directly, a path of another format or in a missing folder is refused with
                 // its message, and the path stays.
-                objects.Messages.Clear();
+                objects.Messages.Shown.Clear();
                 logging.HostLoggingOptions.LogFileFullPath = Path.Combine(objects.Folder, "log.txt");
                 logging.HostLoggingOptions.LogFileFullPath = Path.Combine(objects.Folder, "missing", "log.asc");
                 Assert.Equal(new[]
                 {
                     (int)BusNavigatorCommonTypesMessageCodes.FilePathHasInvalidChars + " Could not set the log file path to '" + Path.Combine(objects.Folder, "log.txt") + "': expected the following extension: ASC, CSV or MF4.",
                     (int)BusNavigatorCommonTypesMessageCodes.FilePathHasInvalidChars + " Could not set the log file path to '" + Path.Combine(objects.Folder, "missing", "log.asc") + "': the directory does not exist."
-                }, objects.Messages);
+                }, objects.Messages.Shown);
                 Assert.Equal(fine, logging.HostLoggingOptions.LogFileFullPath);
+                Assert.Empty(objects.Messages.LogView);
             });
         }
     }

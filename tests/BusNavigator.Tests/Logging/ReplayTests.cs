@@ -78,7 +78,8 @@ namespace BusNavigator.Tests.Logging
                 Assert.Equal(flexRay.LogFileFullPath, ((Replay)flexRay).ReplayLogFileFullPath);
                 flexRay.Active = false;
                 Assert.True(File.Exists(flexRay.LogFileFullPath));
-                Assert.Empty(objects.Messages);
+                Assert.Empty(objects.Messages.Shown);
+                Assert.Empty(objects.Messages.LogView);
             });
         }
 
@@ -94,7 +95,8 @@ namespace BusNavigator.Tests.Logging
                 replay.Active = true;
 
                 Assert.False(replay.Active);
-                Assert.Equal((int)CommonError.ReplayCreationError + " Replay1_Controller1, (Line 2 of " + replay.LogFileFullPath + " is no frame: not a frame).", objects.Messages.Single());
+                Assert.Equal((int)CommonError.ReplayCreationError + " Replay1_Controller1, (Line 2 of " + replay.LogFileFullPath + " is no frame: not a frame).", Assert.Single(objects.Messages.Shown));
+                Assert.Empty(objects.Messages.LogView);
             });
         }
 
@@ -131,7 +133,8 @@ namespace BusNavigator.Tests.Logging
                 replay.Active = true;
                 Assert.Equal(new[] { Header, "Section,1,2026-12-13,11:00:00", "0.010000,1,0x100,Rx,1,03" },
                     File.ReadAllLines(((Replay)replay).ReplayLogFileFullPath));
-                Assert.Empty(objects.Messages);
+                Assert.Empty(objects.Messages.Shown);
+                Assert.Empty(objects.Messages.LogView);
             });
         }
     }

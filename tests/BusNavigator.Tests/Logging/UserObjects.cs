@@ -7,18 +7,17 @@ using torneTec.BusNavigator.BusConfigurationDocument;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
-using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.Services.ErrorService;
 
 namespace BusNavigator.Tests.Logging
 {
     /// <summary>
-    /// The example configuration as the start builds it, a message service that records what is
-    /// shown (questions are answered Yes), and a hand on the dialog that the code opens.
+    /// The example configuration as the start builds it, with its messages recorded, and a hand on
+    /// the dialog that the code opens.
     /// </summary>
-    internal class UserObjects : IErrorMessageService
+    internal class UserObjects
     {
-        public readonly List<string> Messages = new List<string>();
+        public readonly MessageRecorder Messages = new MessageRecorder();
         public readonly List<string> Events = new List<string>();
         public readonly BusConfiguration Configuration;
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "logging" + Guid.NewGuid().ToString("N"));
@@ -26,7 +25,7 @@ namespace BusNavigator.Tests.Logging
         public UserObjects()
         {
             Configuration = new BusConfiguration(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example", "example.xml"));
-            BusNavigatorServiceProvider.Register<IErrorMessageService>(this);
+            BusNavigatorServiceProvider.Register<IErrorMessageService>(Messages);
             Configuration.ObjectModelEvents.ObjectAdded += (s, e) => Events.Add("added");
             Configuration.ObjectModelEvents.ObjectDeleted += (s, e) => Events.Add("deleted");
             Directory.CreateDirectory(Folder);
@@ -81,21 +80,5 @@ namespace BusNavigator.Tests.Logging
         {
             return (T)form.Controls.Find(name, true).Single();
         }
-
-        private DialogResultCode Record(int messageCode, params string[] messageParameters)
-        {
-            Messages.Add(messageCode + (messageParameters == null || messageParameters.Length == 0 ? "" : " " + string.Join(", ", messageParameters)));
-            return DialogResultCode.Yes;
-        }
-
-        public DialogResultCode Show(int messageCode, Severity severity, DialogFormat dialogFormat, params string[] messageParameters) => Record(messageCode, messageParameters);
-        public DialogResultCode ShowError(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => Record(messageCode, messageParameters);
-        public DialogResultCode ShowWarning(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => Record(messageCode, messageParameters);
-        public DialogResultCode ShowInformation(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => Record(messageCode, messageParameters);
-        public DialogResultCode ShowQuestion(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => Record(messageCode, messageParameters);
-        public void AddToLogView(int messageCode, Severity severity, params string[] messageParameters) => Record(messageCode, messageParameters);
-        public void AddToLogFile(int messageCode, Severity severity, params string[] messageParameters) { }
-        public void SetStackTraceMessage(string message) { }
-        public void ShowHelp(int windowHandle, int helpId) { }
     }
 }

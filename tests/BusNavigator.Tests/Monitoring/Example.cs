@@ -17,7 +17,7 @@ namespace BusNavigator.Tests.Monitoring
         /// <summary>
         /// Loads stubs/HostExample/Example and records the messages in place of the message boxes.
         /// </summary>
-        public static BusConfiguration Load(Messages messages)
+        public static BusConfiguration Load(MessageRecorder messages)
         {
             var configuration = new BusConfiguration(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example", "example.xml"));
             BusNavigatorServiceProvider.Register<IErrorMessageService>(messages);

@@ -24,7 +24,7 @@ namespace BusNavigator.Tests.Monitoring
         [Fact]
         public void FilterIsAddedWithConditionsRenamedEditedAndRemoved()
         {
-            var messages = new Messages();
+            var messages = new MessageRecorder();
             BusConfiguration configuration = Example.Load(messages);
             var events = new List<string>();
             configuration.ObjectModelEvents.ObjectAdded += (s, e) => events.Add("added");
@@ -87,7 +87,7 @@ namespace BusNavigator.Tests.Monitoring
         [Fact]
         public void ModelTurnsConditionsIntoRowsAndBack()
         {
-            BusConfiguration configuration = Example.Load(new Messages());
+            BusConfiguration configuration = Example.Load(new MessageRecorder());
             IController controller = Example.CanHardware(configuration).Controllers.Item(0);
             IMonitoringFilter filter = ((IMonitoringFilterSupport)controller).Filters.Add(ProtocolType.CAN);
             filter.FilterConditions.AddRangeCondition(0x100, 0x1FF, true, false, true);
@@ -142,7 +142,7 @@ namespace BusNavigator.Tests.Monitoring
         [Fact]
         public void ClashingNamesAreRefusedAndCancelledAddIsWithdrawn()
         {
-            BusConfiguration configuration = Example.Load(new Messages());
+            BusConfiguration configuration = Example.Load(new MessageRecorder());
             var filters = (MonitoringFilters)((IMonitoringFilterSupport)Example.CanHardware(configuration)).Filters;
             IMonitoringFilter first = filters.Add(ProtocolType.CAN);
             IMonitoringFilter second = filters.Add(ProtocolType.CAN);

@@ -24,7 +24,7 @@ namespace BusNavigator.Tests.Monitoring
         [Fact]
         public void MonitorIsAddedRenamedActivatedAndRemoved()
         {
-            var messages = new Messages();
+            var messages = new MessageRecorder();
             BusConfiguration configuration = Example.Load(messages);
             configuration.IsOnline.Value = true;
             var events = new List<string>();
@@ -72,7 +72,7 @@ namespace BusNavigator.Tests.Monitoring
         [Fact]
         public void ChildMonitorsFollowTheirParentButOnCan()
         {
-            BusConfiguration configuration = Example.Load(new Messages());
+            BusConfiguration configuration = Example.Load(new MessageRecorder());
             configuration.IsOnline.Value = true;
             IHardware[] hardwares = configuration.Processors.Cast<IProcessor>().SelectMany(p => p.Hardwares.Cast<IHardware>()).ToArray();
             IMonitor Add(object owner, ProtocolType protocol) => ((IMonitorSupport)owner).Monitors.Add(protocol);
@@ -100,7 +100,7 @@ namespace BusNavigator.Tests.Monitoring
         [Fact]
         public void SettingsAreClippedToTheirRanges()
         {
-            BusConfiguration configuration = Example.Load(new Messages());
+            BusConfiguration configuration = Example.Load(new MessageRecorder());
             IMonitor monitor = ((IMonitorSupport)Example.CanHardware(configuration)).Monitors.Add(ProtocolType.CAN);
             Assert.Throws<ArgumentOutOfRangeException>(() => monitor.HostMonitoringOptions.UpdateRate = 5000);
             Assert.Throws<ArgumentOutOfRangeException>(() => monitor.HostMonitoringOptions.RingBufferSize = 5);
@@ -131,7 +131,7 @@ namespace BusNavigator.Tests.Monitoring
         [Fact]
         public void ClashingAddsAndNamesAreRefusedAndCancelledAddIsWithdrawn()
         {
-            BusConfiguration configuration = Example.Load(new Messages());
+            BusConfiguration configuration = Example.Load(new MessageRecorder());
             var deleted = new List<object>();
             configuration.ObjectModelEvents.ObjectDeleted += (s, e) => deleted.Add(e);
             var monitors = (Monitors)((IMonitorSupport)Example.CanHardware(configuration)).Monitors;

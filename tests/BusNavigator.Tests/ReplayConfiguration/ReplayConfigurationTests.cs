@@ -8,7 +8,6 @@ using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
-using BusNavigator.Tests.EthernetFilters;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.Services.ErrorService;
 using Xunit;
@@ -28,7 +27,7 @@ namespace BusNavigator.Tests.ReplayConfiguration
         /// A replay added to the first CAN controller of the example configuration; messages go
         /// to the recorder.
         /// </summary>
-        private static IReplay NewCanReplay(ErrorRecorder recorder)
+        private static IReplay NewCanReplay(MessageRecorder recorder)
         {
             var configuration = new BusConfiguration(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example", "example.xml"));
             BusNavigatorServiceProvider.Register<IErrorMessageService>(recorder);
@@ -44,7 +43,7 @@ namespace BusNavigator.Tests.ReplayConfiguration
             string log = Path.Combine(folder, "two.csv");
             File.WriteAllText(log, TwoSections);
             File.WriteAllText(Path.Combine(folder, "notes.txt"), "no log");
-            var recorder = new ErrorRecorder();
+            var recorder = new MessageRecorder();
             IReplay replay = NewCanReplay(recorder);
 
             // As the replay dialog creates it for a new replay, offline (cannot activate).
@@ -95,7 +94,8 @@ namespace BusNavigator.Tests.ReplayConfiguration
             Assert.Equal(1, replay.ActiveSection);
             Assert.True(replay.StartMonitoringOnReplay);
             Assert.False(replay.Active);
-            Assert.Empty(recorder.Codes);
+            Assert.Empty(recorder.Shown);
+            Assert.Empty(recorder.LogView);
         }
     }
 }

@@ -7,7 +7,6 @@ using DataBaseType = torneTec.BusNavigator.Automation.DataBaseType;
 using torneTec.BusNavigator.Automation.Internal;
 using torneTec.BusNavigator.BusConfigurationDocument;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
-using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.Services.ErrorService;
 using Xunit;
 
@@ -19,21 +18,6 @@ namespace BusNavigator.Tests.Wizard
     /// </summary>
     public class UddbWizardTests
     {
-        private class Dialogs : IErrorMessageService
-        {
-            public int Count;
-            public DialogResultCode Show(int messageCode, Severity severity, DialogFormat dialogFormat, params string[] messageParameters) => Record();
-            public DialogResultCode ShowError(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => Record();
-            public DialogResultCode ShowWarning(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => Record();
-            public DialogResultCode ShowInformation(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => Record();
-            public DialogResultCode ShowQuestion(int messageCode, DialogFormat dialogFormat, params string[] messageParameters) => Record();
-            public void AddToLogView(int messageCode, Severity severity, params string[] messageParameters) { }
-            public void AddToLogFile(int messageCode, Severity severity, params string[] messageParameters) { }
-            public void SetStackTraceMessage(string message) { }
-            public void ShowHelp(int windowHandle, int helpId) { }
-            private DialogResultCode Record() { Count++; return default(DialogResultCode); }
-        }
-
         private class Controller : IBnController
         {
             public Controller() { CommunicationMatrices = new Matrices(this); }
@@ -91,7 +75,7 @@ namespace BusNavigator.Tests.Wizard
         [Fact]
         public void AddDatabaseStepProposesAUniqueNameRejectsATakenOneAndImportsTheFile()
         {
-            BusNavigatorServiceProvider.Register<IErrorMessageService>(new Dialogs());
+            BusNavigatorServiceProvider.Register<IErrorMessageService>(new MessageRecorder());
             Sta.Run(() =>
             {
                 var controller = new Controller();
