@@ -27,6 +27,7 @@ namespace HostExample
         private static string sdf;
         private static BusConfiguration configuration;
         private static BusNavigatorValueAccessCD valueAccess;
+        private static RealTimeApplication application;
         private static readonly List<IDataSource> dataSources = new List<IDataSource>();
         private static readonly List<HostParts.FreeRawMessage> freeRawMessages = new List<HostParts.FreeRawMessage>();
         private static readonly BlockingCollection<string> lines = new BlockingCollection<string>();
@@ -45,7 +46,7 @@ namespace HostExample
             sdf = Path.ChangeExtension(Path.GetFullPath(args[0]), ".sdf");
             var host = new ApplicationClass();
             host.RegisterPlatform(Board.ToLowerInvariant());
-            RealTimeApplication application = host.AddApplication(sdf, 0.001);
+            application = host.AddApplication(sdf, 0.001);
             application.Boards["MASTER"] = Board;
             foreach (string line in File.ReadAllLines(Path.ChangeExtension(sdf, ".vars")))
             {
@@ -72,16 +73,19 @@ namespace HostExample
             System.Diagnostics.Trace.AutoFlush = true;
             configuration = new BusConfiguration(valueAccess, args[0], new HostParts.LayoutGenerator());
             configuration.IsOnline.Value = true;
-            Console.WriteLine($"Loaded {configuration.SystemName}; commands: tree, select <n>, read <path>, write <path> <value>, watch <path>, frm <start path> <count>, release, platform, ldf <file>, dbc <file>, activate <matrix>, gateways, view <name>, start monitor|logger <name>, monitor|filter add|edit|rename|remove|start|stop ..., logger add|edit|remove <name>, replay add <controller> <log file>, replay filter|activate|remove <name>, quit");
+            Console.WriteLine($"Loaded {configuration.SystemName}; commands: tree, select <n>, read <path>, write <path> <value>, watch <path>, frm <start path> <count>, release, platform, ldf <file>, dbc <file>, activate <matrix>, gateways, view <name>, start monitor|logger <name>, monitor|filter add|edit|rename|remove|start|stop ..., logger add|edit|remove <name>, replay add <controller> <log file>, replay filter|activate|remove <name>, quit; while a dialog or message box is open: show, set <control> <value>, drop <tree item>, click <button>");
 
             // Commands are read on their own thread, so that the watchers' timers run here. The
-            // thread ends at "quit": one still blocked in a read can hang mono's shutdown.
+            // thread ends at "quit": one still blocked in a read can hang mono's shutdown. While a
+            // command shows a dialog or message box, the next lines answer it (Dialogs).
             new Thread(() => { string l; while ((l = Console.ReadLine()) != null) { lines.Add(l); if (l.Trim() == "quit") break; } lines.CompleteAdding(); }) { IsBackground = true }.Start();
             while (!lines.IsCompleted)
             {
                 if (lines.TryTake(out string line, 20))
                 {
-                    if (!Run(line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)))
+                    bool going = true;
+                    Dialogs.WithDialogs(lines, () => going = Run(line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)));
+                    if (!going)
                     {
                         break;
                     }
@@ -145,7 +149,11 @@ namespace HostExample
                     platform.GetRegisteredPlatforms(out object platforms);
                     platform.GetCurrentBoard(out string board);
                     platform.GetSamplingRate(out double rate);
-                    Console.WriteLine($"platforms: {string.Join(", ", (string[])platforms)}; board: {board}; sampling rate: {rate.ToString(CultureInfo.InvariantCulture)}; running: {platform.IsApplicationRunningOnPlatform(board, sdf)}");
+                    Console.WriteLine($"platforms: {string.Join(", ", (string[])platforms)}; board: {board}; sampling rate: {rate.ToString(CultureInfo.InvariantCulture)}; running: {platform.IsApplicationRunningOnPlatform(board, sdf)}; animation running: {platform.AnimationIsRunning()}");
+                    foreach (string node in application.Boards.Keys)
+                    {
+                        Console.WriteLine($"node {node}: board {((IBnMPHelper)valueAccess).GetBoardName(node)}");
+                    }
                     break;
                 case "ldf" when words.Length >= 2:
                     var ldf = new LdfReader(Rest(words, 1, words.Length));
@@ -173,7 +181,7 @@ namespace HostExample
                     break;
                 case "logger" when words.Length >= 3:
                 case "replay" when words.Length >= 3:
-                    LogReplayCommands.Run(configuration, lines, words);
+                    LogReplayCommands.Run(configuration, words);
                     break;
                 case "quit":
                     return false;

@@ -101,7 +101,8 @@ namespace BusNavigator.Tests.Host
             Assert.Contains("allocated \"Model Root\"/\"CAN\"/\"RT\"/\"FreeRawMessages\"/\"FRM2\"", output);
             Assert.Contains("no free raw message left", output);
             Assert.Contains("released \"Model Root\"/\"CAN\"/\"RT\"/\"FreeRawMessages\"/\"FRM1\": True", output);
-            Assert.Contains("platforms: ds1006; board: ds1006; sampling rate: 0.001; running: True", output);
+            Assert.Contains("platforms: ds1006; board: ds1006; sampling rate: 0.001; running: True; animation running: False", output);
+            Assert.Contains("node MASTER: board DS1006", output);
         }
 
         [Fact]
