@@ -17,6 +17,7 @@ using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.ProgressbarService;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services.ResourceService;
 using torneTec.BusNavigator.Business.Enums;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
 using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
@@ -168,7 +169,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     }
                     break;
                 case ConfigurationBusType.ETH:
-                    var ethernet = new EthernetHardware(processor, "Ethernet", processor.ServiceId, Guid.NewGuid().ToString());
+                    var ethernet = new EthernetHardware(processor, "Ethernet", processor.ServiceId, Guid.NewGuid().ToString()) { HardwareType = ProtocolType.Ethernet };
                     ethernet.Controllers.Add(new EthernetController(ethernet, Path.GetFileNameWithoutExtension(file)));
                     processor.ETHERNETHardware = ethernet;
                     break;

@@ -14,6 +14,7 @@ namespace HostExample
         /// <summary>
         /// Runs <paramref name="open"/>; while it shows a dialog the next lines answer it: show (its
         /// title and controls), set &lt;control&gt; &lt;value&gt;, drop &lt;tree item&gt;, click &lt;button&gt;.
+        /// A WPF dialog, which cannot open under Mono, is reported and the command ends there.
         /// </summary>
         public static void WithDialogs(BlockingCollection<string> lines, Action open)
         {
@@ -30,7 +31,15 @@ namespace HostExample
                     }
                 };
                 timer.Start();
-                open();
+                try
+                {
+                    open();
+                }
+                catch (TypeLoadException error) when (error.Message.Contains("PresentationFramework"))
+                {
+                    // The plug-in's WPF dialogs (Ethernet filter settings ...) need WPF, which Mono lacks.
+                    Console.WriteLine("This dialog is a WPF window, which cannot open here (no WPF under Mono).");
+                }
             }
         }
 

@@ -1,5 +1,6 @@
 // The host program's parts that the example does itself: its error handler, its adapter events,
-// its layout generator (records what it was asked for), a watcher and a free raw message variable.
+// its layout generator and help (print what they were asked for), a watcher and a free raw message
+// variable.
 using System;
 using ControlDesk.Common.BusNavigationInterfacesCD.Internal;
 using torneTec.BusNavigator.Automation.Common;
@@ -7,6 +8,7 @@ using torneTec.BusNavigator.Automation.Internal;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.BusManager;
 using torneTec.BusNavigator.Internal;
+using torneTec.Common.HelpAccess;
 
 namespace HostExample
 {
@@ -58,6 +60,11 @@ namespace HostExample
                 Console.WriteLine($"layout: dynamic layout of {source}");
                 return null;
             }
+        }
+
+        public class HelpManager : IHelpManager
+        {
+            public void DisplayHelp(string helpFile, int topicId, HelpCommands command, int windowHandle) => Console.WriteLine($"help: {command} {topicId}{(string.IsNullOrEmpty(helpFile) ? "" : " in " + helpFile)}");
         }
 
         public class Watcher : IBnValueChangedReceiver

@@ -13,9 +13,11 @@ using ControlDesk.Common.BusNavigationInterfacesCD;
 using torneTec.BusNavigator.Automation.Common;
 using torneTec.BusNavigator.BusConfigurationDocument;
 using torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf;
+using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
+using torneTec.Common.HelpAccess;
 using torneTec.Swamp;
 
 namespace HostExample
@@ -72,6 +74,7 @@ namespace HostExample
             System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener(Console.Out));
             System.Diagnostics.Trace.AutoFlush = true;
             configuration = new BusConfiguration(valueAccess, args[0], new HostParts.LayoutGenerator());
+            BusNavigatorServiceProvider.Register<IHelpManager>(new HostParts.HelpManager());
             configuration.IsOnline.Value = true;
             Console.WriteLine($"Loaded {configuration.SystemName}; commands: tree, select <n>, read <path>, write <path> <value>, watch <path>, frm <start path> <count>, release, platform, ldf <file>, dbc <file>, activate <matrix>, gateways, view <name>, start monitor|logger <name>, monitor|filter add|edit|rename|remove|start|stop ..., logger add|edit|remove <name>, replay add <controller> <log file>, replay filter|activate|remove <name>, quit; while a dialog or message box is open: show, set <control> <value>, drop <tree item>, click <button>");
 

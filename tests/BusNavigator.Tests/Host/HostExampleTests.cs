@@ -76,6 +76,7 @@ namespace BusNavigator.Tests.Host
             Assert.Contains("[2] Counter = 2", output);
             Assert.Contains("LIN1 (variation 1, active False, ds1006()://Model Root/LIN/LIN1/ActiveVariation)", output);
             Assert.Contains("CC1", output);
+            Assert.Contains("    Ethernet (Ethernet)" + Environment.NewLine + "      Ethernet1", output);
         }
 
         [Fact]

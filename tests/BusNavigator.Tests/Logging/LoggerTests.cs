@@ -3,9 +3,11 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using torneTec.BusNavigator.BusConfigurationDocument;
+using torneTec.BusNavigator.BusConfigurationDocument.Helper;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
+using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
 using Xunit;
 using static BusNavigator.Tests.Logging.UserObjects;
@@ -135,6 +137,33 @@ namespace BusNavigator.Tests.Logging
                 }, objects.Messages.Shown);
                 Assert.Equal(fine, logging.HostLoggingOptions.LogFileFullPath);
                 Assert.Empty(objects.Messages.LogView);
+            });
+        }
+
+        /// <summary>
+        /// The Ethernet hardware of the example takes the Ethernet protocol: its logger writes a
+        /// pcapng file (an ASC one is refused), and a filter on its controller is an Ethernet filter.
+        /// </summary>
+        [Fact]
+        public void EthernetHardwareLogsPcapngAndFiltersEthernet()
+        {
+            Sta.Run(() =>
+            {
+                var objects = new UserObjects();
+                IController controller = objects.Controller("Ethernet1");
+                var hardware = (IHardwareInternal)controller.Parent;
+                ILogging logging = null;
+                WithDialog(() => logging = ((ILoggingsInternal)((IHardware)hardware).Loggings).StartAddWizard(hardware.HardwareType), form =>
+                {
+                    Assert.Equal("Logger1_Ethernet.pcapng", Path.GetFileName(Get<TextBox>(form, "txtLogFileName").Text));
+                    Get<TextBox>(form, "txtLogFileName").Text = Path.Combine(objects.Folder, "ethernet.asc");
+                    Get<Button>(form, "btnOK").PerformClick();
+                    Get<TextBox>(form, "txtLogFileName").Text = Path.Combine(objects.Folder, "ethernet.pcapng");
+                    Get<Button>(form, "btnOK").PerformClick();
+                });
+                Assert.Equal(new[] { (int)CommonError.LoggerFilePathNotValid + "" }, objects.Messages.Shown);
+                Assert.Equal(Path.Combine(objects.Folder, "ethernet.pcapng"), logging.HostLoggingOptions.LogFileFullPath);
+                Assert.Equal(ProtocolType.Ethernet, ((IMonitoringFilterSupport)controller).CreateFilter().ProtocolType);
             });
         }
     }
