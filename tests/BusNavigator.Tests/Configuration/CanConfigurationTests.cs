@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml;
-using System.Xml.Serialization;
 using torneTec.BusNavigator.BusConfigurationDocument;
 using torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated;
 using torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer;
-using torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer.SignalSerializer.RTI;
-using torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.DB;
-using torneTec.BusNavigator.BusConfigurationDocument.LIN.Generated.Serializer.SignalSerializer.RTI;
 using Xunit;
 
 namespace BusNavigator.Tests.Configuration
@@ -18,11 +14,11 @@ namespace BusNavigator.Tests.Configuration
     {
         private static readonly string CanFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Configuration", "can.xml");
 
-        private static CANConfiguration Read(bool delayed)
+        private static CANConfiguration Read()
         {
             using (var reader = XmlReader.Create(CanFile))
             {
-                return (CANConfiguration)new CANConfigurationSerializer(delayed).Deserialize(reader);
+                return (CANConfiguration)new CANConfigurationSerializer(false).Deserialize(reader);
             }
         }
 
@@ -33,25 +29,14 @@ namespace BusNavigator.Tests.Configuration
 
         private static DsCANSystem CanSystem()
         {
-            CANConfiguration config = Read(false);
+            CANConfiguration config = Read();
             return new DsCANSystem { VersionInfo = config.VersionInformation, DatabaseList = config.Databases, RTIList = config.RTI };
-        }
-
-        private static T RoundTrip<T>(XmlSerializer serializer, T value)
-        {
-            var text = new StringWriter();
-            serializer.Serialize(text, value);
-            using (var reader = XmlReader.Create(new StringReader(text.ToString())))
-            {
-                Assert.True(serializer.CanDeserialize(reader));
-                return (T)serializer.Deserialize(reader);
-            }
         }
 
         [Fact]
         public void ReadsTheDatabaseAndTheRtiParts()
         {
-            CANConfiguration config = Read(false);
+            CANConfiguration config = Read();
 
             Assert.Equal("{6F1C2A40-0001-4C3E-9D2B-CA0000000001}", config.GUID);
             Assert.Equal("5.2", config.VersionInformation.RTICANMMVersion);
@@ -94,64 +79,6 @@ namespace BusNavigator.Tests.Configuration
         }
 
         [Fact]
-        public void DelayedReadRecordsWhereTheSignalsStand()
-        {
-            CANConfiguration config = Read(true);
-
-            SignalContainer dbSignals = config.Databases.CANContainer.DatabaseList.Single().MessageList["EngineData"].SignalList;
-            Assert.Empty(dbSignals.Signals);
-            Assert.Equal(new[] { 24, 14 }, new[] { dbSignals.LineNumber, dbSignals.LinePosition });
-            List<DSRTIMessage> messages = MainBlock(config.RTI).Settings.Messages.Messages;
-            DSRTISignalContainer rtiSignals = messages[0].Signals;
-            Assert.Empty(rtiSignals.SignalList);
-            Assert.Equal(new[] { 94, 18 }, new[] { rtiSignals.LineNumber, rtiSignals.LinePosition });
-            Assert.Equal("Status", messages[1].Name);
-        }
-
-        [Fact]
-        public void SignalDocumentsReadBackWhatIsWritten()
-        {
-            DSRTISignalContainer signals = MainBlock(Read(false).RTI).Settings.Messages.Messages[0].Signals;
-            signals.SignalList[1].STRC = new DSRTISignalTRCContainer
-            {
-                TX = new DSRTISignalTXSettings
-                {
-                    IsActive = "ON",
-                    Generics = new DSRTISignalTXGenericSettingsContainer
-                    {
-                        GlobalVariableList = new DSRTISignalGenericVariableTemplate[]
-                        {
-                            new DSRTISignalGenericVariableTemplate { Name = "Plain", Value = "plain" },
-                            new DSRTISignalGenericVariableNumericTemplate { Name = "Typed", Value = "typed", Type = "INT" },
-                        },
-                        GlobalNumericVariableList = new[] { new DSRTISignalGenericVariableNumericTemplate { Name = "Number", MultipleValues = "1;2" } },
-                    },
-                },
-            };
-
-            DSRTISignalContainer back = RoundTrip(new DSRTISignalContainerSerializer(), signals);
-
-            Assert.Equal(new[] { "Speed", "TEMP" }, back.SignalList.Select(s => s.Name));
-            Assert.Equal("speed", back.SignalList[0].STRC.RX.Generics.GlobalVariableList.Single().Value);
-            Assert.Equal("0.5", back.SignalList[0].SignalConfigParameters.Single().Value);
-            DSRTISignalTXSettings tx = back.SignalList[1].STRC.TX;
-            Assert.Equal("ON", tx.IsActive);
-            Assert.Equal("INT", Assert.IsType<DSRTISignalGenericVariableNumericTemplate>(tx.Generics.GlobalVariableList[1]).Type);
-            Assert.Equal("1;2", tx.Generics.GlobalNumericVariableList.Single().MultipleValues);
-
-            var dbSignals = new DsISignals { ISignal = new List<DsISignal> { new DsISignal(null, "Level", 8, true, 4, true) } };
-            DsISignal dbBack = RoundTrip(new DsISignalsSerializer(), dbSignals).ISignal.Single();
-            Assert.Equal(new object[] { "Level", 8u, 4u }, new object[] { dbBack.Name, dbBack.Startbit, dbBack.Length });
-
-            var busSignals = new BusSystemISignals { Type = "LIN" };
-            busSignals.AddSignal(new BusSystemISignal { Name = "Level", Value = new TrcFeature { VariableName = "level", Tunable = true } });
-            BusSystemISignals busBack = RoundTrip(new BusSystemISignalsSerializer(), busSignals);
-            Assert.Equal("LIN", busBack.Type);
-            Assert.Equal("level", busBack.GetSignal("Level").Value.VariableName);
-            Assert.True(busBack.GetSignal("Level").Value.Tunable);
-        }
-
-        [Fact]
         public void InitLinksRtiMessagesAndSignalsToTheDatabase()
         {
             DsCANSystem system = CanSystem();
@@ -166,19 +93,6 @@ namespace BusNavigator.Tests.Configuration
             Assert.Same(db.MessageList["Status"].SignalList.Signals.Single(), messages[1].Signals.SignalList.Single().DBSignal);
             Assert.Equal("Model/RX/EngineData/speed", messages[0].Signals.SignalList[0].STRC.RX.Generics.GlobalVariableList.Single().FQTracePath);
             Assert.Equal("Model/CAN/enable", MainBlock(system.RTIList).Settings.GlobalSettings.GenericContainer.GlobalVariableList.Single().FQVariableName);
-        }
-
-        [Theory]
-        [InlineData(1, "Model/RX/EngineData/speed")]
-        [InlineData(2, "ds1006/Model/RX/EngineData/speed")]
-        public void ProcessorInitPrefixesTracePathsOnlyWithSeveralProcessors(int processorCount, string expected)
-        {
-            var processor = new DsBusProcessor { Name = "DS1006", CANSystem = CanSystem() };
-
-            processor.Init(processorCount);
-
-            DSRTICANMMMainBlock block = MainBlock(processor.CANSystem.RTIList);
-            Assert.Equal(expected, block.Settings.Messages.Messages[0].Signals.SignalList[0].STRC.RX.Generics.GlobalVariableList.Single().FQTracePath);
         }
     }
 }

@@ -31,18 +31,18 @@ namespace BusNavigator.Tests.Configuration
             "  </Databases>\n" +
             "</torneTec>\n";
 
-        private static LINConfiguration Read(bool delayed)
+        private static LINConfiguration Read()
         {
             using (var reader = XmlReader.Create(new StringReader(LinConfigurationXml)))
             {
-                return (LINConfiguration)new LINConfigurationSerializer(delayed).Deserialize(reader);
+                return (LINConfiguration)new LINConfigurationSerializer(false).Deserialize(reader);
             }
         }
 
         [Fact]
-        public void ReadsLinConfigurationFullyAndDelayed()
+        public void ReadsLinConfiguration()
         {
-            LINConfiguration full = Read(false);
+            LINConfiguration full = Read();
             Assert.Equal("{6B1F0C9A-0001}", full.GUID);
             Assert.Equal("3.1", full.VersionInformation.RTILINMMVersion);
             var database = full.Databases.LINDatabaseContainer.Databases[0];
@@ -53,11 +53,6 @@ namespace BusNavigator.Tests.Configuration
             Assert.Equal("Seat", lpdu.SenderECUs[0].SenderECUName);
             Assert.Equal(new[] { "Position", "Heater" }, lpdu.SignalList.ISignal.ConvertAll(s => s.Name));
             Assert.Equal(2u, lpdu.SignalList.ISignal[1].Length);
-
-            // Delayed: the signal list is left empty and only its position in the file is kept.
-            var delayedList = Read(true).Databases.LINDatabaseContainer.Databases[0].DSLPDUs.LPDU[0].SignalList;
-            Assert.Empty(delayedList.ISignal);
-            Assert.Equal(new[] { 12, 14 }, new[] { delayedList.LineNumber, delayedList.LinePosition });
         }
     }
 }

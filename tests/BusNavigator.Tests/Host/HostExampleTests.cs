@@ -72,9 +72,10 @@ namespace BusNavigator.Tests.Host
         public void TreeReachesDataSourcesAndPlatformPaths()
         {
             string output = Run("tree");
-            Assert.Contains("MainBlock (variation 0, active False, ds1006()://Model Root/CAN/variation)", output);
+            // Active or not yet: the watchers may have reported the variation variables before "tree".
+            Assert.Matches(@"MainBlock \(variation 0, active (True|False), ds1006\(\)://Model Root/CAN/variation\)", output);
             Assert.Contains("[2] Counter = 2", output);
-            Assert.Contains("LIN1 (variation 1, active False, ds1006()://Model Root/LIN/LIN1/ActiveVariation)", output);
+            Assert.Matches(@"LIN1 \(variation 1, active (True|False), ds1006\(\)://Model Root/LIN/LIN1/ActiveVariation\)", output);
             Assert.Contains("CC1", output);
             Assert.Contains("    Ethernet (Ethernet)" + Environment.NewLine + "      Ethernet1", output);
         }

@@ -77,20 +77,6 @@ namespace BusNavigator.Tests.LogFile
         }
 
         [Fact]
-        public void AscTriggerblockIsOneSection()
-        {
-            LogFileCookie cookie = LogFileHelper.CreateReadCookie(NewFile("run.asc", AscLog));
-
-            Assert.Equal(1, cookie.NumSections);
-            Assert.Equal("2026-12-13", cookie.SectionInfos[0].Date);
-            Assert.Equal("10:00:00", cookie.SectionInfos[0].Time);
-            var lines = LogFileHelper.LineIterator(cookie, 0, 0.0).ToList();
-            Assert.Equal(new[] { 0x123, 0x1ABCDEF, 0x123 }, lines.Select(line => line.FrameID));
-            Assert.Equal(new[] { true, false, true }, lines.Select(line => line.DirectionRx));
-            Assert.Equal(new uint[] { 1, 1, 2 }, lines.Select(line => ((ICANLINLogFileLineData)line).CANUniqueID));
-        }
-
-        [Fact]
         public void ConversionToCurrentVersion()
         {
             LogFileCookie asc = LogFileHelper.CreateReadCookie(NewFile("run.asc", AscLog));

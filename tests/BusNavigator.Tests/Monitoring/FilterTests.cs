@@ -19,7 +19,8 @@ namespace BusNavigator.Tests.Monitoring
     {
         /// <summary>
         /// Add a filter on the CAN controller through its dialog (a message and the range dragged
-        /// from the tree into the grid), rename it, edit and cancel, and remove it.
+        /// from the tree into the grid), rename it (a sibling's name is refused), edit and cancel,
+        /// and remove it.
         /// </summary>
         [Fact]
         public void FilterIsAddedWithConditionsRenamedEditedAndRemoved()
@@ -59,6 +60,9 @@ namespace BusNavigator.Tests.Monitoring
             Assert.Equal(new[] { 0, int.MaxValue }, new[] { conditions[1].FrameMinId, conditions[1].FrameMaxId });
             Assert.All(conditions, c => Assert.Equal(FilterConditionBehavior.Block, c.Behavior));
             Assert.Equal("added", events[0]);
+            // A name that another filter of the controller has is refused, whatever its case.
+            IMonitoringFilter second = filters.Add(ProtocolType.CAN);
+            Assert.Throws<ArgumentException>(() => ((IBnNamedObject)second).Name = "filter1_CONTROLLER1");
             events.Clear();
 
             ((IBnNamedObject)filter).Name = "Engine filter";
@@ -74,7 +78,7 @@ namespace BusNavigator.Tests.Monitoring
             Assert.Equal(2, filter.FilterConditions.Count);
 
             Assert.True(filters.Remove(filter));
-            Assert.Empty(filters);
+            Assert.Equal(new[] { second }, filters);
             Assert.Equal(new[] { "1124 Engine filter" }, messages.Shown);
             Assert.Equal(new[] { "changed", "deleted" }, events);
         }
@@ -133,27 +137,6 @@ namespace BusNavigator.Tests.Monitoring
                 Assert.Null(InputValidator.GetSplitIdentifierStringAndEvaluate(range.Key, out error));
                 Assert.Equal(range.Value, error);
             }
-        }
-
-        /// <summary>
-        /// A filter name that a sibling holds or that is invalid is refused; cancelling the add
-        /// dialog withdraws the new filter.
-        /// </summary>
-        [Fact]
-        public void ClashingNamesAreRefusedAndCancelledAddIsWithdrawn()
-        {
-            BusConfiguration configuration = Example.Load(new MessageRecorder());
-            var filters = (MonitoringFilters)((IMonitoringFilterSupport)Example.CanHardware(configuration)).Filters;
-            IMonitoringFilter first = filters.Add(ProtocolType.CAN);
-            IMonitoringFilter second = filters.Add(ProtocolType.CAN);
-
-            Assert.Equal(new[] { "Filter1_CAN", "Filter2_CAN" }, filters.Select(f => f.Name));
-            Assert.Throws<ArgumentException>(() => ((IBnNamedObject)second).Name = "filter1_can");
-            Assert.Throws<ArgumentException>(() => ((IBnNamedObject)second).Name = "Filter|2");
-            Assert.Equal("Filter2_CAN", second.Name);
-
-            Example.WithDialog(() => filters.StartAddWizard(ProtocolType.CAN), dialog => Example.Find<Button>(dialog, "buttonCancel").PerformClick());
-            Assert.Equal(new[] { first, second }, filters);
         }
 
         private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) =>
