@@ -70,8 +70,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
         }
 
         /// <summary>
-        /// A cookie for reading <paramref name="logFilePath"/>: a CSV or ASC log is read through for
-        /// its sections; a pcapng file is only checked for its first block.
+        /// A cookie for reading <paramref name="logFilePath"/>: a CSV, ASC or MF4 log is read
+        /// through for its sections; a pcapng file is only checked for its first block.
         /// </summary>
         internal LogFileCookie(string logFilePath)
         {
@@ -84,7 +84,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                 {
                     SetError(LogFileCookieErrorEnum.FileNotFound, "The log file " + logFilePath + " does not exist.");
                 }
-                else if (extension == ".csv" || extension == ".asc")
+                else if (extension == ".csv" || extension == ".asc" || extension == ".mf4")
                 {
                     foreach (CANLINLogFileLine line in LogFileReader.ReadLines(logFilePath, sectionInfos))
                     {

@@ -9,7 +9,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
     /// <summary>
     /// Reads the frames of a CSV log (layout of the README: header, comment and section lines,
     /// one frame a line) or of an ASCII (.asc) log (date/base header, Begin Triggerblock, frame
-    /// lines "time channel id Rx|Tx d dlc bytes"; other lines are skipped).
+    /// lines "time channel id Rx|Tx d dlc bytes"; other lines are skipped); an ASAM MDF 4 (.mf4)
+    /// log is read by Mf4LogFileReader.
     /// </summary>
     internal static class LogFileReader
     {
@@ -29,6 +30,14 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
         /// </summary>
         internal static IEnumerable<CANLINLogFileLine> ReadLines(string path, List<LogFileSectionInfo> sections)
         {
+            if (string.Equals(Path.GetExtension(path), ".mf4", StringComparison.OrdinalIgnoreCase))
+            {
+                foreach (CANLINLogFileLine frame in Mf4LogFileReader.ReadLines(path, sections))
+                {
+                    yield return frame;
+                }
+                yield break;
+            }
             bool isAsc = string.Equals(Path.GetExtension(path), ".asc", StringComparison.OrdinalIgnoreCase);
             bool isHex = true;
             var header = new LogFileSectionInfo(string.Empty, string.Empty);
