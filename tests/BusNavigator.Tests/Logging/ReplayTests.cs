@@ -101,6 +101,51 @@ namespace BusNavigator.Tests.Logging
         }
 
         [Fact]
+        public void Mf4LogIsConvertedWhole()
+        {
+            Sta.Run(() =>
+            {
+                // can.mf4: an unsorted data group in a DZ block, CAN_DataFrame records with their
+                // data bytes in a VLSD channel group; the file is one section.
+                var objects = new UserObjects();
+                string log = Path.Combine(objects.Folder, "can.mf4");
+                File.Copy(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "LogFile", "can.mf4"), log);
+                IReplay replay = objects.Controller("Controller1").Replays.Add(ProtocolType.CAN);
+                replay.LogFileFullPath = log;
+
+                replay.Active = true;
+
+                Assert.True(replay.Active);
+                Assert.True(((Replay)replay).IsCanFdReplayFile);
+                Assert.Equal(new[]
+                {
+                    Header, "Section,1,2026-12-13,10:00:00",
+                    "0.010000,1,0x123,Rx,2,01 02", "0.020000,2,0x1ABCDEFx,Tx,8,11 12 13 14 15 16 17 18",
+                    "0.030000,2,0xC8,Rx,12,00 01 02 03 04 05 06 07 08 09 0A 0B", "0.040000,1,0x100,Tx,1,FF"
+                }, File.ReadAllLines(Path.Combine(objects.Folder, "replay1_controller1can.csv")));
+                Assert.Equal(new[] { "1: 100 123", "2: C8 1ABCDEF" }, new LogFileData().ParseLogFile(log, 0)
+                    .Select(r => r.ControllerID + ": " + string.Join(" ", r.IDs.Select(f => f.Id.ToString("X")))));
+                Assert.Empty(objects.Messages.Shown);
+            });
+        }
+
+        [Fact]
+        public void FileWithoutMdfIdBlockIsNotActivated()
+        {
+            Sta.Run(() =>
+            {
+                var objects = new UserObjects();
+                IReplay replay = objects.Controller("Controller1").Replays.Add(ProtocolType.CAN);
+                replay.LogFileFullPath = objects.NewFile("text.mf4", Header + "\n0.010,1,0x100,Rx,1,01\n");
+
+                replay.Active = true;
+
+                Assert.False(replay.Active);
+                Assert.Equal((int)CommonError.ReplayCreationError + " Replay1_Controller1, (" + replay.LogFileFullPath + " is no MDF 4 file.).", Assert.Single(objects.Messages.Shown));
+            });
+        }
+
+        [Fact]
         public void FilterDialogFromTheParsedLogFiltersTheReplayFile()
         {
             Sta.Run(() =>
