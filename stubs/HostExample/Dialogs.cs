@@ -67,7 +67,7 @@ namespace HostExample
                                 Console.WriteLine($"  {c.Name} {radio.Checked}{(c.Enabled ? "" : " (disabled)")}");
                                 break;
                             case TreeView tree:
-                                Print(tree.Nodes, "  ");
+                                Nodes(tree.Nodes).ToList().ForEach(n => Console.WriteLine(new string(' ', 2 + 2 * n.Level) + n.Text));
                                 break;
                             case DataGridView grid:
                                 grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null).ToList().ForEach(r =>
@@ -117,15 +117,6 @@ namespace HostExample
         private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
         {
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
-        }
-
-        private static void Print(TreeNodeCollection nodes, string indent)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                Console.WriteLine(indent + node.Text);
-                Print(node.Nodes, indent + "  ");
-            }
         }
     }
 }
