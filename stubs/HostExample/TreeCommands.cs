@@ -12,6 +12,7 @@ using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces.Can;
 using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
+using torneTec.BusNavigator.Data.Model.Extensions;
 using torneTec.BusNavigator.Data.Model.Features.Interfaces;
 using torneTec.BusNavigator.Internal;
 
@@ -138,21 +139,22 @@ namespace HostExample
         }
 
         /// <summary>
-        /// start monitor|logger &lt;hardware or controller&gt;: adds a CAN monitor or logger there
-        /// and starts it.
+        /// start monitor|logger &lt;hardware or controller&gt;: adds a monitor or logger of the
+        /// hardware's protocol there and starts it.
         /// </summary>
         public static void Start(BusConfiguration configuration, string kind, string name)
         {
             IBnNamedObject owner = Find<IBnNamedObject>(configuration, name);
+            ProtocolType protocol = (owner as IHardwareInternal ?? (owner as IBnObject)?.GetParent<IHardwareInternal>())?.HardwareType ?? ProtocolType.CAN;
             if (kind == "monitor" && owner is IMonitorSupport monitors)
             {
-                var monitor = monitors.Monitors.FirstOrDefault() ?? monitors.Monitors.Add(ProtocolType.CAN);
+                var monitor = monitors.Monitors.FirstOrDefault() ?? monitors.Monitors.Add(protocol);
                 monitor.IsMonitoring = true;
                 Console.WriteLine($"{monitor.Name} monitoring: {monitor.IsMonitoring}");
             }
             else if (kind == "logger" && owner is ILoggerSupport loggers)
             {
-                var logger = loggers.Loggings.FirstOrDefault() ?? loggers.Loggings.Add(ProtocolType.CAN);
+                var logger = loggers.Loggings.FirstOrDefault() ?? loggers.Loggings.Add(protocol);
                 logger.Enabled = true;
                 logger.IsLoggingRunning = true;
                 Console.WriteLine($"{logger.Name} logging: {logger.IsLoggingRunning}");

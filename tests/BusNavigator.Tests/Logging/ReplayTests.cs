@@ -106,14 +106,21 @@ namespace BusNavigator.Tests.Logging
             Sta.Run(() =>
             {
                 // can.mf4: an unsorted data group in a DZ block, CAN_DataFrame records with their
-                // data bytes in a VLSD channel group; the file is one section.
+                // data bytes in a VLSD channel group; fixed_hl.mf4 (../shared/mf4/make_mf4.py
+                // fixed_hl.mf4 fixed hl): a sorted group in a DZ block of a DL list headed by an HL
+                // block, the data bytes inside the records. Each file is one section.
                 var objects = new UserObjects();
-                string log = Path.Combine(objects.Folder, "can.mf4");
-                File.Copy(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "LogFile", "can.mf4"), log);
-                IReplay replay = objects.Controller("Controller1").Replays.Add(ProtocolType.CAN);
-                replay.LogFileFullPath = log;
+                System.Func<string, IReplay> activate = name =>
+                {
+                    File.Copy(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "LogFile", name), Path.Combine(objects.Folder, name));
+                    IReplay added = objects.Controller("Controller1").Replays.Add(ProtocolType.CAN);
+                    added.LogFileFullPath = Path.Combine(objects.Folder, name);
+                    added.Active = true;
+                    return added;
+                };
 
-                replay.Active = true;
+                IReplay replay = activate("can.mf4");
+                string log = replay.LogFileFullPath;
 
                 Assert.True(replay.Active);
                 Assert.True(((Replay)replay).IsCanFdReplayFile);
@@ -125,6 +132,12 @@ namespace BusNavigator.Tests.Logging
                 }, File.ReadAllLines(Path.Combine(objects.Folder, "replay1_controller1can.csv")));
                 Assert.Equal(new[] { "1: 100 123", "2: C8 1ABCDEF" }, new LogFileData().ParseLogFile(log, 0)
                     .Select(r => r.ControllerID + ": " + string.Join(" ", r.IDs.Select(f => f.Id.ToString("X")))));
+                Assert.True(activate("fixed_hl.mf4").Active);
+                Assert.Equal(new[]
+                {
+                    Header, "Section,1,2026-12-13,10:30:00",
+                    "0.010000,1,0x123,Rx,3,0A 0B 0C", "0.025000,2,0x1ABCDEFx,Tx,1,FF", "0.040000,1,0x200,Rx,8,01 02 03 04 05 06 07 08"
+                }, File.ReadAllLines(Path.Combine(objects.Folder, "replay2_controller1fixed_hl.csv")));
                 Assert.Empty(objects.Messages.Shown);
             });
         }

@@ -12,8 +12,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
     /// Reads the CAN and CAN FD frames of an ASAM MDF 4 (.mf4) bus log: the channel groups that
     /// hold a composed channel "CAN_DataFrame" (members ID, IDE, DataLength, DataBytes, Dir,
     /// BusChannel; master channel the time), in sorted or unsorted data groups whose data lie in
-    /// DT, DL and DZ blocks. The DLC of a frame is its number of data bytes, as in the CSV
-    /// layout. The whole file is one section, dated by the HD block.
+    /// DT, DL (also headed by an HL block) and DZ blocks. The DLC of a frame is its number of data
+    /// bytes, as in the CSV layout. The whole file is one section, dated by the HD block.
     /// </summary>
     internal static class Mf4LogFileReader
     {
@@ -95,7 +95,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
         /// <summary>
         /// Adds a frame for each record of a channel group that holds the composed CAN_DataFrame
         /// channel; the data bytes come from the VLSD channel group or the signal data blocks that
-        /// DataBytes links to, and are cut to DataLength.
+        /// DataBytes links to, or without such a link from the record itself (bit count / 8 bytes
+        /// at its byte offset), and are cut to DataLength.
         /// </summary>
         private static void ReadFrames(BinaryReader reader, long group, List<byte[]> records, Dictionary<long, MemoryStream> signalData, List<CANLINLogFileLine> frames)
         {
@@ -121,22 +122,23 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     dataBytes = name == "DataBytes" ? memberLinks[5] : dataBytes;
                 }
             }
-            if (time == null || dataBytes == 0)
+            if (time == null || !members.ContainsKey("DataBytes"))
             {
                 return;
             }
-            byte[] bytes = (signalData.ContainsKey(dataBytes) ? signalData[dataBytes] : ReadData(reader, dataBytes, new MemoryStream())).ToArray();
+            byte[] bytes = dataBytes == 0 ? null : (signalData.ContainsKey(dataBytes) ? signalData[dataBytes] : ReadData(reader, dataBytes, new MemoryStream())).ToArray();
             foreach (byte[] record in records)
             {
-                int offset = (int)Member(members, "DataBytes", record);
+                int offset = bytes != null ? (int)Member(members, "DataBytes", record) + 4 : (int)BitConverter.ToUInt32(members["DataBytes"], 4);
+                int length = bytes != null ? BitConverter.ToInt32(bytes, offset - 4) : (int)BitConverter.ToUInt32(members["DataBytes"], 8) / 8;
                 var frame = new CANLINLogFileLine();
                 frame.Time = Time(record, time, conversion);
                 frame.Channel = (uint)Member(members, "BusChannel", record);
                 frame.FrameID = (int)Member(members, "ID", record);
                 frame.IsExtended = Member(members, "IDE", record) != 0;
                 frame.DirectionRx = Member(members, "Dir", record) == 0;
-                frame.Data = new byte[Math.Min(BitConverter.ToInt32(bytes, offset), members.ContainsKey("DataLength") ? (int)Member(members, "DataLength", record) : int.MaxValue)];
-                Array.Copy(bytes, offset + 4, frame.Data, 0, frame.Data.Length);
+                frame.Data = new byte[Math.Min(length, members.ContainsKey("DataLength") ? (int)Member(members, "DataLength", record) : int.MaxValue)];
+                Array.Copy(bytes ?? record, offset, frame.Data, 0, frame.Data.Length);
                 frame.Dlc = frame.Data.Length;
                 frames.Add(frame);
             }
@@ -144,8 +146,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
 
         /// <summary>
         /// Appends the data of a DT, SD or DZ block, or of the blocks of a DL list and the lists
-        /// after it, to <paramref name="data"/>; a DZ block is inflated and, for zip type 1,
-        /// transposed back.
+        /// after it (an HL block leads to its first DL list), to <paramref name="data"/>; a DZ block
+        /// is inflated and, for zip type 1, transposed back.
         /// </summary>
         private static MemoryStream ReadData(BinaryReader reader, long address, MemoryStream data)
         {
@@ -155,8 +157,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
             }
             long[] links;
             string id = BlockId(reader, address);
-            byte[] block = ReadBlock(reader, address, "##DT##SD##DZ##DL", out links);
-            if (id == "##DL")
+            byte[] block = ReadBlock(reader, address, "##DT##SD##DZ##DL##HL", out links);
+            if (id == "##DL" || id == "##HL")
             {
                 foreach (long part in links.Skip(1).Concat(new[] { links[0] }))
                 {
