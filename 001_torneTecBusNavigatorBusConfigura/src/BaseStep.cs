@@ -621,7 +621,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     monitorConfiguration.BusType = hardware.BusType;
 
                 // no information for possibility of monitoring!
-                if (null == m_Controller.VariableInfo.MonitoringEnable)
+                if (null != m_Controller.VariableInfo && null == m_Controller.VariableInfo.MonitoringEnable)
                 {
                     // The list is static and keyed by name, so the warning is logged once per
                     // controller name for the life of the process, even across instances.
