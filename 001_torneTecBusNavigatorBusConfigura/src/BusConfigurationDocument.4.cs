@@ -396,10 +396,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument {
         
         public SIGNALTRCTXINSPECTGROUP clone() {            
             var varCopy = new  SIGNALTRCTXINSPECTGROUP();
-            varCopy.tXVALUE = this.tXVALUE.clone();
-            varCopy.tXPHYSICALVALUE = this.tXPHYSICALVALUE.clone();
-            varCopy.aVAILABLESLVALUE = this.aVAILABLESLVALUE.clone();
-            varCopy.aVAILABLESLPHYSICALVALUE = this.aVAILABLESLPHYSICALVALUE.clone();
+            varCopy.tXVALUE = (this.tXVALUE == null) ? null : this.tXVALUE.clone();
+            varCopy.tXPHYSICALVALUE = (this.tXPHYSICALVALUE == null) ? null : this.tXPHYSICALVALUE.clone();
+            varCopy.aVAILABLESLVALUE = (this.aVAILABLESLVALUE == null) ? null : this.aVAILABLESLVALUE.clone();
+            varCopy.aVAILABLESLPHYSICALVALUE = (this.aVAILABLESLPHYSICALVALUE == null) ? null : this.aVAILABLESLPHYSICALVALUE.clone();
             return varCopy;
         }
     }
@@ -609,7 +609,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument {
             varCopy.tRCDATATYPE = this.tRCDATATYPE;
             varCopy.iSPOINTER = this.iSPOINTER;
             varCopy.iSREADONLY = this.iSREADONLY;
-            varCopy.cODINGREF = new  CODINGREF(this.cODINGREF.IDREF);
+            varCopy.cODINGREF = (this.cODINGREF == null) ? null : new  CODINGREF(this.cODINGREF.IDREF);
             varCopy.aRRAYLENGTH = this.aRRAYLENGTH;
             varCopy.aRRAYLENGTHSpecified = this.aRRAYLENGTHSpecified;
             varCopy.vARIABLENAME= this.vARIABLENAME;
