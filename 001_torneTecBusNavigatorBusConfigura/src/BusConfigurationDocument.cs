@@ -659,12 +659,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
             if (this.linSystemField != null)
             {
-                result = this.linSystemField.Init();
+                result = this.linSystemField.Init() && (this.canSystemField == null || result);
             }
 
             if (this.flexraySystemField != null)
             {
-                result = this.flexraySystemField.Init();
+                result = this.flexraySystemField.Init() && ((this.canSystemField == null && this.linSystemField == null) || result);
             }
 
             return result;
