@@ -444,8 +444,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serialize
             this.id8_ValueNamePairs = this.Reader.NameTable.Add("ValueNamePairs");
             this.id5_AttName = this.Reader.NameTable.Add("attName");
             this.id15_AttNewVal = this.Reader.NameTable.Add("attNewVal");
-            // The SignalContainer root is matched against the local name "Sgns".
-            this.id1_SignalContainer = this.Reader.NameTable.Add("Sgns");
+            // The SignalContainer root is matched against the local name "SignalContainer".
+            this.id1_SignalContainer = this.Reader.NameTable.Add("SignalContainer");
             this.id11_DSSignalValueNamePair = this.Reader.NameTable.Add("DSSignalValueNamePair");
             this.id3_Sgn = this.Reader.NameTable.Add("Sgn");
             this.id10_VNP = this.Reader.NameTable.Add("VNP");
