@@ -353,7 +353,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 // The stored prefix is joined with the "Var" global variable using "/", e.g.
                 // prefix "Model" and variable "var1" give "Model/var1" before adjustment. An empty
                 // variable still leaves a trailing "/".
-                return ConfigurationHelper.AdjustTRCPath(this.canMMMainBlock.TRCInfos.TRCGlobalPrefix + "/" + this.ReadGlobalVarValue(TableNames.Var.ToString()), this);
+                return ConfigurationHelper.AdjustTRCPath(this.variationPath + "/" + this.ReadGlobalVarValue(TableNames.Var.ToString()), this);
             }
         }
 

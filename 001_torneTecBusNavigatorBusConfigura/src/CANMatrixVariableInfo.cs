@@ -28,7 +28,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // The replay prefix has an empty name and carries only the global trace prefix as its
             // path.
             IVariable replayPrefixVariable = new Variable(string.Empty, parent);
-            replayPrefixVariable.TrcPath = communicationMatrix.TRCInfos.TRCGlobalPrefix;
+            replayPrefixVariable.TrcPath = communicationMatrix.TRCInfos?.TRCGlobalPrefix;
             this.ReplayPrefix = replayPrefixVariable;
             // Each global variable is null when its template is not in the generic container, so
             // callers must check every property.
