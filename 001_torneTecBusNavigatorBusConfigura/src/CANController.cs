@@ -90,11 +90,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             if (canmmController != null)
             {
                 this.VariableInfo = new CANControllerVariableInfo(canmmController, this);
-                // Reads VariationBlk without a null check here, although InitCommunicationMatrices
-                // checks it; both TRC paths must be read before the matrices are created, because
-                // each matrix copies them.
-                this.trcSwitchPath = canmmController.GenInfos.VariationBlk.TrcSW;
-                this.trcPath = canmmController.GenInfos.VariationBlk.Trc;
+                // Reads VariationBlk only when present, as InitCommunicationMatrices does; both TRC
+                // paths must be read before the matrices are created, because each matrix copies
+                // them.
+                if (canmmController.GenInfos != null && canmmController.GenInfos.VariationBlk != null)
+                {
+                    this.trcSwitchPath = canmmController.GenInfos.VariationBlk.TrcSW;
+                    this.trcPath = canmmController.GenInfos.VariationBlk.Trc;
+                }
                 this.InitCommunicationMatrices(canmmController);
                 this.InitCanUniqueId(canmmController);
 
@@ -115,7 +118,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // The controller-level ID takes priority; otherwise the first main block's ID is used,
             // and if there is none the ID stays 1 from the base constructor.
-            if (canmmController.GenInfos.CANUniqueID_isSet)
+            if (canmmController.GenInfos != null && canmmController.GenInfos.CANUniqueID_isSet)
             {
                 this.UniqueID = canmmController.GenInfos.CANUniqueID;
             }
