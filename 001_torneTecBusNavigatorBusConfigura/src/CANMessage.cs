@@ -109,7 +109,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IsEnableRXReadOnlyRawBytes = (this.message != null) && (this.message.RXSettings != null) && (this.message.RXSettings.RawDataSettings != null) && (String.Compare(this.message.RXSettings.RawDataSettings.IsActive, "ON", StringComparison.OrdinalIgnoreCase) == 0);
             // Both switches must read "ON": the edit-raw-data switch and the raw-data setting
             // nested inside it. If either is off, transmit raw bytes are not editable.
-            IsEnableTXReadWriteRawBytes = (this.message != null) && (this.message.TXSettings != null) && (this.message.TXSettings.EditRawData != null) && (String.Compare(this.message.TXSettings.EditRawData.IsActive, "ON", StringComparison.OrdinalIgnoreCase) == 0) && (String.Compare(this.message.TXSettings.EditRawData.RawDataSettings.IsActive, "ON", StringComparison.OrdinalIgnoreCase) == 0);
+            IsEnableTXReadWriteRawBytes = (this.message != null) && (this.message.TXSettings != null) && (this.message.TXSettings.EditRawData != null) && (String.Compare(this.message.TXSettings.EditRawData.IsActive, "ON", StringComparison.OrdinalIgnoreCase) == 0) && (this.message.TXSettings.EditRawData.RawDataSettings != null) && (String.Compare(this.message.TXSettings.EditRawData.RawDataSettings.IsActive, "ON", StringComparison.OrdinalIgnoreCase) == 0);
             IsEnableTXReadOnlyRawBytes = (this.message != null) && (this.message.TXSettings != null) && (this.message.TXSettings.RawDataDisplay != null) && (String.Compare(this.message.TXSettings.RawDataDisplay.IsActive, "ON", StringComparison.OrdinalIgnoreCase) == 0);
             MessageType = GetMessageType(message);
 
@@ -295,7 +295,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                                 SetMessageParameter(MessageVarNames.IDFormat, "2");
                                 break;
                             case MessageFormat.CAN_SAE_J1939:
-                                SetMessageParameter(MessageVarNames.IDFormat, "5");
+                                SetMessageParameter(MessageVarNames.IDFormat, "3");
                                 break;
                             case MessageFormat.CAN_FD_TP_16:
                                 SetMessageParameter(MessageVarNames.IDFormat, "6");

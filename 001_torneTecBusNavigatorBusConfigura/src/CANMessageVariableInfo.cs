@@ -959,13 +959,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 			return this.message != null && this.message.TXSettings != null && IsERDValid();
 		}
 		/// <summary>
-		/// Both EditRawData and its RawDataSettings must be active; RawDataSettings itself is not
-		/// null-checked.
+		/// Both EditRawData and its RawDataSettings must be present and active.
 		/// </summary>
 		private bool IsERDValid()
 		{
 			return (this.message.TXSettings != null && this.message.TXSettings.EditRawData != null &&
 					string.Compare(this.message.TXSettings.EditRawData.IsActive, "ON", true) == 0 &&
+                    this.message.TXSettings.EditRawData.RawDataSettings != null &&
                     string.Compare(this.message.TXSettings.EditRawData.RawDataSettings.IsActive, "ON", true) == 0);
 		}
 		/// <summary>
