@@ -133,19 +133,19 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // The key is built from the inside out by inserting at the front. Example: platform
             // "P", processor "Proc", bus type Can, controller 3, matrix 7 and message 256 give
             // "P/Proc/Can/3/7/256".
-            sb.Insert(0, controller.UniqueID + ConfigurationHelper.StrKeyDelimiter);
+            sb.Insert(0, controller.UniqueID.ToString(CultureInfo.InvariantCulture) + ConfigurationHelper.StrKeyDelimiter);
 
             // The casts assume the controller sits directly under an IHardware and the hardware
             // directly under an IProcessor; any other parent throws InvalidCastException.
             var hardware = (IHardware)controller.Parent;
-            sb.Insert(0, hardware.BusType + ConfigurationHelper.StrKeyDelimiter);
+            sb.Insert(0, hardware.BusType.ToString() + ConfigurationHelper.StrKeyDelimiter);
 
             var processor = (IProcessor)hardware.Parent;
             sb.Insert(0, processor.Name + ConfigurationHelper.SlashToken);
             
             sb.Insert(0, platformName + ConfigurationHelper.SlashToken);
 
-            sb.Append(ConfigurationHelper.StrKeyDelimiter + message.ID);
+            sb.Append(ConfigurationHelper.StrKeyDelimiter).Append(message.ID);
             return sb.ToString();
         }
 
