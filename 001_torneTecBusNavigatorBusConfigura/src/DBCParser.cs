@@ -1041,8 +1041,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         public void On_CM_Found(int iKeyword, string bstrNode, ulong ulMessageID, string bstrSignal, string bstrEnvVar, string bstrComment)
         {
             ulong outMsgId;
-            // Validation always succeeds, so node comments and other comments pass through but are
-            // ignored because of the keyword checks below.
+            // Node comments and other comments pass validation but are ignored because of the
+            // keyword checks below.
             if (ValidateMessageID(ulMessageID, out outMsgId))
             {
                 string str = string.Empty;
@@ -1173,11 +1173,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
             else  //standard
             {
-                // A standard ID keeps only its low 11 bits, so a larger ID is silently truncated.
-                // This method always returns true, which means the rejection branch in On_BO_Found
-                // is never reached.
+                // A standard ID keeps only its low 11 bits. A larger ID is rejected, which sends
+                // On_BO_Found into its rejection branch.
                 newMessageID = dbcMessageID & 0x7FF;
-                sStatus=true;
+                sStatus = dbcMessageID <= 0x7FF;
             }
 
             return sStatus;
@@ -1329,7 +1328,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         public void On_BA_DEF_INT_HEX_FLOAT_Found(int iKeyword, string bstrName, int iDataType, object varMin, int iMinDataType, object varMax, int iMaxDataType)
         {
             if (bstrName != null)
-                UpdateOnBA_DEF_Found(iKeyword, bstrName, (DataTypes)iDataType, null, double.Parse(varMin.ToString(), System.Globalization.NumberFormatInfo.InvariantInfo), double.Parse(varMax.ToString(), System.Globalization.NumberFormatInfo.InvariantInfo));
+                UpdateOnBA_DEF_Found(iKeyword, bstrName, (DataTypes)iDataType, null, Convert.ToDouble(varMin, CultureInfo.InvariantCulture), Convert.ToDouble(varMax, CultureInfo.InvariantCulture));
         }
 
         /// <summary>
