@@ -97,14 +97,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
 
         /// <summary>
-        /// Unlike the parameterless constructor, this one leaves ECUContainer and DefList null, so
-        /// IsECUPresent throws on such an instance.
+        /// Unlike the parameterless constructor, this one leaves DefList null.
         /// </summary>
         public DSDatabase(int databaseId, string a_sName)
         {
             ID = databaseId;
             Name = a_sName;
             messages = new MessageContainer();
+            ECUContainer = new DSECUContainer();
         }
 
         /// <summary>
@@ -141,6 +141,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             Date = databaseDate;
             Type = databaseType;
             messages = new MessageContainer();
+            ECUContainer = new DSECUContainer();
         }
     }
 
