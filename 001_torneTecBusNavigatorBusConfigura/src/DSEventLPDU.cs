@@ -34,7 +34,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// Gets or sets the LSDU ID
         /// </summary>
         [XmlAttribute("ID")]
-        private uint ID
+        public uint ID
         {
             get
             {
@@ -51,7 +51,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// Gets or sets the type of checksum being used in the LSDU
         /// </summary>
         [XmlAttribute("ChecksumType")]
-        private string CheckSumType
+        public string CheckSumType
         {
             get
             {
