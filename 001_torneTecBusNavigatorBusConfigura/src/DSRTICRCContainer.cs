@@ -52,10 +52,10 @@ public class DSRTICRCContainer
         }
         set
         {
-            // Appends to the existing entries without clearing them. Assigning the same array
-            // twice therefore duplicates every entry.
+            // Replaces the existing entries with the assigned ones.
             if (value != null)
             {
+                crcList.Clear();
                 foreach (DSRTICRCSettings crcSetting in value)
                 {
                     crcList.Add(crcSetting);

@@ -36,12 +36,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 this.byteMapList.CopyTo(bmArray);
                 return bmArray;
             }
-            // Appends to the existing entries rather than replacing them. Assigning the same array
-            // twice duplicates its entries; null is ignored.
+            // Replaces the existing entries with the assigned ones; null is ignored.
             set
             {
                 if (value == null)
                 { return; }
+                this.byteMapList.Clear();
                 foreach (DSRTIRawDataByteMap bm in value)
                 {
                     this.byteMapList.Add(bm);

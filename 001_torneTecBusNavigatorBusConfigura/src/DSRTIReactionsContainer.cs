@@ -48,11 +48,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 this.list.CopyTo(nsArray);
                 return nsArray;
             }
-            // Appends rather than replaces, so every assignment adds entries; null is ignored.
+            // Replaces the existing entries with the assigned ones; null is ignored.
             set
             {
                 if (value == null)
                 { return; }
+                this.list.Clear();
                 foreach (DSRTIReactionSettings ns in value)
                 {
                     this.list.Add(ns);

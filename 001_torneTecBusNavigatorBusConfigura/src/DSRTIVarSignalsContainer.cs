@@ -33,14 +33,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 				list.CopyTo(tmpList);
 				return tmpList;
 			}
-			// This setter appends rather than replaces, so assigning twice keeps the earlier
-			// entries as well.
+			// This setter replaces the existing entries with the assigned ones.
 			set 
 			{
 				if (value == null)
 				{
 					return;
 				}
+				list.Clear();
 				foreach (DSRTIVarSignalsSettings varSignal in value)
 				{
 					list.Add(varSignal);
