@@ -103,9 +103,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
             if (m_LINSystem != null)
             {
-                // When both systems exist, this overwrites the CAN result, so the returned value
-                // is the LIN result. With neither present, Init returns false.
-                ret = m_LINSystem.Init();
+                // When both systems exist, the returned value is true only if both succeed.
+                // With neither present, Init returns false.
+                ret = m_LINSystem.Init() && (m_CANSystem == null || ret);
             }
             return ret;
         }
