@@ -201,11 +201,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Ethernet.FilterExpressi
         }
 
         /// <summary>
-        /// Handlers are attached on Loaded; if the control is loaded again they are attached a
-        /// second time.
+        /// Handlers are attached on the first Loaded only; a later reload keeps them attached once.
         /// </summary>
         private void OnControlLoaded(object sender, RoutedEventArgs e)
         {
+            Loaded -= OnControlLoaded;
             TextBoxFilter.KeyUp += TextBoxFilterOnKeyUp;
 
             TextBoxFilter.PreviewKeyDown += TextBoxFilterOnPreviewKeyDown;
@@ -504,7 +504,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Ethernet.FilterExpressi
             if (IntellisenseListBox.SelectedIndex != -1)
             {
                 var currentWord = GetCurrentWord();
-                var selectedWord = IntellisenseListBox.SelectedItem.ToString().Remove(0, currentWord.Length);
+                var selectedItemText = IntellisenseListBox.SelectedItem.ToString();
+                var selectedWord = selectedItemText.StartsWith(currentWord)
+                    ? selectedItemText.Remove(0, currentWord.Length)
+                    : " " + selectedItemText;
 
                 bool isAtEndOfString = caretIndex == TextBoxFilter.Text.Length;
 
