@@ -64,9 +64,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
             {
                 controllerName = controllerName + controller.SHORTNAME + "_";
             }
-            // Removes the trailing underscore; with no controllers the string is empty and Remove
-            // throws.
-            controllerName = controllerName.Remove(controllerName.Length - 1, 1);
+            // Removes the trailing underscore; with no controllers the name stays empty.
+            if (controllerName.Length > 0)
+            {
+                controllerName = controllerName.Remove(controllerName.Length - 1, 1);
+            }
             Name = controllerName;
             #endregion
             #region Initializing Identifier for controller
