@@ -67,8 +67,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
         public FlexRayMessage(object parent, BUSSYSTEMTYPE bussystemtype, VARIATIONTYPE variation, ECUTYPE ecu, CHANNELTYPE1 channeltype1, INCLUDEDPDUTYPE2 includedpdutype2, PDUTYPE pdutype, Direction direction, MessageType messageType)
             : this(string.Empty, parent)
         {
-            // The direction parameter is never stored; Direction keeps the Invalid value set by
-            // the chained constructor.
+            // The direction is stored before the members are built so sub-PDUs inherit it.
+            this.Direction = direction;
             this.InitMembers(bussystemtype, variation, ecu, channeltype1, includedpdutype2, pdutype, messageType);
         }
 
@@ -87,7 +87,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
                 // referenced ID, so one dangling reference stops the whole import.
                 PDUTYPE subpduType = variation.ELEMENTS.PDUS.Where(pdu => subpdu.PDUREF.IDREF == pdu.ID).First();
                 // Sub-messages inherit the parent's flags and gain IsBelongingToMultiSenderPdu.
-                // They also get this.Direction, which is still Invalid at this point.
+                // They also get this.Direction, which was set by the calling constructor.
                 IMessage subMessage = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, subpdu, subpduType, this.Direction, MessageType.IsBelongingToMultiSenderPdu | messageType);
                 (this.SubPDUs as Messages).Add(subMessage);
             }
