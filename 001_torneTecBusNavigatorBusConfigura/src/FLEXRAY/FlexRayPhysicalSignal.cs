@@ -130,8 +130,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
             }
 
             // Scalar entries return null here so they are not repeated on every sub-signal; they
-            // stay on the parent.
-            if (!IsArrayEntry(original))
+            // stay on the parent. Indices past the entry's own array length also return null.
+            if (!IsArrayEntry(original) || index >= original.ARRAYLENGTH)
             {
                 return null;
             }
