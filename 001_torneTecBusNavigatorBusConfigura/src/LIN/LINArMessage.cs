@@ -25,10 +25,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.LIN
         }
 
         /// <summary>
-        /// The TX view goes through the same handler as the RX view; unlike GenerateRXView, it
+        /// The TX view goes through the TX view handler; unlike GenerateRXView, it
         /// throws when no bus configuration parent exists.
         /// </summary>
-        public object GenerateTXView() => this.GetParent<IBusConfigurationInternal>().OnRXViewVisibleChange(this);
+        public object GenerateTXView() => this.GetParent<IBusConfigurationInternal>().OnTXViewVisibleChange(this);
 
         public void LocateConsumer() => this.GetParent<IBusConfigurationInternal>().OnLocateConsumer(this);
 
