@@ -142,10 +142,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // value table.
             double factor = 1;
             double offset = 0;
-            if (compuType.COMPU_SCALE != null)
+            if (compuType.COMPU_SCALE != null && compuType.COMPU_SCALE.Count > 0)
             {
-                // A non-null but empty COMPU_SCALE list would throw here, because the first entry
-                // is read without a count check.
+                // Only the first COMPU_SCALE entry is used; an empty list keeps the identity
+                // conversion.
                 offset = compuType.COMPU_SCALE[0].Offset;
                 factor = compuType.COMPU_SCALE[0].Scale;
             }
@@ -154,12 +154,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 foreach (ISignalCOMPU_TYPECOMPU_CONST item in compuType.COMPU_CONST)
                 {
                     int rawMinValue = (int)item.LowerLimit;
-                    // The product is cut to an integer before the offset is added. Example: lower
-                    // limit 3, factor 0.5, offset 10 gives (int)1.5 + 10 = 11.
-                    double physicalMinValue = (int)(item.LowerLimit * factor) + offset;
+                    // The offset is added to the product of limit and factor. Example: lower
+                    // limit 3, factor 0.5, offset 10 gives 1.5 + 10 = 11.5.
+                    double physicalMinValue = (item.LowerLimit * factor) + offset;
                     // Raw limits are cut to integers, so a fractional limit such as 2.7 becomes 2.
                     int rawMaxValue = (int)item.UpperLimit;
-                    double physicalMaxValue = (int)(item.UpperLimit * factor) + offset;
+                    double physicalMaxValue = (item.UpperLimit * factor) + offset;
                     PhysicalSignalValueNamePair pair = new PhysicalSignalValueNamePair(item.VT, valueNamePairs, rawMinValue, physicalMinValue, rawMaxValue, physicalMaxValue);
                     valueNamePairs.Add(pair);
                 }
