@@ -424,6 +424,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 this.Enabled = false;
                 if (this.Enabled)
                 {
+                    this.isEditing = false;
                     return;
                 }
             }
@@ -461,7 +462,17 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     // Name is set first because its setter throws ArgumentException on an invalid
                     // name, which happens before any option is copied. Enabled is set last so that
                     // IsLoggerConfigurationValid checks the new options.
-                    this.Name = loggerModel.Name;
+                    try
+                    {
+                        this.Name = loggerModel.Name;
+                    }
+                    catch (Exception)
+                    {
+                        this.Enabled = wasEnabled;
+                        this.isEditing = false;
+                        throw;
+                    }
+
                     this.HostLoggingOptions.ContinuousLogging = loggerModel.ContinuousLogging;
                     this.HostLoggingOptions.Duration = loggerModel.Duration;
                     this.HostLoggingOptions.LogFileFullPath = loggerModel.LogFileFullPath;
