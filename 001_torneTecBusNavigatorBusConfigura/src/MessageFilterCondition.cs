@@ -35,7 +35,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     this.UAFilterCondition.NetworkNodeName = string.Empty;
                     // The new value is cast with as IBnMessage. The network node name is cleared
                     // first, so the filter is keyed by message ID only.
-                    this.UAFilterCondition.MessageID = System.Convert.ToUInt32((m_Message as IBnMessage).ID);
+                    IBnMessage busMessage = m_Message as IBnMessage;
+                    if (busMessage != null)
+                    {
+                        this.UAFilterCondition.MessageID = System.Convert.ToUInt32(busMessage.ID);
+                    }
                     RegisterEvents();
                 }
             }

@@ -25,9 +25,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     m_NetworkNode = value;
                     // MessageID is set to UInt32.MaxValue while the filter is keyed by node name.
                     UAFilterCondition.MessageID = UInt32.MaxValue;
-                    // Dereferences the new node, so assigning null throws here after the old
-                    // handlers have already been removed.
-                    UAFilterCondition.NetworkNodeName = m_NetworkNode.Name;
+                    // A null node clears the name.
+                    UAFilterCondition.NetworkNodeName = m_NetworkNode?.Name ?? string.Empty;
                     RegisterEvents();
                 }
             }
