@@ -90,13 +90,17 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     // Only the first hardware config supplies the host service id; those of later
                     // configs are not used.
                     monitoringConfig.HostServiceId = hardwareConfigList[0].HostServiceId;
-                    // These four arrays get one slot per hardware config, yet each config's
-                    // MonitoringData1 is copied at the running offset index; a config contributing
-                    // more than one entry would overflow them.
-                    monitoringConfig.MonitoringData1 = new string[hardwareConfigList.Count];
-                    monitoringConfig.MonitoringData2 = new string[hardwareConfigList.Count];
-                    monitoringConfig.MonitoringID = new string[hardwareConfigList.Count];
-                    monitoringConfig.MonitoringService = new string[hardwareConfigList.Count];
+                    // These four arrays get one slot per MonitoringData1 entry over all hardware
+                    // configs, matching the running offset index used by the copies below.
+                    int dataLength = 0;
+                    foreach (IBnMonitoringConfig hardwareConfig in hardwareConfigList)
+                    {
+                        dataLength += hardwareConfig.MonitoringData1.Length;
+                    }
+                    monitoringConfig.MonitoringData1 = new string[dataLength];
+                    monitoringConfig.MonitoringData2 = new string[dataLength];
+                    monitoringConfig.MonitoringID = new string[dataLength];
+                    monitoringConfig.MonitoringService = new string[dataLength];
                     // Sized by the running total of controller enable paths, which can differ from
                     // the number of hardware configs; each copy below lands at offset i.
                     monitoringConfig.ControllerEnablePath = new string[length];
