@@ -62,10 +62,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <param name="items">Items to add to list.</param>
         public void AddRange(IObservableList<T> items)
         {
-            innerList.AddRange(items);
-            // The whole batch is passed as one object, so listeners get a single Add event whose
-            // new-items list holds the batch itself, not its elements, and no start index.
-            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, (object)items));
+            var added = new List<T>(items);
+            int startIndex = innerList.Count;
+            innerList.AddRange(added);
+            // Listeners get a single Add event whose new-items list holds the added elements and
+            // the index of the first of them.
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, (IList)added, startIndex));
         }
 
         /// <summary>
