@@ -458,10 +458,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
                     LdfFrame asscociatedFrame = GetFrameByName(associatedFrameArg.FrameName + this._ldfCommunicationMatrix.ChannelPostfix);
                     if (asscociatedFrame != null)
                     {
-                        // The length is the sum of the associated frames that were found. Example:
-                        // two associated 2-byte frames give 4; names not yet defined as frames add
-                        // nothing.
-                        bytelength += asscociatedFrame.ByteLength;
+                        // The length is the largest of the associated frames that were found, since
+                        // only one of them is carried at a time. Example: two associated 2-byte
+                        // frames give 2; names not yet defined as frames add nothing.
+                        bytelength = Math.Max(bytelength, asscociatedFrame.ByteLength);
                         frame.AssociatedFrames.Add(asscociatedFrame);
                         foreach (LdfNetworkNode node in asscociatedFrame.SenderNodes)
                         {
