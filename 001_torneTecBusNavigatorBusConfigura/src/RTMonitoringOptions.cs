@@ -82,7 +82,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     {
                         // If parsing fails, TryParse writes 0 into the out field, so the default
                         // of 40000 is lost rather than kept.
-                        Double.TryParse(m_RegistryKey.GetValue(m_RecordSizeBufferKey).ToString(), NumberStyles.Any, NumberFormatInfo.InvariantInfo, out m_RingBufferSize);
+                        Double.TryParse(m_RegistryKey.GetValue(m_RecordSizeBufferKey).ToString(), NumberStyles.Any, CultureInfo.CurrentCulture, out m_RingBufferSize);
                         // Because this runs once per registry value name, whichever of the
                         // record-size and time values is enumerated last decides the buffer type
                         // when both are present.
@@ -92,7 +92,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     {
                         // As with the record size, a failed parse leaves the time at 0, not at the
                         // default of 200.
-                        Double.TryParse(m_RegistryKey.GetValue(m_RingBufferTimeKey).ToString(), NumberStyles.Any, NumberFormatInfo.InvariantInfo, out m_RingBufferTime);
+                        Double.TryParse(m_RegistryKey.GetValue(m_RingBufferTimeKey).ToString(), NumberStyles.Any, CultureInfo.CurrentCulture, out m_RingBufferTime);
                         m_RingBufferType = RingBufferType.RingBufferTime;
                     }
                     else if (valueName == m_SyncWithGlobalTimeKey)
