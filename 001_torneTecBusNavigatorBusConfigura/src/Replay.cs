@@ -558,6 +558,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             isReplayRunning = false;
             NotifyReplayRunState(false);
+            if (!isReplayRunning)
+            {
+                ChangeMonitoringStatusOfAllMonitors(false);
+            }
         }
 
         private void NotifyReplayRunState(bool stateToSet)
