@@ -75,8 +75,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     #region EventHandlers
     private void OnStepAddDatabaseLoad(object sender, EventArgs e)
     {
-      // The combo box is filled before the name is set, and LoadVariationIndex always selects item
-      // 0, so it needs at least one entry to be loaded first.
+      // The combo box is filled before the name is set, and LoadVariationIndex selects item 0 when
+      // at least one entry was loaded.
       LoadVariationIndex(m_UDDBModel.WizardFlow);
 
       if (m_UDDBModel.WizardFlow == WizardFlows.UpdateDatabase)
@@ -372,8 +372,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
       {
         LoadVariationIndex();
       }
-      // Throws if no entry was added, for example when the controller has no RT database.
-      cmbxVariationIndex.SelectedIndex = 0;
+      // Nothing is selected if no entry was added, for example when the controller has no RT database.
+      if (cmbxVariationIndex.Items.Count > 0)
+      {
+        cmbxVariationIndex.SelectedIndex = 0;
+      }
     }
 
     /// <summary>
