@@ -226,7 +226,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     m_MessageSettings.Add(msg, msgData);
                 }
 
-                msgData.CycleTime = Convert.ToDouble(txtbxCycleTime.Text, NumberFormatInfo.InvariantInfo);
+                double cycleTime;
+                if (Double.TryParse(txtbxCycleTime.Text, NumberStyles.Float | NumberStyles.AllowThousands, NumberFormatInfo.InvariantInfo, out cycleTime))
+                {
+                    msgData.CycleTime = cycleTime;
+                }
                 msgData.ID = msg.ID;
                 msgData.MessageStartVal = txtbxMessageDefault.Text.Trim();
                 msgData.Length = Convert.ToInt32(cmbxMessageLength.SelectedItem, NumberFormatInfo.InvariantInfo);
@@ -277,7 +281,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     {
                         sgnData.SgnErrorVal = string.Empty;
                     }
-                    else if (!string.IsNullOrEmpty(dGViewSignalDefault.Rows[grdRow].Cells[4].EditedFormattedValue.ToString()))
+                    else
                     {
                         sgnData.SgnErrorVal = dGViewSignalDefault.Rows[grdRow].Cells[4].EditedFormattedValue.ToString();
                     }
@@ -363,7 +367,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
 
             List<TreeNode> lstMsgNodes = GetChildNodes();
-            IBnMessage msg = (IBnMessage)lstMsgNodes[0].Tag;
+            IBnMessage msg = lstMsgNodes.Count > 0 ? (IBnMessage)lstMsgNodes[0].Tag : null;
             if (lstMsgNodes != null && lstMsgNodes.Count > 0)
             {
                 foreach (TreeNode childNode in lstMsgNodes)
@@ -1068,12 +1072,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     {
                         if (msg.MessageTypeInternal == MessageTypes.eBnCAN)
                         {
-                            if (msgId > CANMessage.MessageStandardIDMaxVal)
+                            if (msgId < 0 || msgId > CANMessage.MessageStandardIDMaxVal)
                             {
                                 isIdOutOfRange = true;
                             }
                         }
-                        else if (msgId > CANMessage.MessageExtendedIDMaxVal)
+                        else if (msgId < 0 || msgId > CANMessage.MessageExtendedIDMaxVal)
                         {
                             isIdOutOfRange = true;
                         }
