@@ -33,6 +33,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         public void Start()
         {
             m_RemainingDuration = m_IntervalToCount;
+            m_Timer.Tick -= OnTimerTick;
             m_Timer.Tick += OnTimerTick;
             UpdateDuration();
             m_Timer.Enabled = true;
