@@ -63,9 +63,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 // if all tried names clash, the last one built is returned with attId 0.
                 for (int i = 1; i <= (dbcFileHash.Count + 1); i++)
                 {
-                    // The candidate is lowered before lookup but the keys are stored with their
-                    // original case, so a key with capitals never matches.
-                    if (!dbcFileHash.ContainsKey(baseName.ToLower()))
+                    // The keys are compared without regard to case, as file names are.
+                    if (!dbcFileHash.ContainsKey(baseName))
                     {
                         attId = i;
                         break;
@@ -83,7 +82,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         private Hashtable GetDBCFileNamesForController()
         {
-            Hashtable dbcFileNameHash = new Hashtable();
+            Hashtable dbcFileNameHash = new Hashtable(StringComparer.OrdinalIgnoreCase);
 
             foreach (IBnCommunicationMatrix busMatrix in matrices)
             {
