@@ -32,9 +32,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.CommonControls
         {
             // Text that does not parse is left as it stands, and the stored value keeps its last
             // valid number.
-            if (CurrentValue.ToString(stringFormat) != Text)
+            if (CurrentValue.ToString(stringFormat, CultureInfo.InvariantCulture) != Text)
             {
-                if (double.TryParse(Text, out var theValue))
+                if (double.TryParse(Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var theValue))
                 {
                     CurrentValue = theValue;
                 }
@@ -161,7 +161,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.CommonControls
         {
             // Buttons do nothing while the text is not a number, so the value is never stepped
             // from a stale state.
-            if (double.TryParse(Text, out _))
+            if (double.TryParse(Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _))
             {
                 BeautifulDecrement(increment);
             }
@@ -169,7 +169,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.CommonControls
 
         override public void UpButton()
         {
-            if (double.TryParse(Text, out _))
+            if (double.TryParse(Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _))
             {
                 BeautifulIncrement(increment);
             }
@@ -267,9 +267,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.CommonControls
             {
                 // The getter reparses the text first, so reading the value can clamp it and
                 // rewrite Text.
-                if (currentValue.ToString(stringFormat) != Text)
+                if (currentValue.ToString(stringFormat, CultureInfo.InvariantCulture) != Text)
                 {
-                    if (double.TryParse(Text, out var theValue))
+                    if (double.TryParse(Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var theValue))
                     {
                         CurrentValue = theValue;
                     }
@@ -287,7 +287,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.CommonControls
                     currentValue = value;
                 }
 
-                Text = currentValue.ToString(stringFormat);
+                Text = currentValue.ToString(stringFormat, CultureInfo.InvariantCulture);
             }
         }
         /// <summary>
