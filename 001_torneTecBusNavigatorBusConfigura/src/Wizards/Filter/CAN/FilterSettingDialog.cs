@@ -78,16 +78,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
 
             filterAtLevel = DetermineFilterLevel(parentObject);
 
-            // The snapshot is a clone, so edits made through the grid do not reach it. The name is
-            // saved only together with a cloneable conditions object.
-            if (dialogMode == DialogMode.Edit && monitorFilter.FilterConditions != null)
+            // The snapshot is a clone when possible, so edits made through the grid do not reach
+            // it. Otherwise the existing conditions object itself is kept. The name is always saved.
+            if (dialogMode == DialogMode.Edit)
             {
+                previousFilterName = monitorFilter.Name;
                 var cloneable = monitorFilter.FilterConditions as ICloneable;
-                if (cloneable != null)
-                {
-                    previousFilterConditions = (IFilterConditions)cloneable.Clone();
-                    previousFilterName = monitorFilter.Name;
-                }
+                previousFilterConditions = cloneable != null ? (IFilterConditions)cloneable.Clone() : monitorFilter.FilterConditions;
             }
 
             // The view model must exist before FillTheModelByFilterConditions, which writes into
@@ -420,9 +417,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
                     monitorFilter = null;
                     break;
                 case DialogMode.Edit:
-                    // This restores the snapshot taken in SetFilterObject or at the last Apply. If
-                    // the conditions were not cloneable when the dialog opened, both restored
-                    // values are whatever the fields held.
+                    // This restores the snapshot taken in SetFilterObject or at the last Apply.
                     monitorFilter.Name = previousFilterName;
                     monitorFilter.FilterConditions = previousFilterConditions;
                     break;
