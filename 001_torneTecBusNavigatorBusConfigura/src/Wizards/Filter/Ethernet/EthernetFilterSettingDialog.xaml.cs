@@ -122,8 +122,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
 
         private void ButtonApplyClick(object sender, RoutedEventArgs e)
         {
-            // Apply checks only the name, unlike OK, which also requires a valid expression.
-            if (this.ViewModel.IsValidName)
+            // Pushes the expression control's pending edits first; Apply checks name and expression like OK.
+            TextBoxExpression.SaveChanges();
+
+            if (this.ViewModel.IsValidName && this.ViewModel.IsValidExpression)
             {
                 this.ViewModel?.SaveChanges();
 
