@@ -498,9 +498,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
         {
             // Suffix is the count of names that start with the prefix, plus one. Example: with "A"
             // and "A_1" present, copying "A" gives "A_2". Counting by prefix gives no uniqueness
-            // guarantee, unlike GetUniqueName.
+            // guarantee, so the suffix is then raised until the name is not used by any filter.
             var prefix = $"{this.SelectedItem.Name}_";
             var i = this.customFiltersViewModel.Elements.Count(item => item.Name.StartsWith(prefix)) + 1;
+            while (this.customFiltersViewModel.Elements.Any(item => item.Name == $"{prefix}{i}"))
+            {
+                i++;
+            }
 
             var newItem = new FilterItemViewModel($"{prefix}{i}", this.SelectedItem.Value, this.customFiltersViewModel.Category);
             this.customFiltersViewModel.Elements.Add(newItem);
