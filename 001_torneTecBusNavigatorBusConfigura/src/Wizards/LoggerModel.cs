@@ -22,6 +22,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards
             OverwriteEnabled = loggerModel.OverwriteEnabled;
             AppendEnabled = !loggerModel.OverwriteEnabled;
             BusType = loggerModel.BusType;
+            TimeAxis = loggerModel.TimeAxis;
             Modified = false;
         }
 
