@@ -15,6 +15,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards
 
         private void ButtonHelpClick(object sender, RoutedEventArgs e)
         {
+            if (!Grid.RowDefinitions.Contains(LastRowDefinition))
+                return;
             var lastRowHeight = LastRowDefinition.Height;
             Grid.RowDefinitions.Remove(LastRowDefinition);
             GroupBoxpgn.Visibility = Visibility.Hidden;
