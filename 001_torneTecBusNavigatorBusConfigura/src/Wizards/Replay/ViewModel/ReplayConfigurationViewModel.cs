@@ -605,8 +605,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Replay.ViewMode
             // Set after LastValidInterval and LastValidPasses so the setter's rollback has valid
             // fallbacks.
             this.SelectedOption = this.replaySettings.RepeatType;
-            // The Activate box starts checked exactly when activation is allowed.
-            this.IsActive = this.CanActivate;
+            // The Activate box starts from the stored flag in Edit mode, so Save writes it back
+            // unchanged while the box is disabled. In Create mode it starts from the default when
+            // activation is allowed.
+            this.IsActive = this.dialogMode == DialogMode.Edit ? this.replaySettings.Active : this.CanActivate && this.defaultActive;
             this.FillSessions();
             // Applied after FillSessions, so the stored index overrides the reset done there.
             this.ActiveSection = this.replaySettings.ActiveSection;
