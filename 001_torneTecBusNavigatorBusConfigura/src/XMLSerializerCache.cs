@@ -14,8 +14,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         private static object syncRoot = new object();
         private static volatile XMLSerializerCache instance;
         /// <summary>
-        /// Static dictionary shared by all callers; nothing takes the lock around it, so only the
-        /// creation of instance is guarded.
+        /// Static dictionary shared by all callers; every access to it takes the lock on syncRoot.
         /// </summary>
         private static Dictionary<Type, XmlSerializer> dictionary = new Dictionary<Type, XmlSerializer>();
 
@@ -42,17 +41,19 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
         public XmlSerializer GetSerializer(Type type)
         {
-            // A type already seen returns the stored serializer and skips the costly XmlSerializer
-            // construction.
-            if (dictionary.ContainsKey(type))
-                return dictionary[type];
+            lock (syncRoot)
+            {
+                // A type already seen returns the stored serializer and skips the costly XmlSerializer
+                // construction.
+                if (dictionary.ContainsKey(type))
+                    return dictionary[type];
 
-            XmlSerializer serializer = new XmlSerializer(type);
-            // If two threads ask for a new type at the same moment, Add can throw on the duplicate
-            // key.
-            dictionary.Add(type, serializer);
+                XmlSerializer serializer = new XmlSerializer(type);
+                // Held under the lock, so only one thread adds a given type.
+                dictionary.Add(type, serializer);
 
-            return serializer; 
+                return serializer; 
+            }
         }
     }
 }
