@@ -136,9 +136,9 @@ namespace WindowsFormsApplication1
                 {
                 
                   LogFilePath = logFile;
-                  // Double.Parse uses the current culture while the box only admits ".", so
-                  // "0.001" may misparse on comma-decimal systems.
-                  SampleStepSize = Double.Parse(stepSize);
+                  // The box only admits ".", so the step size is parsed with the invariant
+                  // culture.
+                  SampleStepSize = Double.Parse(stepSize, System.Globalization.CultureInfo.InvariantCulture);
                   // Routes through the button handler so Enter and clicking share one conversion
                   // path.
                   ReplayLogFileParserGUI.CurrentForm.btn_Parse.PerformClick();

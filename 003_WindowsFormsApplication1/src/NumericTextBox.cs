@@ -65,9 +65,8 @@ namespace WindowsFormsApplication1
     // Return the value of text as a decimal.
     public decimal DecimalValue
     {
-      // decimal.Parse uses the current culture, so on a comma-decimal system "0.001" may parse to
-      // a different value or throw.
-      get { return decimal.Parse(this.Text); }
+      // Parsed with the invariant culture, since the box only admits "." as separator.
+      get { return decimal.Parse(this.Text, CultureInfo.InvariantCulture); }
     }
 
     public bool AllowSpace
