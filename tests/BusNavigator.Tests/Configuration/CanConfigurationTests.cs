@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Xml;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.BusConfigurationDocument;
 using torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated;
 using torneTec.BusNavigator.BusConfigurationDocument.CAN.Generated.Serializer;
@@ -93,6 +96,28 @@ namespace BusNavigator.Tests.Configuration
             Assert.Same(db.MessageList["Status"].SignalList.Signals.Single(), messages[1].Signals.SignalList.Single().DBSignal);
             Assert.Equal("Model/RX/EngineData/speed", messages[0].Signals.SignalList[0].STRC.RX.Generics.GlobalVariableList.Single().FQTracePath);
             Assert.Equal("Model/CAN/enable", MainBlock(system.RTIList).Settings.GlobalSettings.GenericContainer.GlobalVariableList.Single().FQVariableName);
+        }
+
+        [Fact]
+        public void ControllersWithoutVariationBlockLoadAndMessagesKeepTheirFormat()
+        {
+            // The example configuration, its controllers without a variation block.
+            string folder = Path.Combine(Path.GetTempPath(), "bn-can-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example")))
+            {
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            }
+            string can = Path.Combine(folder, "can.xml");
+            File.WriteAllText(can, Regex.Replace(File.ReadAllText(can), "<VariationBlk>.*?</VariationBlk>", string.Empty));
+            var configuration = new BusConfiguration(null, Path.Combine(folder, "example.xml"));
+
+            var controllers = configuration.Processors.SelectMany(p => p.Hardwares).OfType<CANHardware>().Single().Controllers.ToList();
+            Assert.Equal(new[] { "Controller1", "Controller2" }, controllers.Select(c => c.Name));
+            CANMessage message = controllers[0].CommunicationMatrices.Cast<ICommunicationMatrix>().First()
+                .BusMessages.Cast<object>().OfType<CANMessage>().First();
+            message.MessageFormat = MessageFormat.CAN_SAE_J1939;
+            Assert.Equal(MessageFormat.CAN_SAE_J1939, message.MessageFormat);
         }
     }
 }

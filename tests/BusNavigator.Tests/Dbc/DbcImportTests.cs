@@ -59,6 +59,8 @@ namespace BusNavigator.Tests.Dbc
             string shown = Assert.Single(dialogs.Shown);
             Assert.StartsWith("1119 ", shown);
             Assert.Equal(new[] { "[Line 7]", "[Line 9]", "[Line 16]" }, Regex.Matches(shown, @"\[Line \d+\]").Cast<Match>().Select(m => m.Value));
+            // A standard identifier above 2047 is refused, not cut to its low bits.
+            Assert.Contains("Message with name Big is a standard message and has message ID greater than 2047", shown);
             Assert.Equal(new[] { "EngineData", "Light" }, ((UDDBMessages)matrix.BusMessages).Cast<CANUDDBMessage>().Select(m => m.Name));
         }
     }

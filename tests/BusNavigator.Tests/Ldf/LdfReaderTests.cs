@@ -32,6 +32,8 @@ namespace BusNavigator.Tests.Ldf
             LdfFrame status = matrix.Frames.Single(f => f.Name == "SeatStatus_LIN1");
             Assert.Equal(new[] { 0x10, 4 }, new[] { status.Id, status.ByteLength });
             Assert.Equal(new[] { "SeatPosition_LIN1", "SeatSerial_LIN1" }, status.Signals.Select(s => s.Name));
+            // An event-triggered frame carries one of its frames at a time: as long as the longest.
+            Assert.Equal(4, matrix.Frames.Single(f => f.Name == "StatusEvent_LIN1").ByteLength);
             LdfSignal serial = matrix.Signals.Single(s => s.Name == "SeatSerial_LIN1");
             Assert.Equal(new[] { 16, 16 }, new[] { serial.BitLength, serial.Offset });
             Assert.Equal(new[] { 0x12, 0x34 }, serial.InitialValues);

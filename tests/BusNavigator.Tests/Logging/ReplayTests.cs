@@ -71,6 +71,16 @@ namespace BusNavigator.Tests.Logging
                 Assert.Equal(new[] { Header, "Section,1,2026-12-13,10:00:00", "0.000000,1,0x123,Rx,1,01", "0.000100,1,0x124,Tx,1,02" },
                     File.ReadAllLines(Path.Combine(objects.Folder, "replay2_controller1run.csv")));
 
+                // Online, a running replay starts the idle monitor, and stopping it stops the monitor.
+                objects.Configuration.IsOnline.Value = true;
+                IMonitor monitor = controller.Monitors.Add(ProtocolType.CAN);
+                second.StartMonitoringOnReplay = true;
+                second.IsReplayRunning = true;
+                Assert.True(monitor.IsMonitoring);
+                second.IsReplayRunning = false;
+                Assert.False(monitor.IsMonitoring);
+                objects.Configuration.IsOnline.Value = false;
+
                 // FlexRay replays from the log itself, which deactivating leaves in place.
                 IReplay flexRay = objects.Controller("CC1").Replays.Add(ProtocolType.FlexRay);
                 flexRay.LogFileFullPath = Path.Combine(objects.Folder, "run.csv");

@@ -94,6 +94,11 @@ namespace BusNavigator.Tests.ReplayConfiguration
             Assert.Equal(1, replay.ActiveSection);
             Assert.True(replay.StartMonitoringOnReplay);
             Assert.False(replay.Active);
+
+            // Edited offline and confirmed, an active replay stays active.
+            replay.Active = true;
+            new ReplayConfigurationViewModel(replay, false, true, DialogMode.Edit).CloseCommand.Execute(null);
+            Assert.True(replay.Active);
             Assert.Empty(recorder.Shown);
             Assert.Empty(recorder.LogView);
         }

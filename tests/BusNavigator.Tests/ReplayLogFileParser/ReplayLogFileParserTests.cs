@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using WindowsFormsApplication1;
 using Xunit;
@@ -99,6 +101,17 @@ namespace BusNavigator.Tests.ReplayLogFileParser
             Assert.Equal(3, frame.GetLength(0));
             Assert.Equal(new double[] { 0.015, 3, 10, 11, 12 }, new[] { frame[1, 0], frame[1, 1], frame[1, 2], frame[1, 3], frame[1, 4] });
             Assert.Equal(new double[] { 3, 13, 14, 15 }, new[] { frame[2, 1], frame[2, 2], frame[2, 3], frame[2, 4] });
+
+            // The box admits only "." as separator, also where the culture writes a comma.
+            string commaLog = NewLog("log.csv", CsvLog);
+            WithForm(form =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+                form.txt_LogFilePath.Text = commaLog;
+                form.txt_StepSize.Text = "0.005";
+                Assert.Empty(Sta.CloseMessageBoxes(() => PressEnter(form.txt_LogFilePath)));
+            });
+            Assert.Equal(3, MatFile.Read(Path.ChangeExtension(commaLog, ".mat"))["Ch2_0x7FF"].GetLength(0));
         }
 
         [Fact]
