@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using torneTec.BusNavigator.BusConfigurationDocument;
+using torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY;
+using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
+using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
+using Xunit;
+
+namespace BusNavigator.Tests.Configuration
+{
+    public class FlexRayConfigurationTests
+    {
+        private static string IncludedPdu(string id)
+        {
+            return "<INCLUDED-PDU xsi:type=\"fr:INCLUDED-PDU-TYPE\"><PDU-REF ID-REF=\"" + id + "\" /><fr:ADDITIONAL-INFORMATION /></INCLUDED-PDU>";
+        }
+
+        [Fact]
+        public void BusSystemWithoutControllersLoadsAndItsPdusKeepTheirDirection()
+        {
+            // The example cluster without controllers, and one ECU sending P1 and receiving P2 on channel A.
+            string variation =
+                "<VARIATION xmlns:fr=\"http://www.tornetec.de/ExpSWCfgFile/FlexRay\" xmlns:c=\"http://www.tornetec.de/commonDataTypeObjects\"><ELEMENTS>" +
+                "<CHANNELS><CHANNEL ID=\"CH1\" xsi:type=\"fr:CHANNEL-TYPE\"><fr:FLEXRAY-CHANNEL-NAME>A</fr:FLEXRAY-CHANNEL-NAME></CHANNEL></CHANNELS>" +
+                "<ECUS><ECU ID=\"E1\"><c:SHORT-NAME>Engine</c:SHORT-NAME><CONNECTORS><CONNECTOR><CHANNEL-REF ID-REF=\"CH1\" />" +
+                "<INPUTS><INPUT-PORT><INCLUDED-PDUS>" + IncludedPdu("P2") + "</INCLUDED-PDUS></INPUT-PORT></INPUTS>" +
+                "<OUTPUTS><OUTPUT-PORT><INCLUDED-PDUS>" + IncludedPdu("P1") + "</INCLUDED-PDUS></OUTPUT-PORT></OUTPUTS>" +
+                "</CONNECTOR></CONNECTORS></ECU></ECUS>" +
+                "<PDUS><PDU ID=\"P1\"><c:SHORT-NAME>Sent</c:SHORT-NAME></PDU><PDU ID=\"P2\"><c:SHORT-NAME>Received</c:SHORT-NAME></PDU></PDUS>" +
+                "</ELEMENTS></VARIATION>";
+            string flexRay = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example", "flexray.xml"));
+            flexRay = Regex.Replace(flexRay, "<CONTROLLERS>.*</CONTROLLERS>", "<CONTROLLERS />", RegexOptions.Singleline).Replace("<VARIATIONS>", "<VARIATIONS>" + variation);
+            string folder = Path.Combine(Path.GetTempPath(), "bn-flexray-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "flexray.xml"), flexRay);
+            File.WriteAllText(Path.Combine(folder, "base.xml"),
+                "<BNVBaseConfig MainPlatformName=\"ds1006\" MainPlatformDisplayName=\"DS1006\" DestinationPath=\".\" DestinationFileName=\"flx.bnv\">" +
+                "<Processor ID=\"[1]\" PlatformName=\"ds1006\" PlatformDisplayName=\"DS1006\" ServiceId=\"1\" ApplicationProcessName=\"flx\" ModelName=\"Model Root\" isMaster=\"true\">" +
+                "<Configuration BusType=\"FLX\" SourcePath=\"\" SourceFileName=\"flexray.xml\" /></Processor></BNVBaseConfig>");
+
+            var configuration = new BusConfiguration(null, Path.Combine(folder, "base.xml"));
+
+            IController controller = configuration.Processors.Single().Hardwares.Single().Controllers.Single();
+            Assert.Equal(string.Empty, controller.Name);
+            Assert.Equal("/", ((FlexRayController)controller).Identifier);
+            INetworkNode engine = controller.ActiveCommunicationMatrix.NetworkNodes.Cast<INetworkNode>().Single();
+            IChannel channel = engine.Channels.Cast<IChannel>().Single();
+            Assert.Equal(new[] { "Sent Tx", "Received Rx" }, channel.BusMessages.Cast<IMessage>().Select(m => m.Name + " " + m.Direction));
+        }
+    }
+}
