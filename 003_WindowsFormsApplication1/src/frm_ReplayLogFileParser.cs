@@ -91,14 +91,14 @@ namespace WindowsFormsApplication1
       {
         // The first click shows the warning in black; a second click while it is still shown turns
         // it red.
-        if (String.Compare(statusbar_label.Text, "Parsing is currently in progress. Please wait until it has finished.", true) == 0)
+        if (String.Compare(statusbar_label.Text, GlobalVariables.ParsingInProgress, true) == 0)
         {
           statusbar_label.ForeColor = System.Drawing.Color.Red;
         }
         else
         {
           statusbar_label.ForeColor = System.Drawing.Color.Black;
-          statusbar_label.Text = "Parsing is currently in progress. Please wait until it has finished.";
+          statusbar_label.Text = GlobalVariables.ParsingInProgress;
         }
       }
       else
