@@ -119,10 +119,10 @@ namespace WindowsFormsApplication1
       {
         
         string logFilePath = ReplayLogFileParserGUI.CurrentForm.txt_LogFilePath.Text.Trim();
-        string sampleSize = ReplayLogFileParserGUI.CurrentForm.txt_StepSize.Text.Trim();
+        string stepSize = ReplayLogFileParserGUI.CurrentForm.txt_StepSize.Text.Trim();
         string fileType = "";
         string extrFileParams = "";
-        bool bFileType = false;        
+        bool bValidFileType = false;        
 
         m_bParsingInProgress = true;
         // Restart zeroes and starts the timer so elapsed time covers validation and conversion.
@@ -130,8 +130,8 @@ namespace WindowsFormsApplication1
 
         try
         {
-            bFileType = GlobalVariables.IsValidFileType(logFilePath, out fileType);
-            // Only set after validation passes; a failed validation leaves bFileType false and
+            bValidFileType = GlobalVariables.IsValidFileType(logFilePath, out fileType);
+            // Only set after validation passes; a failed validation leaves bValidFileType false and
             // skips conversion.
             bSuccess = true;
         }
@@ -148,7 +148,7 @@ namespace WindowsFormsApplication1
             bSuccess = false;
         }
         
-        if (bFileType)
+        if (bValidFileType)
         {
             this.Cursor = Cursors.WaitCursor;
             statusbar_label.Text = GlobalVariables.CreatingMATFile;
@@ -156,7 +156,7 @@ namespace WindowsFormsApplication1
             // The step size is parsed with the invariant culture, e.g. "0.001" gives one
             // millisecond regardless of system locale.
             m_IScriptWriter.InitializeScriptWriter(m_strControlDeskBin,
-              Convert.ToDouble(sampleSize, CultureInfo.InvariantCulture.NumberFormat));
+              Convert.ToDouble(stepSize, CultureInfo.InvariantCulture.NumberFormat));
 
             // The lowered path is passed, so the returned MAT file name is derived from the
             // lowercased input.
@@ -222,9 +222,9 @@ namespace WindowsFormsApplication1
           string text = FreeRawMsgsNeeded.ToString(CultureInfo.InvariantCulture);
           // Replace changes every ".mat" in the path, not just the extension; the path is
           // lowercased by the caller, so only the lowercase form matters.
-          FileInfo fi2 = new FileInfo(MATFilePath.Replace(GlobalVariables.MatFileExt, ".txt"));
+          FileInfo txtFileInfo = new FileInfo(MATFilePath.Replace(GlobalVariables.MatFileExt, ".txt"));
           // CreateText overwrites any existing companion file.
-          using (System.IO.StreamWriter w = fi2.CreateText())
+          using (System.IO.StreamWriter w = txtFileInfo.CreateText())
         {
            
           w.WriteLine(text); 
