@@ -266,8 +266,7 @@ namespace WindowsFormsApplication1
               Application.Exit();
           }
           // Initialize GUI fields
-          System.Globalization.NumberFormatInfo numberFormatInfo = CultureInfo.InvariantCulture.NumberFormat;
-          txt_StepSize.Text = DefaultStepSize.ToString(numberFormatInfo);
+          txt_StepSize.Text = DefaultStepSize.ToString(CultureInfo.InvariantCulture.NumberFormat);
       }
       catch (System.Runtime.InteropServices.COMException)
       {
