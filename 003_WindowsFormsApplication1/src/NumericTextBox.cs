@@ -20,8 +20,7 @@ namespace WindowsFormsApplication1
 
       // Only the invariant "." is accepted as separator, matching the invariant parse in
       // btn_Parse_Click.
-      NumberFormatInfo numberFormatInfo = CultureInfo.InvariantCulture.NumberFormat;
-      string decimalSeparator = numberFormatInfo.NumberDecimalSeparator;
+      string decimalSeparator = CultureInfo.InvariantCulture.NumberFormat.NumberDecimalSeparator;
 
       String keyInput = e.KeyChar.ToString();
 
