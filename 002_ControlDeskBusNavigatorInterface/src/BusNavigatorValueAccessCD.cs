@@ -278,7 +278,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
                                     (Convert.ToDouble(objVariableValue) != Convert.ToDouble(varInfo.objVariableValue)))
                                 {
                                     varInfo.objVariableValue = objVariableValue;
-                                    varInfo.iValueChangedReceiver.OnValueChanged((object)objVariableValue, varInfo.objVariablePath.Replace("\"", ""));
+                                    varInfo.iValueChangedReceiver.OnValueChanged(objVariableValue, varInfo.objVariablePath.Replace("\"", ""));
                                 }
                             }
                         }
@@ -835,7 +835,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
                 // Instantiate the DSPlatformHelper class to get hold of useful functions in the IDSPlatformHelper interface
                 DSPlatformHelperClass platform = new DSPlatformHelperClass();
                 platform.Init();
-                m_iDSPlatformHelper = platform as IDSPlatformHelper;
+                m_iDSPlatformHelper = platform;
                 m_iControlDeskAdapterEvents = AdapterEvents;
 
 
@@ -871,7 +871,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
 
 
                 // This gets a instance a TRCTree component. TRCTree contains the Datamodel(all the buttons,labelled value displays are treated as signals)
-                if ((int)m_DSIParserInterface.Load(SDFFilePath) != 0)
+                if (m_DSIParserInterface.Load(SDFFilePath) != 0)
                 {
                     return false;
                 }
@@ -984,9 +984,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
                 return strFreeRawMsg;
             }
 
-            string strBuffer = StartPathFreeRawMessages + "/RT/FreeRawMessages" ;
-            
-            string strTreePath = strBuffer;
+            string strTreePath = StartPathFreeRawMessages + "/RT/FreeRawMessages";
             // Converts the slash path into the quoted segment form expected by GetNodeByName.
             strTreePath = "\"" + strTreePath.Replace("/", "\"/\"") + "\"";
             try
