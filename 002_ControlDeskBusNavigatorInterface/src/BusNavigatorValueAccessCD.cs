@@ -145,7 +145,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
         private void InitialiseTimer()
         {
                 tmrCheckValues = new System.Windows.Forms.Timer();
-                tmrCheckValues.Interval = 500;
+                tmrCheckValues.Interval = m_TimeOut_Initial;
                 tmrCheckValues.Tick += new EventHandler(tmr_Callback);
         }
 
