@@ -77,7 +77,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
             {
                 iValueChangedReceiver = iVCR;
                 objVariableValue = objVV;
-                objVariablePath = strVP;
+                strVariablePath = strVP;
                 //Initialising to a non-negative value to ensure that read is tried atleast once.
                 uiReadTriesFailuresAllowed = 5;
                 bToBeRemoved = false;
@@ -95,7 +95,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
             /// <summary>
             /// The variable path for this variable
             /// </summary>
-            public string objVariablePath;
+            public string strVariablePath;
 
             /// <summary>
             /// Object to hold the variable value
@@ -210,7 +210,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
                     foreach(VariableInfo varInfo in m_lstVariableInfo)
                     {
                         // try to evaluate the variable value for maxVariableReadRetries times. Any successful read will terminate the loop
-                        while (ReadValue(out objVariableValue,varInfo.objVariablePath, true) == false && varInfo.uiReadTriesFailuresAllowed > 0)
+                        while (ReadValue(out objVariableValue,varInfo.strVariablePath, true) == false && varInfo.uiReadTriesFailuresAllowed > 0)
                         {
                             varInfo.uiReadTriesFailuresAllowed--;
 
@@ -233,7 +233,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
                             else
                             {
                                 // log file: this variable is removed from watching.
-                                BusNavigatorErrorHandlerCD.AddToLogFile(Convert.ToInt32(ControlDeskErrorID.VARIABLE_READ_FAILED), Severity.BN_SEVERITY_ERROR, varInfo.objVariablePath);
+                                BusNavigatorErrorHandlerCD.AddToLogFile(Convert.ToInt32(ControlDeskErrorID.VARIABLE_READ_FAILED), Severity.BN_SEVERITY_ERROR, varInfo.strVariablePath);
                                 // Entries are only flagged during the foreach. Removing them
                                 // inside the loop would invalidate the enumerator, so removal is
                                 // done after the pass.
@@ -267,7 +267,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
                                     // Receivers get the path with all quotes removed. For example,
                                     // "a"/"b" is reported as a/b, which is the form callers passed
                                     // in.
-                                    varInfo.iValueChangedReceiver.OnValueChanged(objVariableValue, varInfo.objVariablePath.Replace("\"",""));
+                                    varInfo.iValueChangedReceiver.OnValueChanged(objVariableValue, varInfo.strVariablePath.Replace("\"",""));
                                 }
                             }
 
@@ -278,7 +278,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
                                     (Convert.ToDouble(objVariableValue) != Convert.ToDouble(varInfo.objVariableValue)))
                                 {
                                     varInfo.objVariableValue = objVariableValue;
-                                    varInfo.iValueChangedReceiver.OnValueChanged(objVariableValue, varInfo.objVariablePath.Replace("\"", ""));
+                                    varInfo.iValueChangedReceiver.OnValueChanged(objVariableValue, varInfo.strVariablePath.Replace("\"", ""));
                                 }
                             }
                         }
@@ -452,7 +452,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
                         // case-insensitively with quotes ignored. The same path watched by
                         // different receivers is kept twice.
                         if (Object.ReferenceEquals(ValueChangedReceiver, vi.iValueChangedReceiver) &&
-                            String.Compare(VariablePath.Replace("\"", ""), vi.objVariablePath.Replace("\"", ""), true) == 0)
+                            String.Compare(VariablePath.Replace("\"", ""), vi.strVariablePath.Replace("\"", ""), true) == 0)
                         {
                             bVariableAlreadyWatched = true;
                             break;
@@ -462,7 +462,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
                     if (bVariableAlreadyWatched == false)
                     {
                         // We 'll try the read 5 times before considering a read as failure.
-                        // Note the uiNumberOfFailuresAllowed value is also initialised to 5. The
+                        // Note the uiReadTriesFailuresAllowed value is also initialised to 5. The
                         // initialisation is done to implement retries.
                         int WatchReadTries = 5;
                         // With 5 tries, the value is 0 only if all 6 reads failed. Any earlier
@@ -501,7 +501,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
                     for (int i = 0; i < m_lstVariableInfo.Count; i++)
                     {
                         if (Object.ReferenceEquals(ValueChangedReceiver, m_lstVariableInfo[i].iValueChangedReceiver) &&
-                            String.Compare(VariablePath, m_lstVariableInfo[i].objVariablePath.Replace("\"", ""), true) == 0)
+                            String.Compare(VariablePath, m_lstVariableInfo[i].strVariablePath.Replace("\"", ""), true) == 0)
                         {
                             m_lstVariableInfo.RemoveAt(i);
                             break;
@@ -1140,7 +1140,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
             string strBoardName = "";
             if (m_iDSPlatformHelper != null)
             {
-                string[] boardNames = { string.Empty };
+                string[] nodeNameArray = { string.Empty };
                 string[] boardTypes = { string.Empty };
 
                 // return variant to get the board names. VT_ARRAY | VT_BSTR
@@ -1156,11 +1156,11 @@ namespace ControlDesk.BusNavigatorInterfacesCD
                 m_iDSPlatformHelper.GetMPBoards(m_strSDFFilePath, ref nodenames, ref boardtypes);
                 if ((nodenames != null) && (boardtypes != null))
                 {
-                    boardNames = (string[])nodenames;
+                    nodeNameArray = (string[])nodenames;
                     boardTypes = (string[])boardtypes;
-                    for (int i = 0; i < boardNames.Length; i++)
+                    for (int i = 0; i < nodeNameArray.Length; i++)
                     {
-                        string strnodename = boardNames[i];
+                        string strnodename = nodeNameArray[i];
                         strnodename = strnodename.ToLower();
 
                         NodeName = NodeName.ToLower();
