@@ -155,7 +155,7 @@ namespace HostExample
                     Console.WriteLine($"platforms: {string.Join(", ", (string[])platforms)}; board: {board}; sampling rate: {rate.ToString(CultureInfo.InvariantCulture)}; running: {platform.IsApplicationRunningOnPlatform(board, sdf)}; animation running: {platform.AnimationIsRunning()}");
                     foreach (string node in application.Boards.Keys)
                     {
-                        Console.WriteLine($"node {node}: board {((IBnMPHelper)valueAccess).GetBoardName(node)}");
+                        Console.WriteLine($"node {node}: board {valueAccess.GetBoardName(node)}");
                     }
                     break;
                 case "ldf" when words.Length >= 2:
