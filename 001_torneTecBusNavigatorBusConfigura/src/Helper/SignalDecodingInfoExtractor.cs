@@ -41,20 +41,17 @@ internal class SignalDecodingInfoExtractor : ISignalDecodingInfoExtractor {
                 // Reads pair.Value as a raw number, so the factor and offset must already be
                 // filled in by ExtractSignalDataIntoDecodingInfo; otherwise they are default
                 // values.
-                var valuePhysical = Convert.ToDouble(pair.Value, NumberFormatInfo.InvariantInfo);
+                var rawValue = Convert.ToDouble(pair.Value, NumberFormatInfo.InvariantInfo);
                 var factor = decodingInfo.MonitoringScalingInfo.Factor;
                 var offset = decodingInfo.MonitoringScalingInfo.Offset;
                 // The decimal round trip removes binary noise. For example raw 3 with factor 0.1
                 // and offset 0 gives 0.30000000000000004 as a double and 0.3 after the cast. A
                 // result beyond decimal range throws OverflowException.
-                double physicalValue = (double)(decimal)(valuePhysical * factor + offset);
+                double physicalValue = (double)(decimal)(rawValue * factor + offset);
                 // The cast drops any fraction toward zero, so 2.9 becomes 2.
-                var valueAtController = (long)valuePhysical;
-                double valuePhysicalInTest = physicalValue;
-                var valueAtControllerInHeap = valueAtController;
-                double heapValuePhysicalInHeap = valuePhysicalInTest;
+                var valueAtController = (long)rawValue;
                 var newValueNamePair = new PhysicalSignalValueNamePair(valName, parent, valueAtController,
-                    valuePhysicalInTest, valueAtControllerInHeap, heapValuePhysicalInHeap);
+                    physicalValue, valueAtController, physicalValue);
                 decodingInfo.ValueNamePairs.Add(newValueNamePair);
             }
         }
