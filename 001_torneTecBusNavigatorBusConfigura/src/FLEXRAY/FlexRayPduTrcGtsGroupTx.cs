@@ -93,12 +93,12 @@ public class FlexRayPduTrcGtsGroupTx : BnNamedObject, IPduTrcGtsGroupTx
 			var value_gtsuserbyte0 = new FlexRayVariable(this, bussystemtype, gtsuserbyte0.VALUE);
 			var dynamicValue_gtsuserbyte0 = new FlexRayVariable(this, bussystemtype, gtsuserbyte0.DYNAMICVALUE);
 			var countdownValue_gtsuserbyte0 = new FlexRayVariable(this, bussystemtype, gtsuserbyte0.COUNTDOWNVALUE);
-			var inspectValue_gtsusreryte0 = new FlexRayVariable(this, bussystemtype, gtsGroup.GTSSENTVALUES.USERBYTE0);
+			var inspectValue_gtsuserbyte0 = new FlexRayVariable(this, bussystemtype, gtsGroup.GTSSENTVALUES.USERBYTE0);
 			UserByte0 = new FlexRayPduTrcGtsItemTx(sourceSwitch_gtsuserbyte0,
 														value_gtsuserbyte0,
 														dynamicValue_gtsuserbyte0,
 														countdownValue_gtsuserbyte0,
-														inspectValue_gtsusreryte0,
+														inspectValue_gtsuserbyte0,
 														gtsuserbyte0.GROUPNAME);
 
 			PDUTRCGTSUSERBYTE1GROUPTX gtsuserbyte1 = gtsGroup.GTSUSERBYTE1;
@@ -106,12 +106,12 @@ public class FlexRayPduTrcGtsGroupTx : BnNamedObject, IPduTrcGtsGroupTx
 			var value_gtsuserbyte1 = new FlexRayVariable(this, bussystemtype, gtsuserbyte1.VALUE);
 			var dynamicValue_gtsuserbyte1 = new FlexRayVariable(this, bussystemtype, gtsuserbyte1.DYNAMICVALUE);
 			var countdownValue_gtsuserbyte1 = new FlexRayVariable(this, bussystemtype, gtsuserbyte1.COUNTDOWNVALUE);
-			var inspectValue_gtsusreryte1 = new FlexRayVariable(this, bussystemtype, gtsGroup.GTSSENTVALUES.USERBYTE1);
+			var inspectValue_gtsuserbyte1 = new FlexRayVariable(this, bussystemtype, gtsGroup.GTSSENTVALUES.USERBYTE1);
 			UserByte1 = new FlexRayPduTrcGtsItemTx(sourceSwitch_gtsuserbyte1,
 														value_gtsuserbyte1,
 														dynamicValue_gtsuserbyte1,
 														countdownValue_gtsuserbyte1,
-														inspectValue_gtsusreryte1,
+														inspectValue_gtsuserbyte1,
 														gtsuserbyte1.GROUPNAME);
 			// These four exist only as sent values, so they stay plain variables with no source
 			// switch or countdown.
