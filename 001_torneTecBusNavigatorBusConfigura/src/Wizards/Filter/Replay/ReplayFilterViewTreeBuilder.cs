@@ -30,7 +30,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
     public ReplayFilterViewTreeBuilder()
     {
       IVisualizationInfoService service = BusNavigatorServiceProvider.GetService<IVisualizationInfoService>();
-      if ((object) service == null)
+      if (service == null)
         return;
       this.visualType = service.IdFormat;
     }
@@ -56,18 +56,18 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
           foreach (ReplayData replayData in replayDatas)
           {
             uint controllerId = replayData.ControllerID;
-            string text = string.Format("Controller {0}", (object) controllerId);
+            string text = string.Format("Controller {0}", controllerId);
             TreeNode node = new TreeNode()
             {
               Text = text,
               Name = text,
               ImageKey = ImageKey.Controller.ToString(),
               SelectedImageKey = ImageKey.Controller.ToString(),
-              Tag = (object) replayData
+              Tag = replayData
             };
             // Child nodes are named "Controller N", so this lookup by the bare number does not
             // match them and a repeated ControllerID is added again.
-            if (!rootNode.Nodes.ContainsKey(controllerId.ToString((IFormatProvider) CultureInfo.InvariantCulture)))
+            if (!rootNode.Nodes.ContainsKey(controllerId.ToString(CultureInfo.InvariantCulture)))
               rootNode.Nodes.Add(node);
             // Frames are added to the node just built, so when a controller node is repeated they
             // go under the new node.
@@ -86,7 +86,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
                 Name = this.GetDisplayName(id.Id)
               };
               treeNode.ImageKey = treeNode.SelectedImageKey = instance;
-              treeNode.Tag = (object) id;
+              treeNode.Tag = id;
               // Duplicates are detected by display text, so two frames with the same ID under one
               // controller keep only the first.
               if (!node.Nodes.ContainsKey(treeNode.Name))
@@ -109,20 +109,20 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
       {
         Name = "BUS",
         Text = "Bus",
-        Tag = (object) InvalidNodeForSelection
+        Tag = InvalidNodeForSelection
       };
       TreeNode node1 = new TreeNode()
       {
         Name = "Events",
         Text = "Events",
-        Tag = (object) InvalidNodeForSelection
+        Tag = InvalidNodeForSelection
       };
       // The Range node is tagged "Range" rather than "Invalid", so it stays selectable.
       TreeNode treeNode2 = new TreeNode()
       {
         Name = FilterNodeType.Range.ToString(),
         Text = FilterNodeType.Range.ToString(),
-        Tag = (object) "Range"
+        Tag = "Range"
       };
       node1.Nodes.AddRange(new TreeNode[1]
       {
@@ -132,7 +132,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
       {
         Name = "Nodes",
         Text = "Nodes",
-        Tag = (object) InvalidNodeForSelection
+        Tag = InvalidNodeForSelection
       };
       treeNode1.Nodes.Add(node1);
       treeNode1.Nodes.Add(treeNode3);
@@ -160,7 +160,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
     /// <summary>
     /// Hex mode prints without padding, e.g. 291 becomes "0x123"; otherwise it is shown as decimal.
     /// </summary>
-    private string GetDisplayName(int id) => string.Format(this.visualType == VisualType.Hex ? "0x{0:X}" : "{0}", (object) id);
+    private string GetDisplayName(int id) => string.Format(this.visualType == VisualType.Hex ? "0x{0:X}" : "{0}", id);
 
     private enum ImageKey
     {
