@@ -71,22 +71,22 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
               rootNode.Nodes.Add(node);
             // Frames are added to the node just built, so when a controller node is repeated they
             // go under the new node.
-            foreach (FrameData id in replayData.IDs)
+            foreach (FrameData frame in replayData.IDs)
             {
               // Direction 1 means TX and 0 means RX; any other value falls back to the combined
               // RX/TX icon.
-              string instance = ImageKey.CANStaticRXTXFrameInstance.ToString();
-              if (id.Direction == 1)
-                instance = ImageKey.CANStaticTXFrameInstance.ToString();
-              else if (id.Direction == 0)
-                instance = ImageKey.CANStaticRXFrameInstance.ToString();
+              string frameImageKey = ImageKey.CANStaticRXTXFrameInstance.ToString();
+              if (frame.Direction == 1)
+                frameImageKey = ImageKey.CANStaticTXFrameInstance.ToString();
+              else if (frame.Direction == 0)
+                frameImageKey = ImageKey.CANStaticRXFrameInstance.ToString();
               TreeNode treeNode = new TreeNode()
               {
-                Text = this.GetDisplayName(id.Id),
-                Name = this.GetDisplayName(id.Id)
+                Text = this.GetDisplayName(frame.Id),
+                Name = this.GetDisplayName(frame.Id)
               };
-              treeNode.ImageKey = treeNode.SelectedImageKey = instance;
-              treeNode.Tag = id;
+              treeNode.ImageKey = treeNode.SelectedImageKey = frameImageKey;
+              treeNode.Tag = frame;
               // Duplicates are detected by display text, so two frames with the same ID under one
               // controller keep only the first.
               if (!node.Nodes.ContainsKey(treeNode.Name))
@@ -105,39 +105,39 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
     private TreeNode BuildRootNode(TreeView treeView)
     {
       // The "Invalid" tag marks structural nodes that must not count as a filter selection.
-      TreeNode treeNode1 = new TreeNode()
+      TreeNode systemNode = new TreeNode()
       {
         Name = "BUS",
         Text = "Bus",
         Tag = InvalidNodeForSelection
       };
-      TreeNode node1 = new TreeNode()
+      TreeNode eventsNode = new TreeNode()
       {
         Name = "Events",
         Text = "Events",
         Tag = InvalidNodeForSelection
       };
       // The Range node is tagged "Range" rather than "Invalid", so it stays selectable.
-      TreeNode treeNode2 = new TreeNode()
+      TreeNode rangeNode = new TreeNode()
       {
         Name = FilterNodeType.Range.ToString(),
         Text = FilterNodeType.Range.ToString(),
         Tag = "Range"
       };
-      node1.Nodes.AddRange(new TreeNode[1]
+      eventsNode.Nodes.AddRange(new TreeNode[1]
       {
-        treeNode2
+        rangeNode
       });
-      TreeNode treeNode3 = new TreeNode()
+      TreeNode networkNode = new TreeNode()
       {
         Name = "Nodes",
         Text = "Nodes",
         Tag = InvalidNodeForSelection
       };
-      treeNode1.Nodes.Add(node1);
-      treeNode1.Nodes.Add(treeNode3);
-      treeView.Nodes.Add(treeNode1);
-      return treeNode3;
+      systemNode.Nodes.Add(eventsNode);
+      systemNode.Nodes.Add(networkNode);
+      treeView.Nodes.Add(systemNode);
+      return networkNode;
     }
 
     /// <summary>
