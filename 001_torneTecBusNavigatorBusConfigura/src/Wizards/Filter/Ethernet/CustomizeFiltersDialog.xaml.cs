@@ -39,7 +39,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
       this.viewModel.FilterChanged += new FilterChangedEvent(this.ViewModelOnFilterChanged);
       this.viewModel.SaveRequested += new SaveRequestedEvent(this.ViewModelOnSaveRequested);
       this.viewModel.PropertyChanged += new PropertyChangedEventHandler(this.ViewModelOnPropertyChanged);
-      this.DataContext = (object) this.viewModel;
+      this.DataContext = this.viewModel;
       // Lets the expression control request BPF validation from the view model.
       this.TextBoxValue.ValidateFilterFunc = new Func<string>(this.viewModel.ValidateFilter);
       this.Loaded += new RoutedEventHandler(this.OnLoaded);
@@ -53,12 +53,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
     /// </summary>
     private CustomFiltersViewModel GetCustomFiltersViewModel()
     {
-      CustomFiltersViewModel getCustomFiltersViewModel = new CustomFiltersViewModel((CustomFiltersModel) null);
+      CustomFiltersViewModel customFiltersViewModel = new CustomFiltersViewModel(null);
       // Clear runs after construction so that nothing the constructor may have added is kept.
-      getCustomFiltersViewModel.Elements.Clear();
-      foreach (FilterItemViewModel customFilter in this.viewModel.Filters.Where<FilterItemViewModel>((Func<FilterItemViewModel, bool>) (item => item.Category == Properties.Resources.CaptureFilterUserdefinedFiltersCategory)))
-        getCustomFiltersViewModel.Elements.Add(customFilter);
-      return getCustomFiltersViewModel;
+      customFiltersViewModel.Elements.Clear();
+      foreach (FilterItemViewModel customFilter in this.viewModel.Filters.Where(item => item.Category == Properties.Resources.CaptureFilterUserdefinedFiltersCategory))
+        customFiltersViewModel.Elements.Add(customFilter);
+      return customFiltersViewModel;
     }
 
     /// <summary>
@@ -68,7 +68,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
     {
       if (ServiceAccess.GetService<IOwnerWindowProvider>() == null)
         return;
-      WindowInteropHelper windowInteropHelper = new WindowInteropHelper((Window) this);
+      WindowInteropHelper windowInteropHelper = new WindowInteropHelper(this);
       if (!(handle != IntPtr.Zero))
         return;
       windowInteropHelper.Owner = handle;
@@ -80,12 +80,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
       this.viewModel.UpdateSelectedItem();
       CustomFiltersModel customFilters = new CustomFiltersModel();
       CustomFiltersViewModel filtersViewModel = this.GetCustomFiltersViewModel();
-      ObservableCollection<CustomFilterModel> customFilters1 = new ObservableCollection<CustomFilterModel>();
+      ObservableCollection<CustomFilterModel> filterModels = new ObservableCollection<CustomFilterModel>();
       foreach (FilterItemViewModel element in filtersViewModel.Elements)
-        customFilters1.Add(new CustomFilterModel(element.Name, element.Value));
+        filterModels.Add(new CustomFilterModel(element.Name, element.Value));
       // Returns a new model built from copies of name and value, not the view-model items
       // themselves.
-      customFilters.CopyFrom(customFilters1);
+      customFilters.CopyFrom(filterModels);
       return customFilters;
     }
 
@@ -95,7 +95,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
     /// </summary>
     private void OnUnloaded(object sender, RoutedEventArgs e)
     {
-      DialogUtilities.RemoveWindowFromStack((Window) this);
+      DialogUtilities.RemoveWindowFromStack(this);
       if (this.viewModel == null)
         return;
       this.viewModel.FiltersChanged -= new FiltersChangedEvent(this.ViewModelOnFiltersChanged);
@@ -117,8 +117,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
 
     private void OnLoaded(object sender, RoutedEventArgs e)
     {
-      DialogUtilities.SetDialogSetting((Window) this);
-      DialogUtilities.AddWindowToStack((Window) this);
+      DialogUtilities.SetDialogSetting(this);
+      DialogUtilities.AddWindowToStack(this);
     }
 
     private void ViewModelOnFilterChanged(object sender, FilterChangedEventArgs e)
@@ -166,6 +166,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
     /// <summary>
     /// The window handle is narrowed to 32 bits for the help call.
     /// </summary>
-    private void HelpExecuted() => BusNavigatorServiceProvider.GetService<IErrorMessageService>().ShowHelp(new WindowInteropHelper((Window) this).Handle.ToInt32(), Convert.ToInt32((object) CommonHelpID.Help_ID_2019));
+    private void HelpExecuted() => BusNavigatorServiceProvider.GetService<IErrorMessageService>().ShowHelp(new WindowInteropHelper(this).Handle.ToInt32(), Convert.ToInt32(CommonHelpID.Help_ID_2019));
   }
 }
