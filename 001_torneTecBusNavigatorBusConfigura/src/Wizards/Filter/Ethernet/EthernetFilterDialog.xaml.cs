@@ -53,9 +53,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
       // without validation being set up.
       this.FilterName = this.filterModel.FilterName;
       this.Expression = this.filterModel.Expression;
-      this.DataErrorSupport = new DataErrorSupport((object) this);
-      this.DataErrorSupport.AddValidationRule<string>((Expression<Func<string>>) (() => this.FilterName), new ValidationRuleDelegate(this.ValidateName));
-      this.DataErrorSupport.AddValidationRule<string>((Expression<Func<string>>) (() => this.Expression), new ValidationRuleDelegate(this.ValidateFilter));
+      this.DataErrorSupport = new DataErrorSupport(this);
+      this.DataErrorSupport.AddValidationRule(() => this.FilterName, this.ValidateName);
+      this.DataErrorSupport.AddValidationRule(() => this.Expression, this.ValidateFilter);
     }
 
     /// <summary>
@@ -129,13 +129,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
       {
         string errorMessage;
         // FilterName must not be null here, because Trim is called on it.
-        bool validName = NameValidator.IsValidName(this.FilterName.Trim(), (object) this.Model.Filter as IBnUniqueNamedObject, out errorMessage);
+        bool validName = NameValidator.IsValidName(this.FilterName.Trim(), this.Model.Filter as IBnUniqueNamedObject, out errorMessage);
         this.NameError = errorMessage;
         return validName;
       }
     }
 
-    public bool CheckName(out string errorMessage) => NameValidator.IsValidName(this.FilterName.Trim(), (object) this.Model.Filter as IBnUniqueNamedObject, out errorMessage);
+    public bool CheckName(out string errorMessage) => NameValidator.IsValidName(this.FilterName.Trim(), this.Model.Filter as IBnUniqueNamedObject, out errorMessage);
 
     public bool IsValidExpression => this.isHarmlessFilterExpression;
 
@@ -188,7 +188,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
     public bool ValidateForm()
     {
       string errorMessage;
-      if (NameValidator.IsValidName(this.FilterName.Trim(), (object) this.Model.Filter as IBnUniqueNamedObject, out errorMessage))
+      if (NameValidator.IsValidName(this.FilterName.Trim(), this.Model.Filter as IBnUniqueNamedObject, out errorMessage))
         return true;
       BusNavigatorServiceProvider.GetService<IErrorMessageService>().ShowError(2058, DialogFormat.MessageWindow, this.FilterName.Trim(), errorMessage);
       return false;
@@ -201,7 +201,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
       PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
       if (propertyChanged == null)
         return;
-      propertyChanged((object) this, new PropertyChangedEventArgs(name));
+      propertyChanged(this, new PropertyChangedEventArgs(name));
     }
 
     /// <summary>
