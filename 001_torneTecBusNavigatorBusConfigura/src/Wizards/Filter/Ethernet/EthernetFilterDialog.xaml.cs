@@ -42,7 +42,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
 
     string IDataErrorInfo.this[string memberName] => this.DataErrorSupport == null ? string.Empty : this.DataErrorSupport[memberName];
 
-    private bool isHarmlessFilterExpression = true;
+    private bool isValidFilterExpression = true;
 
     public BpfSyntaxCheck SyntaxCheck { get; } = new BpfSyntaxCheck();
 
@@ -94,7 +94,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
       Cursor current = Cursor.Current;
       Cursor.Current = Cursors.WaitCursor;
       // Reset before each check so a previous failure does not keep the buttons disabled.
-      this.isHarmlessFilterExpression = true;
+      this.isValidFilterExpression = true;
       if (!string.IsNullOrWhiteSpace(this.Expression))
       {
         try
@@ -106,7 +106,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
         catch (ArgumentException ex)
         {
           filter = ex.Message;
-          this.isHarmlessFilterExpression = false;
+          this.isValidFilterExpression = false;
         }
         finally
         {
@@ -137,7 +137,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
 
     public bool CheckName(out string errorMessage) => NameValidator.IsValidName(this.FilterName.Trim(), this.Model.Filter as IBnUniqueNamedObject, out errorMessage);
 
-    public bool IsValidExpression => this.isHarmlessFilterExpression;
+    public bool IsValidExpression => this.isValidFilterExpression;
 
     /// <summary>
     /// Apply needs an actual change against the model plus a valid name and expression; OK needs
@@ -145,7 +145,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
     /// </summary>
     public bool IsApplyEnabled => (this.FilterName != this.Model.FilterName || this.Expression != this.Model.Expression) && this.IsValidName && this.IsValidExpression;
 
-    public bool IsOkEnabled => this.IsValidName && this.isHarmlessFilterExpression;
+    public bool IsOkEnabled => this.IsValidName && this.isValidFilterExpression;
 
     public IEthernetFilterModel Model => this.filterModel;
 

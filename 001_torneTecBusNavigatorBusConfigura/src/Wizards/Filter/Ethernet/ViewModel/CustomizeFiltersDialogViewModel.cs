@@ -49,7 +49,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
         /// Starts false, so until ValidateFilter runs once, IsValidExpression is false and Apply,
         /// Copy, Add, Import and OK stay disabled.
         /// </summary>
-        private bool isHarmlessFilterExpression;
+        private bool isValidFilterExpression;
         private string filterName;
         private string filterValue;
         private readonly CustomFiltersViewModel customFiltersViewModel;
@@ -568,7 +568,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             // Optimistic default: an empty or whitespace-only expression is valid without
             // compiling, and only an ArgumentException from Compile marks it invalid.
-            this.isHarmlessFilterExpression = true;
+            this.isValidFilterExpression = true;
 
             if (!string.IsNullOrWhiteSpace(this.FilterValue))
             {
@@ -581,7 +581,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
                 catch (ArgumentException ex)
                 {
                     validationResult = ex.Message;
-                    this.isHarmlessFilterExpression = false;
+                    this.isValidFilterExpression = false;
                 }
                 finally
                 {
@@ -612,7 +612,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
             return validationResult;
         }
 
-        public bool IsValidExpression => this.isHarmlessFilterExpression;
+        public bool IsValidExpression => this.isValidFilterExpression;
 
         //A filter name is valid if it isn't currently used under another filter's name.
         //In the case where no filter is currently selected, validity is equivalent to whether there's a currently entered string.
