@@ -78,10 +78,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
 
     public string ValidateFilter(object objectInstance, string memberName)
     {
-      string filter = string.Empty;
+      string validationResult = string.Empty;
       if (memberName == "Expression")
-        filter = this.ValidateFilter();
-      return filter;
+        validationResult = this.ValidateFilter();
+      return validationResult;
     }
 
     /// <summary>
@@ -90,7 +90,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
     /// </summary>
     public string ValidateFilter()
     {
-      string filter = string.Empty;
+      string validationResult = string.Empty;
       Cursor current = Cursor.Current;
       Cursor.Current = Cursors.WaitCursor;
       // Reset before each check so a previous failure does not keep the buttons disabled.
@@ -101,11 +101,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
         {
           // A non-empty string returned by Compile is passed to the caller in place of an error
           // text, but it does not mark the expression as invalid.
-          filter = this.SyntaxCheck.Compile(this.Expression);
+          validationResult = this.SyntaxCheck.Compile(this.Expression);
         }
         catch (ArgumentException ex)
         {
-          filter = ex.Message;
+          validationResult = ex.Message;
           this.isValidFilterExpression = false;
         }
         finally
@@ -116,7 +116,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
       else
         Cursor.Current = current;
       this.InvalidateButtons();
-      return filter;
+      return validationResult;
     }
 
     /// <summary>
