@@ -279,8 +279,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards
         {
             // WM_HELP is sent when the user presses F1 or uses the caption help button; it is
             // answered here instead of being passed to the base handler.
-            const int wmHelp = 0x0053;
-            if (m.Msg != wmHelp)
+            if (m.Msg != (int)WindowMessageType.Help)
             {
                 base.WndProc(ref m);
 

@@ -575,7 +575,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
         protected override void WndProc(ref Message m)
         {
             // WM_HELP
-            if (m.Msg == 0x0053)
+            if (m.Msg == (int)WindowMessageType.Help)
             {
                 m.Result = IntPtr.Zero;
                 BusNavigatorServiceProvider.GetService<IErrorMessageService>().ShowHelp((int)(this.Handle), Convert.ToInt32(CommonHelpID.ConfigLimitsInvalid));
