@@ -334,7 +334,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
         {
             // The cast is applied to the result of GetParent<IBusConfiguration>(). Without an
             // enclosing configuration the call returns null.
-            IBusConfiguration busConfiguration = (IBusConfiguration)this.GetParent<IBusConfiguration>();
+            IBusConfiguration busConfiguration = this.GetParent<IBusConfiguration>();
             return ((IBusConfigurationInternal)busConfiguration)?.OnTXViewVisibleChange(this);
         }
 
@@ -353,7 +353,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
         public void LocateConsumer()
         {
             // Does nothing when no IBusConfigurationInternal parent is found.
-            IBusConfigurationInternal busConfiguration = (IBusConfigurationInternal)this.GetParent<IBusConfigurationInternal>();
+            IBusConfigurationInternal busConfiguration = this.GetParent<IBusConfigurationInternal>();
             busConfiguration?.OnLocateConsumer(this);
         }
         public int? SwitchCode { get; set; }
