@@ -93,11 +93,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
             }
 
             this.PhysicalSignals = new PhysicalSignals(this);
-            foreach (INCLUDEDSIGNALTYPE1 includedSigal in includedpdutype2.INCLUDEDSIGNALS)
+            foreach (INCLUDEDSIGNALTYPE1 includedSignal in includedpdutype2.INCLUDEDSIGNALS)
             {
                 // Each signal receives the enclosing PDU entry, not just the signal entry, so it
                 // can read data from the PDU it belongs to.
-                IFlexRayPhysicalSignal signal = new FlexRayPhysicalSignal(this, bussystemtype, variation, includedpdutype2, includedSigal);
+                IFlexRayPhysicalSignal signal = new FlexRayPhysicalSignal(this, bussystemtype, variation, includedpdutype2, includedSignal);
                 (this.PhysicalSignals as PhysicalSignals).Add(signal);
             }
 
