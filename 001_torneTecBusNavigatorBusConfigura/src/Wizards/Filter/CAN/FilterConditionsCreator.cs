@@ -73,7 +73,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
                     // For bus-manager messages the ID and format come from the parent frame, not
                     // from the message itself.
                     filterCondition.FrameId = (int)((IBmFrame)bmMessageObject.Parent).ID;
-                    filterCondition.CommunicationClusterName = ((IBnNamedObject)bmMessageObject.GetParent<ICommunicationMatrix>()).Name;
+                    filterCondition.CommunicationClusterName = bmMessageObject.GetParent<ICommunicationMatrix>().Name;
                     filterCondition.NetworkNodeName = viewModelRow.NetworkNodeName;
                     filterCondition.MessageFormat = ((IBmFrame)bmMessageObject.Parent).CanMessageFormat;
                     filterCondition.ControllerIDs.Add(bmMessageObject.GetParent<IController>().UniqueID);
@@ -82,7 +82,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
                 {
                     IMessage currentMessage = (IMessage)viewModelRow.FilterItemObject;
                     filterCondition.FrameId = currentMessage.ID;
-                    filterCondition.CommunicationClusterName = ((IBnNamedObject)currentMessage.GetParent<ICommunicationMatrix>()).Name;
+                    filterCondition.CommunicationClusterName = currentMessage.GetParent<ICommunicationMatrix>().Name;
                     filterCondition.NetworkNodeName = viewModelRow.NetworkNodeName;
                     // Messages that are not CAN, such as LIN, get the -1 format sentinel.
                     filterCondition.MessageFormat = (viewModelRow.FilterItemObject is ICanMessage canMessage) ? canMessage.MessageFormat : (MessageFormat)(-1);
@@ -121,8 +121,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
             if (!viewModelRow.HasError && viewModelRow.FilterItemObject is INetworkNode)
             {
                 INetworkNode currentNetworkNode = (INetworkNode)viewModelRow.FilterItemObject;
-                filterCondition.CommunicationClusterName = ((IBnNamedObject)currentNetworkNode.GetParent<ICommunicationMatrix>()).Name;
-                filterCondition.NetworkNodeName = ((IBnNamedObject)currentNetworkNode).Name;
+                filterCondition.CommunicationClusterName = currentNetworkNode.GetParent<ICommunicationMatrix>().Name;
+                filterCondition.NetworkNodeName = currentNetworkNode.Name;
                 filterCondition.ControllerIDs.Add(currentNetworkNode.GetParent<IController>().UniqueID);
             }
             else
