@@ -38,7 +38,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
                         filterConditions.Add(this.CreateRangeFilterCondition(row));
                         break;
                     case Data.Model.UserObjects.Enums.FilterConditionType.NetworkNode:
-                        filterConditions.Add(this.CreateNetwokNodeFilterCondition(row));
+                        filterConditions.Add(this.CreateNetworkNodeFilterCondition(row));
                         break;
                     case Data.Model.UserObjects.Enums.FilterConditionType.Message:
                         filterConditions.Add(this.CreateMessageFilterCondition(row));
@@ -105,7 +105,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
         /// Same split as for messages: a valid row with a bound network node uses the model, any
         /// other row uses its own text.
         /// </summary>
-        private IFilterCondition CreateNetwokNodeFilterCondition(ViewModelRow viewModelRow)
+        private IFilterCondition CreateNetworkNodeFilterCondition(ViewModelRow viewModelRow)
         {
             FilterCondition filterCondition = new FilterCondition(this.monitoringFilter)
             {
