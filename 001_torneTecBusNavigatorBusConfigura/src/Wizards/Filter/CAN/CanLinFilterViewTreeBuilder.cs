@@ -159,8 +159,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
                 newControllerNode = this.BuildNode(controller.Name, ImageKey.Controller.ToString(), rootNode, InvalidNodeForSelection);
             }
 
-            var communicationMatricies = controller.CommunicationMatrices.Count;
-            for (int i = 0; i < communicationMatricies; i++)
+            var matrixCount = controller.CommunicationMatrices.Count;
+            for (int i = 0; i < matrixCount; i++)
             {
                 var networkNodes = controller.CommunicationMatrices.Item(i).NetworkNodes;
                 if (networkNodes is not null)
