@@ -459,12 +459,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
         /// </summary>
         private void OndgvFilterSettingsDragDrop(object sender, DragEventArgs e)
         {
-            var tempObj = e.Data.GetFormats();
+            var formats = e.Data.GetFormats();
             GetGridHitDetails(e);
 
             // Uses the first format offered by the drag data, which is the node Tag passed to
             // DoDragDrop.
-            DoDragging(e.Data.GetData(tempObj[0]), e);
+            DoDragging(e.Data.GetData(formats[0]), e);
 
             // Drops do not change selection by themselves, so the Delete button state is
             // recalculated here.
@@ -1260,14 +1260,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
         /// <param name="monitoringFilter">Instance of Monitoring filter.</param>
         private void ReCreateFilterWindow(IMonitoringFilter monitoringFilter)
         {
-            var filterConditions = monitoringFilter.FilterConditions.Count;
+            var conditionCount = monitoringFilter.FilterConditions.Count;
 
             if (monitoringFilter.FilterConditions.Count > 0)
             {
                 // adding non row, to avoid null reference of e in dgvfiltersettings rowenter
-                dgvFilterSettings.Rows.Add(filterConditions);
+                dgvFilterSettings.Rows.Add(conditionCount);
 
-                for (var i = 0; i < filterConditions; i++)
+                for (var i = 0; i < conditionCount; i++)
                 {
                     currentGridRowFilled = i;
                     // Direction and filter type cells are unlocked here, because those columns are
@@ -1632,9 +1632,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
             }
             else
             {
-                if (e.Control is DataGridViewTextBoxEditingControl textbox1)
+                if (e.Control is DataGridViewTextBoxEditingControl textBoxControl)
                 {
-                    editingTextControlValue = textbox1.Text;
+                    editingTextControlValue = textBoxControl.Text;
 
                     if (textBox != null)
                     {
