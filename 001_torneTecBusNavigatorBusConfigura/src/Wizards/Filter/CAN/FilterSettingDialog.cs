@@ -202,7 +202,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
             ColumnFormat.Visible = false;
         }
 
-        private void OnDoDrop(object nodeType, DragEventArgs e)
+        private void OnDoDrop(object droppedObject, DragEventArgs e)
         {
             // The drop position arrives in screen coordinates and must be converted to grid client
             // coordinates before hit testing.
@@ -217,19 +217,19 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
                 dropIndex = (dataGridFilterSettings.RowCount - 1);
             }
 
-            if (nodeType is IMessage)
+            if (droppedObject is IMessage)
             {
-                DoConcreteDrop(nodeType, e, dropIndex);
+                DoConcreteDrop(droppedObject, e, dropIndex);
             }
-            else if (nodeType is INetworkNode)
+            else if (droppedObject is INetworkNode)
             {
-                DoConcreteDrop(nodeType, e, dropIndex);
+                DoConcreteDrop(droppedObject, e, dropIndex);
             }
-            else if (nodeType is IFrame)
+            else if (droppedObject is IFrame)
             {
-                DoConcreteDrop(nodeType, e, dropIndex);
+                DoConcreteDrop(droppedObject, e, dropIndex);
             }
-            else if (nodeType.ToString() == "Range")
+            else if (droppedObject.ToString() == "Range")
             {
                 DoRangeDrop(e, dropIndex);
             }
@@ -241,13 +241,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
             ReSelectRow(dropIndex);
         }
 
-        private void DoConcreteDrop(object nodeType, DragEventArgs e, int droppedRowIndex)
+        private void DoConcreteDrop(object droppedObject, DragEventArgs e, int droppedRowIndex)
         {
             // DragEnter always sets the effect to All, so this check passes for drops that started
             // in this grid's drag flow.
             if (e.Effect == DragDropEffects.All)
             {
-                var message = nodeType as IMessage;
+                var message = droppedObject as IMessage;
                 if (message != null)
                 {
                     // this is a drag from drag source MessageNode(s)
@@ -255,7 +255,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
                 }
                 else
                 {
-                    var networkNode = nodeType as INetworkNode;
+                    var networkNode = droppedObject as INetworkNode;
                     if (networkNode != null)
                     {
                         // this is a drag from drag source network node

@@ -380,20 +380,20 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
         /// Does the drag and drop operation only if 
         /// the Type of Dragging Item is ReplayData or FrameData Or Range
         /// </summary>
-        /// <param name="nodetype">Dragging Node Type.</param>
+        /// <param name="droppedObject">Dragging Node Type.</param>
         /// <param name="e">Drag Event args.</param>
-        private void DoDragging(object nodetype, DragEventArgs e)
+        private void DoDragging(object droppedObject, DragEventArgs e)
         {
             // Range nodes carry the text "Range" as their drag payload instead of a data object.
-            if (nodetype.ToString() == "Range")
+            if (droppedObject.ToString() == "Range")
             {
                 DoRangeDragging();
             }
-            else if (nodetype is ReplayData replayData)
+            else if (droppedObject is ReplayData replayData)
             {
                 DoReplayDataDragging(replayData, e);
             }
-            else if (nodetype is FrameData frameData)
+            else if (droppedObject is FrameData frameData)
             {
                 DoFrameDataDragging(frameData, e);
             }
