@@ -883,7 +883,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
             {
                 // 2147483647 is the largest int. AddRangeCondition takes int values, so
                 // "0-0x7FFFFFFF" is accepted and "0-0x80000000" is rejected.
-                if (GetUIntValue(identifierStrings[1]) > Convert.ToUInt32(2147483647))
+                if (GetUIntValue(identifierStrings[1]) > (uint)int.MaxValue)
                 {
                     if (rowLevelValidations.ContainsKey(rowIndex))
                     {
