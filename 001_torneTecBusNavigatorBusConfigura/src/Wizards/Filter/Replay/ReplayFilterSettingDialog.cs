@@ -1648,7 +1648,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
             // The row selection is cleared while a cell is being edited.
             if (sender is DataGridView dataGridView && dataGridView.SelectedRows.Count > 0)
             {
-                ((DataGridView) sender).SelectedRows[0].Selected = false;
+                dataGridView.SelectedRows[0].Selected = false;
             }
         }
 
