@@ -31,10 +31,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Helper
             var obj = filterSupport as IBnObject;
             if (obj is not null)
             {
-                var converter = obj.GetParent<IHardwareInternal>();
-                if (converter != null)
+                var hardware = obj.GetParent<IHardwareInternal>();
+                if (hardware != null)
                 {
-                    var protocol = converter.HardwareType;
+                    var protocol = hardware.HardwareType;
                     return filterSupport.CreateFilter(protocol);
                 }
             }
