@@ -337,9 +337,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards
 
         private void SetLogfileFullPath(string fullPath)
         {
-            var logFileExtensionChanged = model.LogFileFullPath.Equals(fullPath, StringComparison.OrdinalIgnoreCase) == false;
+            var logFilePathChanged = model.LogFileFullPath.Equals(fullPath, StringComparison.OrdinalIgnoreCase) == false;
 
-            if (logFileExtensionChanged)
+            if (logFilePathChanged)
             {
                 model.LogFileFullPath = fullPath;
                 var fileExtension = GetLogFileExtension(model.LogFileFullPath);
