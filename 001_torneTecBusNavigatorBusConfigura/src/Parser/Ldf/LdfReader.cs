@@ -42,41 +42,41 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
             try
             {
                 this.parser.Parse(_fileName);
-                DisonnectEvents();
+                DisconnectEvents();
             }
 			catch (Exception ex)
 			{
                 // Any exception from the parser or from a handler ends up here, is written to the
                 // log view as a "bus document not parsed" error, and is not rethrown.
                 BusNavigatorServiceProvider.GetService<IErrorMessageService>().AddToLogView(Convert.ToInt32(CommonError.BusDocumentNotParsed), Severity.Error, ex.Message);
-                DisonnectEvents();
+                DisconnectEvents();
 			}
         }
 
         private void ConnectEvents()
         {
-			this.parser.OnChannelName += new LDFHandler.ChannelNameEventHandler(this.test_OnChannelName);
-            this.parser.OnDescriptionFile += new LDFHandler.DescriptionFileEventHandler(this.test_OnDescriptionFile);
-            this.parser.OnDiagFramesList += new LDFHandler.DiagFramesListEventHandler(this.test_OnDiagFramesList);
-            this.parser.OnDiagnosticSignals += new LDFHandler.DiagnosticSignalsEventHandler(this.test_OnDiagnosticSignals);
-            this.parser.OnDynamicFramesEntries += new LDFHandler.DynamicFramesEntriesEventHandler(this.test_OnDynamicFramesEntries);
-            this.parser.OnError += new LDFHandler.ErrorEventHandler(this.test_OnError);
-            this.parser.OnEvtTrigFrmEntries += new LDFHandler.EvtTrigFrmEntriesEventHandler(this.test_OnEvtTrigFrmEntries);
-            this.parser.OnFrameEntries += new LDFHandler.FrameEntriesEventHandler(this.test_OnFrameEntries);
-            this.parser.OnLangVersion += new LDFHandler.LangVersionEventHandler(this.test_OnLangVersion);
-            this.parser.OnNodeAttributes += new LDFHandler.NodeAttributesEventHandler(this.test_OnNodeAttributes);
-            this.parser.OnNodeComposition += new LDFHandler.NodeCompositionEventHandler(this.test_OnNodeComposition);
-            this.parser.OnNodeDiagAddrEntries += new LDFHandler.NodeDiagAddrEntriesEventHandler(this.test_OnNodeDiagAddrEntries);
-            this.parser.OnNodeMaster += new LDFHandler.NodeMasterEventHandler(this.test_OnNodeMaster);
-            this.parser.OnNodeSlaves += new LDFHandler.NodeSlavesEventHandler(this.test_OnNodeSlaves);
-            this.parser.OnProtVersion += new LDFHandler.ProtVersionEventHandler(this.test_OnProtVersion);
-            this.parser.OnScheduleTableLists += new LDFHandler.ScheduleTableListsEventHandler(this.test_OnScheduleTableLists);
-            this.parser.OnSignalEncodingLists += new LDFHandler.SignalEncodingListsEventHandler(this.test_OnSignalEncodingLists);
-            this.parser.OnSignalEntries += new LDFHandler.SignalEntriesEventHandler(this.test_OnSignalEntries);
-            this.parser.OnSignalGroupLists += new LDFHandler.SignalGroupListsEventHandler(this.test_OnSignalGroupLists);
-            this.parser.OnSignalRepresentationEntries += new LDFHandler.SignalRepresentationEntriesEventHandler(this.test_OnSignalRepresentationEntries);
-            this.parser.OnSpeed += new LDFHandler.SpeedEventHandler(this.test_OnSpeed);
-            this.parser.OnSporadicFramesEntries += new LDFHandler.SporadicFramesEntriesEventHandler(this.test_OnSporadicFramesEntries);
+			this.parser.OnChannelName += new LDFHandler.ChannelNameEventHandler(this.parser_OnChannelName);
+            this.parser.OnDescriptionFile += new LDFHandler.DescriptionFileEventHandler(this.parser_OnDescriptionFile);
+            this.parser.OnDiagFramesList += new LDFHandler.DiagFramesListEventHandler(this.parser_OnDiagFramesList);
+            this.parser.OnDiagnosticSignals += new LDFHandler.DiagnosticSignalsEventHandler(this.parser_OnDiagnosticSignals);
+            this.parser.OnDynamicFramesEntries += new LDFHandler.DynamicFramesEntriesEventHandler(this.parser_OnDynamicFramesEntries);
+            this.parser.OnError += new LDFHandler.ErrorEventHandler(this.parser_OnError);
+            this.parser.OnEvtTrigFrmEntries += new LDFHandler.EvtTrigFrmEntriesEventHandler(this.parser_OnEvtTrigFrmEntries);
+            this.parser.OnFrameEntries += new LDFHandler.FrameEntriesEventHandler(this.parser_OnFrameEntries);
+            this.parser.OnLangVersion += new LDFHandler.LangVersionEventHandler(this.parser_OnLangVersion);
+            this.parser.OnNodeAttributes += new LDFHandler.NodeAttributesEventHandler(this.parser_OnNodeAttributes);
+            this.parser.OnNodeComposition += new LDFHandler.NodeCompositionEventHandler(this.parser_OnNodeComposition);
+            this.parser.OnNodeDiagAddrEntries += new LDFHandler.NodeDiagAddrEntriesEventHandler(this.parser_OnNodeDiagAddrEntries);
+            this.parser.OnNodeMaster += new LDFHandler.NodeMasterEventHandler(this.parser_OnNodeMaster);
+            this.parser.OnNodeSlaves += new LDFHandler.NodeSlavesEventHandler(this.parser_OnNodeSlaves);
+            this.parser.OnProtVersion += new LDFHandler.ProtVersionEventHandler(this.parser_OnProtVersion);
+            this.parser.OnScheduleTableLists += new LDFHandler.ScheduleTableListsEventHandler(this.parser_OnScheduleTableLists);
+            this.parser.OnSignalEncodingLists += new LDFHandler.SignalEncodingListsEventHandler(this.parser_OnSignalEncodingLists);
+            this.parser.OnSignalEntries += new LDFHandler.SignalEntriesEventHandler(this.parser_OnSignalEntries);
+            this.parser.OnSignalGroupLists += new LDFHandler.SignalGroupListsEventHandler(this.parser_OnSignalGroupLists);
+            this.parser.OnSignalRepresentationEntries += new LDFHandler.SignalRepresentationEntriesEventHandler(this.parser_OnSignalRepresentationEntries);
+            this.parser.OnSpeed += new LDFHandler.SpeedEventHandler(this.parser_OnSpeed);
+            this.parser.OnSporadicFramesEntries += new LDFHandler.SporadicFramesEntriesEventHandler(this.parser_OnSporadicFramesEntries);
         }
 
         /// <summary>
@@ -84,30 +84,30 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
         /// subscribes each handler exactly once. Removing with a freshly created delegate works
         /// because delegate equality compares target and method, not instance.
         /// </summary>
-        private void DisonnectEvents()
+        private void DisconnectEvents()
         {
-            this.parser.OnChannelName -= new LDFHandler.ChannelNameEventHandler(this.test_OnChannelName);
-            this.parser.OnDescriptionFile -= new LDFHandler.DescriptionFileEventHandler(this.test_OnDescriptionFile);
-            this.parser.OnDiagFramesList -= new LDFHandler.DiagFramesListEventHandler(this.test_OnDiagFramesList);
-            this.parser.OnDiagnosticSignals -= new LDFHandler.DiagnosticSignalsEventHandler(this.test_OnDiagnosticSignals);
-            this.parser.OnDynamicFramesEntries -= new LDFHandler.DynamicFramesEntriesEventHandler(this.test_OnDynamicFramesEntries);
-            this.parser.OnError -= new LDFHandler.ErrorEventHandler(this.test_OnError);
-            this.parser.OnEvtTrigFrmEntries -= new LDFHandler.EvtTrigFrmEntriesEventHandler(this.test_OnEvtTrigFrmEntries);
-            this.parser.OnFrameEntries -= new LDFHandler.FrameEntriesEventHandler(this.test_OnFrameEntries);
-            this.parser.OnLangVersion -= new LDFHandler.LangVersionEventHandler(this.test_OnLangVersion);
-            this.parser.OnNodeAttributes -= new LDFHandler.NodeAttributesEventHandler(this.test_OnNodeAttributes);
-            this.parser.OnNodeComposition -= new LDFHandler.NodeCompositionEventHandler(this.test_OnNodeComposition);
-            this.parser.OnNodeDiagAddrEntries -= new LDFHandler.NodeDiagAddrEntriesEventHandler(this.test_OnNodeDiagAddrEntries);
-            this.parser.OnNodeMaster -= new LDFHandler.NodeMasterEventHandler(this.test_OnNodeMaster);
-            this.parser.OnNodeSlaves -= new LDFHandler.NodeSlavesEventHandler(this.test_OnNodeSlaves);
-            this.parser.OnProtVersion -= new LDFHandler.ProtVersionEventHandler(this.test_OnProtVersion);
-            this.parser.OnScheduleTableLists -= new LDFHandler.ScheduleTableListsEventHandler(this.test_OnScheduleTableLists);
-            this.parser.OnSignalEncodingLists -= new LDFHandler.SignalEncodingListsEventHandler(this.test_OnSignalEncodingLists);
-            this.parser.OnSignalEntries -= new LDFHandler.SignalEntriesEventHandler(this.test_OnSignalEntries);
-            this.parser.OnSignalGroupLists -= new LDFHandler.SignalGroupListsEventHandler(this.test_OnSignalGroupLists);
-            this.parser.OnSignalRepresentationEntries -= new LDFHandler.SignalRepresentationEntriesEventHandler(this.test_OnSignalRepresentationEntries);
-            this.parser.OnSpeed -= new LDFHandler.SpeedEventHandler(this.test_OnSpeed);
-            this.parser.OnSporadicFramesEntries -= new LDFHandler.SporadicFramesEntriesEventHandler(this.test_OnSporadicFramesEntries);
+            this.parser.OnChannelName -= new LDFHandler.ChannelNameEventHandler(this.parser_OnChannelName);
+            this.parser.OnDescriptionFile -= new LDFHandler.DescriptionFileEventHandler(this.parser_OnDescriptionFile);
+            this.parser.OnDiagFramesList -= new LDFHandler.DiagFramesListEventHandler(this.parser_OnDiagFramesList);
+            this.parser.OnDiagnosticSignals -= new LDFHandler.DiagnosticSignalsEventHandler(this.parser_OnDiagnosticSignals);
+            this.parser.OnDynamicFramesEntries -= new LDFHandler.DynamicFramesEntriesEventHandler(this.parser_OnDynamicFramesEntries);
+            this.parser.OnError -= new LDFHandler.ErrorEventHandler(this.parser_OnError);
+            this.parser.OnEvtTrigFrmEntries -= new LDFHandler.EvtTrigFrmEntriesEventHandler(this.parser_OnEvtTrigFrmEntries);
+            this.parser.OnFrameEntries -= new LDFHandler.FrameEntriesEventHandler(this.parser_OnFrameEntries);
+            this.parser.OnLangVersion -= new LDFHandler.LangVersionEventHandler(this.parser_OnLangVersion);
+            this.parser.OnNodeAttributes -= new LDFHandler.NodeAttributesEventHandler(this.parser_OnNodeAttributes);
+            this.parser.OnNodeComposition -= new LDFHandler.NodeCompositionEventHandler(this.parser_OnNodeComposition);
+            this.parser.OnNodeDiagAddrEntries -= new LDFHandler.NodeDiagAddrEntriesEventHandler(this.parser_OnNodeDiagAddrEntries);
+            this.parser.OnNodeMaster -= new LDFHandler.NodeMasterEventHandler(this.parser_OnNodeMaster);
+            this.parser.OnNodeSlaves -= new LDFHandler.NodeSlavesEventHandler(this.parser_OnNodeSlaves);
+            this.parser.OnProtVersion -= new LDFHandler.ProtVersionEventHandler(this.parser_OnProtVersion);
+            this.parser.OnScheduleTableLists -= new LDFHandler.ScheduleTableListsEventHandler(this.parser_OnScheduleTableLists);
+            this.parser.OnSignalEncodingLists -= new LDFHandler.SignalEncodingListsEventHandler(this.parser_OnSignalEncodingLists);
+            this.parser.OnSignalEntries -= new LDFHandler.SignalEntriesEventHandler(this.parser_OnSignalEntries);
+            this.parser.OnSignalGroupLists -= new LDFHandler.SignalGroupListsEventHandler(this.parser_OnSignalGroupLists);
+            this.parser.OnSignalRepresentationEntries -= new LDFHandler.SignalRepresentationEntriesEventHandler(this.parser_OnSignalRepresentationEntries);
+            this.parser.OnSpeed -= new LDFHandler.SpeedEventHandler(this.parser_OnSpeed);
+            this.parser.OnSporadicFramesEntries -= new LDFHandler.SporadicFramesEntriesEventHandler(this.parser_OnSporadicFramesEntries);
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
             get { return this._ldfCommunicationMatrix; }
         }
 
-        void test_OnDescriptionFile(object oSender, LDFHandlerEventArgs.DescriptionFileEventArgs args)
+        void parser_OnDescriptionFile(object oSender, LDFHandlerEventArgs.DescriptionFileEventArgs args)
         {
             // Every other handler dereferences the matrix this line creates, so this event must
             // arrive before any other. Each call builds a fresh matrix, dropping one built by an
@@ -140,7 +140,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
             this._ldfCommunicationMatrix.Codings = new List<LdfCoding>();
         }
 
-        void test_OnProtVersion(object oSender, LDFHandlerEventArgs.ProtVersionEventArgs args)
+        void parser_OnProtVersion(object oSender, LDFHandlerEventArgs.ProtVersionEventArgs args)
         {
             // Any version string other than the four matched below is treated as 2.1. The match is
             // exact and ordinal, so "2.10" also ends up as 2.1.
@@ -163,23 +163,23 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
             }
         }
 
-        void test_OnLangVersion(object oSender, LDFHandlerEventArgs.LangVersionEventArgs args)
+        void parser_OnLangVersion(object oSender, LDFHandlerEventArgs.LangVersionEventArgs args)
         {
             this._ldfCommunicationMatrix.LangVersion = args.Version;
         }
 
-        void test_OnSpeed(object oSender, LDFHandlerEventArgs.SpeedEventArgs args)
+        void parser_OnSpeed(object oSender, LDFHandlerEventArgs.SpeedEventArgs args)
         {
             this._ldfCommunicationMatrix.Speed = args.Speed;
             this._ldfCommunicationMatrix.Unit = args.Unit;
         }
 
-        void test_OnChannelName(object oSender, LDFHandlerEventArgs.ChannelNameEventArgs args)
+        void parser_OnChannelName(object oSender, LDFHandlerEventArgs.ChannelNameEventArgs args)
         {
             this._ldfCommunicationMatrix.ChannelPostfix = args.ChannelName;
         }
 
-        void test_OnNodeMaster(object oSender, LDFHandlerEventArgs.NodeMasterEventArgs args)
+        void parser_OnNodeMaster(object oSender, LDFHandlerEventArgs.NodeMasterEventArgs args)
         {
             // Node lists start empty and are filled later by the signal and frame handlers. This
             // handler must run before them, or their node lookups fail.
@@ -191,7 +191,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
                         SendingFrames = new List<LdfFrame>()});
         }
 
-        void test_OnNodeSlaves(object oSender, LDFHandlerEventArgs.NodeSlavesEventArgs args)
+        void parser_OnNodeSlaves(object oSender, LDFHandlerEventArgs.NodeSlavesEventArgs args)
         {
             // Only the first NumberOfSlaves entries of Slaves are read. Slave names get the same
             // postfix as the master so later PublishedBy and SubscribedBy lookups match.
@@ -206,7 +206,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
             }
         }
 
-        void test_OnSignalEntries(object oSender, LDFHandlerEventArgs.SignalEntriesEventArgs args)
+        void parser_OnSignalEntries(object oSender, LDFHandlerEventArgs.SignalEntriesEventArgs args)
         {
             LdfSignal sig = new LdfSignal {Name = args.SignalName + this._ldfCommunicationMatrix.ChannelPostfix,
                                             BitLength = args.SignalSize,
@@ -243,7 +243,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
         /// Diagnostic signals are registered without frame, nodes or initial value.
         /// OnDiagFramesList later attaches them to their frames by name.
         /// </summary>
-        void test_OnDiagnosticSignals(object oSender, LDFHandlerEventArgs.DiagnosticSignalsEventArgs args)
+        void parser_OnDiagnosticSignals(object oSender, LDFHandlerEventArgs.DiagnosticSignalsEventArgs args)
         {
             foreach (LDFHandlerEventArgs.DiagnosticSignalEventArgs signal in args.DiagnosticSignal)
             {
@@ -259,7 +259,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
             }
         }
 
-        void test_OnDiagnosticSignals_del(object oSender, LDFHandlerEventArgs.DiagnosticSignalsEventArgs args)
+        void parser_OnDiagnosticSignals_del(object oSender, LDFHandlerEventArgs.DiagnosticSignalsEventArgs args)
         {
             foreach (LDFHandlerEventArgs.DiagnosticSignalEventArgs diagSignal in args.DiagnosticSignal)
             {
@@ -368,7 +368,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
             }
         }
 
-        void test_OnFrameEntries(object oSender, LDFHandlerEventArgs.FrameEntriesEventArgs args)
+        void parser_OnFrameEntries(object oSender, LDFHandlerEventArgs.FrameEntriesEventArgs args)
         {
             LdfFrame frame = new LdfFrame
             {
@@ -422,7 +422,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
 
         
 
-        void test_OnSporadicFramesEntries(object oSender, LDFHandlerEventArgs.SporadicFramesEntriesEventArgs args)
+        void parser_OnSporadicFramesEntries(object oSender, LDFHandlerEventArgs.SporadicFramesEntriesEventArgs args)
         {
             foreach (LDFHandlerEventArgs.SporadicFramesFramesListsEventArgs frame in args.SporadicFramesFramesList)
             {
@@ -433,7 +433,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
             }
         }
 
-        void test_OnEvtTrigFrmEntries(object oSender, LDFHandlerEventArgs.EvtTrigFrmEntriesEventArgs args)
+        void parser_OnEvtTrigFrmEntries(object oSender, LDFHandlerEventArgs.EvtTrigFrmEntriesEventArgs args)
         {
             // An event-triggered frame is built only once per name. A repeat entry with the same
             // name leaves the existing frame unchanged.
@@ -455,19 +455,19 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
                 Int32 bytelength = 0;                
                 foreach (LDFHandlerEventArgs.EvtTrigFrmListsEventArgs associatedFrameArg in args.EvtTrigFrmList)
                 {
-                    LdfFrame asscociatedFrame = GetFrameByName(associatedFrameArg.FrameName + this._ldfCommunicationMatrix.ChannelPostfix);
-                    if (asscociatedFrame != null)
+                    LdfFrame associatedFrame = GetFrameByName(associatedFrameArg.FrameName + this._ldfCommunicationMatrix.ChannelPostfix);
+                    if (associatedFrame != null)
                     {
                         // The length is the largest of the associated frames that were found, since
                         // only one of them is carried at a time. Example: two associated 2-byte
                         // frames give 2; names not yet defined as frames add nothing.
-                        bytelength = Math.Max(bytelength, asscociatedFrame.ByteLength);
-                        frame.AssociatedFrames.Add(asscociatedFrame);
-                        foreach (LdfNetworkNode node in asscociatedFrame.SenderNodes)
+                        bytelength = Math.Max(bytelength, associatedFrame.ByteLength);
+                        frame.AssociatedFrames.Add(associatedFrame);
+                        foreach (LdfNetworkNode node in associatedFrame.SenderNodes)
                         {
                             frame.SenderNodes.Add(node);
                         }
-                        foreach (LdfNetworkNode node in asscociatedFrame.ReceivingNodes)
+                        foreach (LdfNetworkNode node in associatedFrame.ReceivingNodes)
                         {
                             frame.ReceivingNodes.Add(node);
                         }
@@ -481,7 +481,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
             }
         }
 
-        void test_OnDiagFramesList(object oSender, LDFHandlerEventArgs.DiagFramesListEventArgs args)
+        void parser_OnDiagFramesList(object oSender, LDFHandlerEventArgs.DiagFramesListEventArgs args)
         {
             foreach (LDFHandlerEventArgs.DiagFramesEntryEventArgs diagFrame in args.DiagFrames)
             {
@@ -556,17 +556,17 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
             }
         }
 
-        void test_OnNodeAttributes(object oSender, LDFHandlerEventArgs.NodeAttributesEventArgs args)
+        void parser_OnNodeAttributes(object oSender, LDFHandlerEventArgs.NodeAttributesEventArgs args)
         {
             // not required yet
         }
 
-        void test_OnScheduleTableLists(object oSender, LDFHandlerEventArgs.ScheduleTableListsEventArgs args)
+        void parser_OnScheduleTableLists(object oSender, LDFHandlerEventArgs.ScheduleTableListsEventArgs args)
         {
             // not required yet
         }
 
-        void test_OnSignalEncodingLists(object oSender, LDFHandlerEventArgs.SignalEncodingListsEventArgs args)
+        void parser_OnSignalEncodingLists(object oSender, LDFHandlerEventArgs.SignalEncodingListsEventArgs args)
         {
             LdfCoding code = new LdfCoding
             {
@@ -591,7 +591,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
             {
                 // Under the LIN convention, physical = raw × Scale + Offset. Example: raw 40 with
                 // scale 0.5 and offset -20 gives 0.
-                LdfCompuScale comuScale = new LdfCompuScale
+                LdfCompuScale compuScale = new LdfCompuScale
                 {
                     LowerLimit = physicalValue.MinValue,
                     UpperLimit = physicalValue.MaxValue,
@@ -599,13 +599,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
                     Offset = physicalValue.Offset,
                     Unit = physicalValue.TextInfo
                 };
-                code.CompuScale.Add(comuScale);
+                code.CompuScale.Add(compuScale);
             }
 
             this._ldfCommunicationMatrix.Codings.Add(code);
         }
 
-        void test_OnSignalRepresentationEntries(object oSender, LDFHandlerEventArgs.SignalRepresentationEntriesEventArgs args)
+        void parser_OnSignalRepresentationEntries(object oSender, LDFHandlerEventArgs.SignalRepresentationEntriesEventArgs args)
         {
             // Encodings must be parsed before representations. Otherwise coding is null and the
             // listed signals get a null LdfCoding. Group names that match no signal are skipped.
@@ -620,29 +620,29 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
             }
         }
 
-        void test_OnSignalGroupLists(object oSender, LDFHandlerEventArgs.SignalGroupListsEventArgs args)
+        void parser_OnSignalGroupLists(object oSender, LDFHandlerEventArgs.SignalGroupListsEventArgs args)
         {
             // not required yet
         }
 
-        void test_OnNodeDiagAddrEntries(object oSender, LDFHandlerEventArgs.NodeDiagAddrEntriesEventArgs args)
+        void parser_OnNodeDiagAddrEntries(object oSender, LDFHandlerEventArgs.NodeDiagAddrEntriesEventArgs args)
         {
             // not required yet
         }
 
-        void test_OnNodeComposition(object oSender, LDFHandlerEventArgs.NodeCompositionEventArgs args)
+        void parser_OnNodeComposition(object oSender, LDFHandlerEventArgs.NodeCompositionEventArgs args)
         {
             // not required yet
         }
 
-        void test_OnError(object oSender, LDFHandlerEventArgs.ErrorEventArgs args)
+        void parser_OnError(object oSender, LDFHandlerEventArgs.ErrorEventArgs args)
         {
             // If this is raised inside parser.Parse, the exception ends parsing there, and its
             // text reaches the log view through the catch in Parse.
             throw new Exception(args.Error);
         }
 
-        void test_OnDynamicFramesEntries(object oSender, LDFHandlerEventArgs.DynamicFramesEntriesEventArgs args)
+        void parser_OnDynamicFramesEntries(object oSender, LDFHandlerEventArgs.DynamicFramesEntriesEventArgs args)
         {
             // not required yet
         }
