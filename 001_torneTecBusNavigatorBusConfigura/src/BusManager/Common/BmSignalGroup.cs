@@ -33,8 +33,7 @@ public class BmSignalGroup : BnNamedObject, IBmSignalGroup, IDynamicLayoutable, 
 
 	public object GenerateDynamicLayout(ILayoutInfo dynamicLayoutInfo)
 	{
-			object obj = this.GetParent<IBusConfigurationInternal>()?.OnGenerateDynamicLayout(this, dynamicLayoutInfo);
-			return obj;
+			return this.GetParent<IBusConfigurationInternal>()?.OnGenerateDynamicLayout(this, dynamicLayoutInfo);
 	}
 
 	/// <summary>

@@ -661,8 +661,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Parser.Ldf
         {           
                 // Matching is ordinal and case-sensitive on the full channel-qualified name. The
                 // caller must ensure the node exists, since First() throws on an empty result.
-                LdfNetworkNode node = this._ldfCommunicationMatrix.NetworkNodes.Where(a => a.Name.Equals(nodeName)).First();                
-            return node;
+                return this._ldfCommunicationMatrix.NetworkNodes.Where(a => a.Name.Equals(nodeName)).First();                
         }
 
         private LdfFrame GetFrameByName(string name)

@@ -111,8 +111,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
         private void ConfigureFiltersOnClick(object sender, RoutedEventArgs e)
         {
             var customizeWindow = new CustomizeFiltersDialog(null);
-            var mainWindow = GetWindow(this);
-            customizeWindow.Owner = mainWindow;
+            customizeWindow.Owner = GetWindow(this);
             customizeWindow.ShowDialog();
 
             // Clears the control's cached custom filters after the customise dialog closes, so

@@ -44,8 +44,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
             xExportNode.Add(xFiltersNode);
             // CurrentVersion here fills the XML declaration version, so the format version and the
             // XML version share one constant.
-            var xDoc = new XDocument(new XDeclaration(CurrentVersion, "utf-8", "yes"), xExportNode);
-            return xDoc;
+            return new XDocument(new XDeclaration(CurrentVersion, "utf-8", "yes"), xExportNode);
         }
 
         /// <summary>

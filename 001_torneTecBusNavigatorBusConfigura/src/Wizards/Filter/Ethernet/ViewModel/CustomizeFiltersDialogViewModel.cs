@@ -702,8 +702,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
 
             // create and open export window 
             var exportWindow = (Window)new ImportExportDialog(exportViewModel);
-            var owner = DialogUtilities.GetTopMostWindow();
-            exportWindow.Owner = owner;
+            exportWindow.Owner = DialogUtilities.GetTopMostWindow();
             exportWindow.ShowDialog();
         }
 
@@ -737,8 +736,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
             FilterImportViewModel viewModel = new FilterImportViewModel(filterItemViewModels);
 
             var exportWindow = (Window)new ImportExportDialog(viewModel);
-            var owner = DialogUtilities.GetTopMostWindow();
-            exportWindow.Owner = owner;
+            exportWindow.Owner = DialogUtilities.GetTopMostWindow();
 
             var result = exportWindow.ShowDialog();
             if (result.HasValue && result.Value)

@@ -116,8 +116,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
         /// <returns>The export xml document.</returns>
         public System.Xml.Linq.XDocument Export(IList<FilterItemViewModel> filtersToExport)
         {
-            var xDocument = FilterImportExportService.Export(filtersToExport);
-            return xDocument;
+            return FilterImportExportService.Export(filtersToExport);
         }
 
         /// <summary>
