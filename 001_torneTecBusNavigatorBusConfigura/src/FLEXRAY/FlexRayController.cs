@@ -41,7 +41,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
         public FlexRayController(object parent, BUSSYSTEMTYPE bussystemtype)
             : this(parent, string.Empty)
         {
-            // The parent must already be set for the GetParent lookup in InitMembers.
             InitMembers(bussystemtype);
         }
         private void InitMembers(BUSSYSTEMTYPE bussystemtype)
@@ -55,7 +54,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
                 ((CommunicationMatrices)CommunicationMatrices).Add(commatrix);
             }
             #endregion
-            var busConfiguration = this.GetParent<IBusConfiguration>();
            
             #region Setup controller name
             // Joins controller short names with underscores, for example "C1_C2".
