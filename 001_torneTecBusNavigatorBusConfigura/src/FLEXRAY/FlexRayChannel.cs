@@ -129,9 +129,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
                 Data.Model.Bus.Interfaces.IMessage item = new FlexRayMessage(this, bussystemtype, variation, ecu, channeltype1, includedpdutype2, pduType, Data.Model.Bus.Enums.Direction.Rx, Data.Model.Bus.Enums.MessageType.Monitored);
                 ((Messages)this.BusMessages).Add(item);
             }
-            // The numeric channel name is cast to the enum so its member name can be read, giving
+            // The member name of the channel name enum is read, giving
             // for example "Channel_" plus that member name.
-            this.Name = "Channel_" + Enum.GetName(typeof(CHANNELTYPEFLEXRAYCHANNELNAME), (CHANNELTYPEFLEXRAYCHANNELNAME)channeltype1.FLEXRAYCHANNELNAME);
+            this.Name = "Channel_" + Enum.GetName(typeof(CHANNELTYPEFLEXRAYCHANNELNAME), channeltype1.FLEXRAYCHANNELNAME);
 
             FrameTriggerings = new FlexRayFrameTriggerings(this);
             // All absolute timings of the channel go into one unnamed triggering, so exactly one
