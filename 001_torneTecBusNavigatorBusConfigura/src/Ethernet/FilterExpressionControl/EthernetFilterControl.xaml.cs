@@ -484,9 +484,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Ethernet.FilterExpressi
                     return objectToStart as T;
                 for (var i = 0; i < VisualTreeHelper.GetChildrenCount(objectToStart); i++)
                 {
-                    var child = (DependencyObject) FindInVisualTreeDown<T>(VisualTreeHelper.GetChild(objectToStart, i));
+                    var child = FindInVisualTreeDown<T>(VisualTreeHelper.GetChild(objectToStart, i));
                     if (child is not null)
-                        return child as T;
+                        return child;
                 }
             }
 
