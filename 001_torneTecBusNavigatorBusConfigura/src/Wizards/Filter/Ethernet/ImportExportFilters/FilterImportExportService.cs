@@ -51,13 +51,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
         /// Imports the custom filters of an xml document.
         /// </summary>
         /// <param name="xmlDocument">The xml document.</param>
-        /// <param name="customFiltersViewModel">The custom filters list of view model for the element property.</param>
+        /// <param name="filterItemViewModels">The custom filters list of view model for the element property.</param>
         /// <param name="category">The category of the imported filters.</param>
-        public static void Import(XDocument xmlDocument, List<FilterItemViewModel> customFiltersViewModel, string category)
+        public static void Import(XDocument xmlDocument, List<FilterItemViewModel> filterItemViewModels, string category)
         {
             var bpfSyntaxCheck = new BpfSyntaxCheck();
             var errors = new StringBuilder();
-            if (xmlDocument != null && customFiltersViewModel != null)
+            if (xmlDocument != null && filterItemViewModels != null)
             {
                 // A missing attribute gives an empty array; a part that is not an integer makes
                 // int.Parse throw FormatException instead of the version error.
@@ -123,7 +123,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
                             if (valid)
                             {
                                 var filterItemViewModel = new FilterItemViewModel(name, value, category);
-                                customFiltersViewModel.Add(filterItemViewModel);
+                                filterItemViewModels.Add(filterItemViewModel);
                             }
                         }
                     }
