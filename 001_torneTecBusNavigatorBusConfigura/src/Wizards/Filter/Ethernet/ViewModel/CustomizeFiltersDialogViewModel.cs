@@ -735,10 +735,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
         {
             FilterImportViewModel viewModel = new FilterImportViewModel(filterItemViewModels);
 
-            var exportWindow = (Window)new ImportExportDialog(viewModel);
-            exportWindow.Owner = DialogUtilities.GetTopMostWindow();
+            var importWindow = (Window)new ImportExportDialog(viewModel);
+            importWindow.Owner = DialogUtilities.GetTopMostWindow();
 
-            var result = exportWindow.ShowDialog();
+            var result = importWindow.ShowDialog();
             if (result.HasValue && result.Value)
             {
                 this.ImportItems(viewModel.SelectedFilters, viewModel.OverwriteIfExists);
