@@ -400,7 +400,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
                     // returned.
                     if (ConfigurationHelper.GetRunningMonitoringClients(monitorFilter).Count > 0)
                     {
-                        BusNavigatorServiceProvider.GetService<IErrorMessageService>().ShowWarning(1142, DialogFormat.OK, null);
+                        BusNavigatorServiceProvider.GetService<IErrorMessageService>().ShowWarning((int)CommonError.IDS_MONITORFILTER_EDIT_WARNING, DialogFormat.OK, null);
                     }
                 }
                 return true;

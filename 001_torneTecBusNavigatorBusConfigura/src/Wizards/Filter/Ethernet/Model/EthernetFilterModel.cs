@@ -113,7 +113,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
                             if (clients.Count > 0)
                             {
                                 // Charge filter while measurement is running!
-                                BusNavigatorServiceProvider.GetService<IErrorMessageService>().ShowWarning(1142, DialogFormat.Expanded, null);
+                                BusNavigatorServiceProvider.GetService<IErrorMessageService>().ShowWarning((int)CommonError.IDS_MONITORFILTER_EDIT_WARNING, DialogFormat.Expanded, null);
                             }
                         }
                     }
