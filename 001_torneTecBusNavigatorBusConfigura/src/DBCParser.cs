@@ -106,25 +106,25 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <returns>result of the parsing</returns>
         public ErrorCodes Parse()
         {
-            ErrorCodes dbcCprsErrCode = ErrorCodes.Success;
+            ErrorCodes parseResult = ErrorCodes.Success;
 
             try
             {
                 // The list has to exist before Parse, because BA_DEF_ callbacks add to it during
                 // parsing.
                 m_arrLstGenMsgSendType = new StringCollection(); // while parsing following parser creates this array, this needs to be initialize
-                int iRes = (int)dbcCprsErrCode;
+                int iRes = (int)parseResult;
                 m_DbcParser.Parse(m_strDBC_File, out iRes);
-                dbcCprsErrCode = (ErrorCodes)iRes;
+                parseResult = (ErrorCodes)iRes;
 
                 // A rejected message ID turns a successful parse into Success_Validation_Error,
                 // even when the native parser reports Success.
                 if (m_ErrCodeOnMsgId == ErrorCodes.Success_Validation_Error)
-                    dbcCprsErrCode = m_ErrCodeOnMsgId;
+                    parseResult = m_ErrCodeOnMsgId;
 
                 // Counts, modes and receivers are filled in only after every callback has run,
                 // because signals are added one at a time while parsing.
-                if (dbcCprsErrCode == ErrorCodes.Success || dbcCprsErrCode == ErrorCodes.Success_Validation_Error) // if success then update message with no of signals and unique receivers list
+                if (parseResult == ErrorCodes.Success || parseResult == ErrorCodes.Success_Validation_Error) // if success then update message with no of signals and unique receivers list
                     UpdateNumberOfSignals();
             }
             catch (Exception ex)
@@ -132,7 +132,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 throw ex;
             }
 
-            return dbcCprsErrCode;
+            return parseResult;
         }
         /// <summary>
         /// Function to add the number of signals to the object
@@ -378,11 +378,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 #endregion
                 m_CurrentMessage.IsConfigured = "0";
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // A failure here leaves the message partly filled and IsConfigured unset, and no
                 // error is reported.
-                string stre = ex.Message;
             }
         }
         private DSMessageConfigParameter CreateMsgConfigParam(string paramName, string paramType, string paramValue)
@@ -1168,15 +1167,15 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // Bit 31 set on the ID from the file marks an extended ID. Its 29-bit ID is kept.
             if (((dbcMessageID >> 31) == 1))//extended
             {
-                newMessageID = dbcMessageID & 0x1FFFFFFF;
+                newMessageID = dbcMessageID & CANMessage.MessageExtendedIDMaxVal;
                 sStatus=true;
             }
             else  //standard
             {
                 // A standard ID keeps only its low 11 bits. A larger ID is rejected, which sends
                 // On_BO_Found into its rejection branch.
-                newMessageID = dbcMessageID & 0x7FF;
-                sStatus = dbcMessageID <= 0x7FF;
+                newMessageID = dbcMessageID & CANMessage.MessageStandardIDMaxVal;
+                sStatus = dbcMessageID <= CANMessage.MessageStandardIDMaxVal;
             }
 
             return sStatus;
