@@ -345,7 +345,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 config = ((IBnObject)currentObject).GetParent<IBusConfiguration>();
             }
 
-            /* Fix for Bug 12291: To get the correct bus configuration when a root object and a sub tree
+            /* To get the correct bus configuration when a root object and a sub tree
              * are enqueued in the undo list and then a sub tree is removed. Eg. When the dongle
              * configuration tree is browsed before the DB configuration tree.
              */
@@ -550,7 +550,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             foreach (ICommunicationMatrix matrix in controller.CommunicationMatrices)
             {
                 // Returns the first matrix with the given variation value, or null.
-                if (matrix.VariationValue == (int)variationValue)
+                if (matrix.VariationValue == variationValue)
                 {
                     return matrix;
                 }
@@ -799,7 +799,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <param name="processorId">The processor id.</param>
         /// <param name="controllerUniqueId">The controller unique id.</param>
         /// <param name="isExtendedIdentifier">Extendedidentifier in the Observed frame.</param>
-        /// <param name="withJ1919Semantic">if set to <c>true</c> [with j1919 semantic].</param>
+        /// <param name="withJ1939Semantic">if set to <c>true</c> [with j1939 semantic].</param>
         /// <param name="databaseId">Database to which the communication matrix belongs.</param>
         /// <param name="msgId">The MSG id.</param>
         /// <param name="bnobject">Any bus navigator object which is a part of bus configuration (HW processor).</param>
@@ -807,7 +807,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <returns>
         /// UDP actual IMessage object
         /// </returns>
-        public static IMessage GetMessage(int processorId, uint controllerUniqueId, bool isExtendedIdentifier, bool withJ1919Semantic, int databaseId, int msgId, IBnObject bnobject, BusType busType)
+        public static IMessage GetMessage(int processorId, uint controllerUniqueId, bool isExtendedIdentifier, bool withJ1939Semantic, int databaseId, int msgId, IBnObject bnobject, BusType busType)
         {
             var processor = GetProcessorByServiceId(processorId, bnobject);
             if (processor != null)
@@ -847,7 +847,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                                 // ICommunicationMatrixInternal, or the cast throws.
                                 if (databaseId == ((ICommunicationMatrixInternal)communicationmatrix).DatabaseID)
                                 {
-                                    var message = ConfigurationHelper.GetRequiredMessage(communicationmatrix, msgId, withJ1919Semantic, isExtendedIdentifier);
+                                    var message = ConfigurationHelper.GetRequiredMessage(communicationmatrix, msgId, withJ1939Semantic, isExtendedIdentifier);
                                     if (message != null)
                                     {
                                         return message;
@@ -896,10 +896,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                         #endregion
                         // Fallback: flattens network node, channel, frame and PDU, and keeps the
                         // PDUs whose ID equals the frame ID.
-                        var buses = matrix.NetworkNodes.SelectMany(a => a.Channels, (a, b) => new { NetworkNodes = a, Buses = b }).SelectMany(a => a.Buses.Frames, (a, c) => new { a.NetworkNodes, a.Buses, Frames = c }).SelectMany(a => a.Frames.PDUs, (a, d) => new { a.NetworkNodes, a.Buses, a.Frames, PDUs = d }).Where(a => a.PDUs.ID == frameId).Select(a => a.PDUs);
+                        var matchingPdus = matrix.NetworkNodes.SelectMany(a => a.Channels, (a, b) => new { NetworkNodes = a, Buses = b }).SelectMany(a => a.Buses.Frames, (a, c) => new { a.NetworkNodes, a.Buses, Frames = c }).SelectMany(a => a.Frames.PDUs, (a, d) => new { a.NetworkNodes, a.Buses, a.Frames, PDUs = d }).Where(a => a.PDUs.ID == frameId).Select(a => a.PDUs);
 
                         ////////have to do this in next iteration of frame because there are two pdu with same frame id One is Tx anotherone is RxTx.
-                        var pdus = buses as IMessage[] ?? buses.ToArray();
+                        var pdus = matchingPdus as IMessage[] ?? matchingPdus.ToArray();
                         // A transmitting PDU (Tx or RxTx) is preferred over a receive-only PDU
                         // with the same ID.
                         var pdu = pdus.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.Rx_Tx);
@@ -942,19 +942,19 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     {
                         // LIN frames are matched by frame ID. The result is the first PDU of the
                         // chosen frame, so a frame without PDUs gives null.
-                        var buses = matrix.NetworkNodes.SelectMany(a => a.Channels, (a, b) => new { NetworkNodes = a, Buses = b }).SelectMany(a => a.Buses.Frames, (a, c) => new { a.NetworkNodes, a.Buses, Frames = c }).Where(a => a.Frames.ID == frameId).Select(a => a.Frames).ToList();
+                        var frames = matrix.NetworkNodes.SelectMany(a => a.Channels, (a, b) => new { NetworkNodes = a, Buses = b }).SelectMany(a => a.Buses.Frames, (a, c) => new { a.NetworkNodes, a.Buses, Frames = c }).Where(a => a.Frames.ID == frameId).Select(a => a.Frames).ToList();
 
-                        if (buses.Any())
+                        if (frames.Any())
                         {
                             ////////have to do this in next iteration of frame because there are two pdu with same frame id One is Tx anotherone is RxTx.
-                            var frame = buses.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.Rx_Tx);
+                            var frame = frames.FirstOrDefault(l => l.Direction == Direction.Tx || l.Direction == Direction.Rx_Tx);
                             if (frame != null)
                             {
                                 return frame.PDUs.FirstOrDefault();
                             }
 
-                            var lastframe = buses.FirstOrDefault();
-                            return lastframe?.PDUs.FirstOrDefault();
+                            var firstFrame = frames.FirstOrDefault();
+                            return firstFrame?.PDUs.FirstOrDefault();
                         }
                     }
                 }
@@ -1027,11 +1027,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         /// <param name="matrix">The matrix.</param>
         /// <param name="msgId">The msg id.</param>
-        /// <param name="withJ1919Semantic">if set to <c>true</c> [with j1919 semantic].</param>
+        /// <param name="withJ1939Semantic">if set to <c>true</c> [with j1939 semantic].</param>
         /// <param name="isExtendedIdentifier">The extendedidentifier in the observed frame.</param>
         /// <returns>Get the required Message object.</returns>
         /// <remarks></remarks>
-        private static IMessage GetRequiredMessage(ICommunicationMatrix matrix, int msgId, bool withJ1919Semantic, bool isExtendedIdentifier)
+        private static IMessage GetRequiredMessage(ICommunicationMatrix matrix, int msgId, bool withJ1939Semantic, bool isExtendedIdentifier)
         {
             IMessage resultMessage = null;
             for (var i = 0; i < matrix.BusMessages.Count; i++)
@@ -1049,7 +1049,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     // extended CAN message, and the two match when their PGNs are equal. The other
                     // identifier bits are not compared. A standard identifier never matches on
                     // this path.
-                    if (withJ1919Semantic)
+                    if (withJ1939Semantic)
                     {
                         if (isExtendedIdentifier && canMessageExtended)
                         {
@@ -1073,10 +1073,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // were requested.
             if (resultMessage == null)
             {
-                var buses = matrix.NetworkNodes.SelectMany(a => a.Channels, (a, b) => new { NetworkNodes = a, Buses = b }).SelectMany(a => a.Buses.Frames, (a, c) => new { a.NetworkNodes, a.Buses, Frames = c }).SelectMany(a => a.Frames.PDUs, (a, d) => new { a.NetworkNodes, a.Buses, a.Frames, PDUs = d }).Where(a => a.PDUs is ICanMessage && ConfigurationHelper.IsCanMessageExtended(a.PDUs) == isExtendedIdentifier && a.PDUs.ID == msgId).Select(a => a.PDUs);
+                var matchingPdus = matrix.NetworkNodes.SelectMany(a => a.Channels, (a, b) => new { NetworkNodes = a, Buses = b }).SelectMany(a => a.Buses.Frames, (a, c) => new { a.NetworkNodes, a.Buses, Frames = c }).SelectMany(a => a.Frames.PDUs, (a, d) => new { a.NetworkNodes, a.Buses, a.Frames, PDUs = d }).Where(a => a.PDUs is ICanMessage && ConfigurationHelper.IsCanMessageExtended(a.PDUs) == isExtendedIdentifier && a.PDUs.ID == msgId).Select(a => a.PDUs);
 
                 ////////have to do this in next iteration of frame because there are two pdu with same frame id One is Tx anotherone is RxTx.
-                var pdus = buses as IMessage[] ?? buses.ToArray();
+                var pdus = matchingPdus as IMessage[] ?? matchingPdus.ToArray();
                 if (pdus.Any())
                 {
                     // The same identifier can occur on one PDU that transmits and another that
@@ -1106,8 +1106,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                             return frame.PDUs.FirstOrDefault();
                         }
 
-                        var lastframe = frames.FirstOrDefault();
-                        return lastframe?.PDUs.FirstOrDefault();
+                        var firstFrame = frames.FirstOrDefault();
+                        return firstFrame?.PDUs.FirstOrDefault();
                     }
                 }
             }
@@ -1973,8 +1973,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             var resultList = new StringCollection();
             if (monitoringFilter != null)
             {
-                /* Fix for issue where online and monitor controller monitoring was not able
-                 * to restriced Controller activation.
+                /* Lets online and monitor controller monitoring be able
+                 * to restrict Controller activation.
                  */
                 foreach (var monitor in monitoringFilter.Monitors)
                 {
