@@ -25,7 +25,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
       int subminor;
       int patch;
 
-      if (parseXXXMMVersion(versionInfo, out major, out minor, out subminor, out patch))
+      if (TryParseVersion(versionInfo, out major, out minor, out subminor, out patch))
       {
         MajorVersion = major;
         MinorVersion = minor;
@@ -65,13 +65,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// Parse version string like "2.5.1 (29-Jan-2010)" into its major, minor, sub-minor
     /// and patch version numbers (sub-minor and patch version are optional).
     /// </summary>
-    /// <param name="xmldata">version string</param>
+    /// <param name="versionText">version string</param>
     /// <param name="major">xx.-number</param>
     /// <param name="minor">.mm-number</param>
     /// <param name="subminor">.ss-number</param>
     /// <param name="patch">(.pp)-number</param>
     /// <returns>true if the version string parsed successfully</returns>
-    private static bool parseXXXMMVersion(string xmldata, out int major, out int minor, out int subminor, out int patch)
+    private static bool TryParseVersion(string versionText, out int major, out int minor, out int subminor, out int patch)
     {
       bool success = true;
 
@@ -82,44 +82,44 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
       try
       {
-        if (null == xmldata)
+        if (null == versionText)
           return false;
-        if (0 == xmldata.Length)
+        if (0 == versionText.Length)
           return false;
 
         // Only the text before the first space counts, so "2.5.1 (29-Jan-2010)" yields "2.5.1" and
         // parts 2, 5, 1.
-        var xxx = xmldata.Split(' ')[0].Split('.');
-        major = Int16.Parse(xxx[0]);
-        int len = xxx.Length - 1;
+        var versionParts = versionText.Split(' ')[0].Split('.');
+        major = Int16.Parse(versionParts[0]);
+        int len = versionParts.Length - 1;
         string[] tmp = null;
         // The last part may carry a letter separating a patch number, e.g. "3p2" gives 3 and patch
         // 2; letters are tried in the order a, b, f, p.
-        if (xxx[len].Contains("a")) {
-          tmp = xxx[len].Split('a');
-        } else if(xxx[len].Contains("b")) {
-          tmp = xxx[len].Split('b');
-        } else if(xxx[len].Contains("f")) {
-          tmp = xxx[len].Split('f');
-        } else if(xxx[len].Contains("p")) {
-          tmp = xxx[len].Split('p');
+        if (versionParts[len].Contains("a")) {
+          tmp = versionParts[len].Split('a');
+        } else if(versionParts[len].Contains("b")) {
+          tmp = versionParts[len].Split('b');
+        } else if(versionParts[len].Contains("f")) {
+          tmp = versionParts[len].Split('f');
+        } else if(versionParts[len].Contains("p")) {
+          tmp = versionParts[len].Split('p');
         } else {
-          tmp = new [] { xxx[len] };
+          tmp = new [] { versionParts[len] };
         }
         // With two parts the letter split applies to the minor number: "2.5p3" gives major 2,
         // minor 5, patch 3.
-        if (2 == xxx.Length)
+        if (2 == versionParts.Length)
         {
           if(tmp.Length > 1) {
             minor = Int16.Parse(tmp[0]);
             patch = Int16.Parse(tmp[1]);
           }
           else {
-            minor = Int16.Parse(xxx[1]);
+            minor = Int16.Parse(versionParts[1]);
           }
-        } else if (3 == xxx.Length)
+        } else if (3 == versionParts.Length)
         {
-          minor = Int16.Parse(xxx[1]);
+          minor = Int16.Parse(versionParts[1]);
           subminor = Int16.Parse(tmp[0]);
           if(tmp.Length > 1) {
             patch = Int16.Parse(tmp[1]);
