@@ -607,24 +607,24 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <param name="variablePath">The variable path.</param>
         void IValueChangedReceiver.OnValueChanged(object value, string variablePath)
         {
-            bool trueValue = false;
+            bool isActive = false;
             // The variation switch value is compared with this matrix's variation number; the
             // matrix becomes active on a match and inactive otherwise. Convert.ToByte throws for
             // values outside 0..255.
-            if (Convert.ToByte(((ICommunicationMatrix)this).VariationValue) == Convert.ToByte(value))
+            if (Convert.ToByte(this.VariationValue) == Convert.ToByte(value))
             {
-                trueValue = true;
+                isActive = true;
             }
             else
             {
-                trueValue = false;
+                isActive = false;
             }
             // Monitors are warned before the flag changes, and the event is raised only on an
             // actual change, so repeated equal values stay silent.
-            if (this.canMMMainBlock.IsActive != trueValue)
+            if (this.canMMMainBlock.IsActive != isActive)
             {
                 this.NotifyUserIfMonitoringRefreshNeeded();
-                this.canMMMainBlock.IsActive = trueValue;
+                this.canMMMainBlock.IsActive = isActive;
                 this.RaiseActiveStatusChangedEvent();
             }
         }
