@@ -122,22 +122,22 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         private IVariable GetVariableInfo(string shortName)
         {
-            IVariable variability = null;
+            IVariable variableInfo = null;
             foreach (DsVariable variable in filterRow.Variable)
             {
                 if (variable.ShortName == shortName)
                 {
-                    variability = new Variable(variable.Name, this) {ShortName = shortName};
+                    variableInfo = new Variable(variable.Name, this) {ShortName = shortName};
                     if (string.IsNullOrEmpty(variable.Trc))
                     {
                         break;
                     }
                     // Joined with a slash, e.g. prefix "P" and trace "T" give "P/T".
-                    variability.TrcPath = trcPrefixGlobalPath + @"/" + variable.Trc;
+                    variableInfo.TrcPath = trcPrefixGlobalPath + @"/" + variable.Trc;
                     break;
                 }
             }
-            return variability;
+            return variableInfo;
         }
     }
 }
