@@ -72,16 +72,16 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             if (processorCount <= 1) return;
             // Throws if processorName is null, because Length is read directly.
             if (processorName.Length == 0) return;
-            AdjustBusPaths fu = new AdjustBusPaths();
+            AdjustBusPaths pathAdjuster = new AdjustBusPaths();
             // Either bus system may be missing from the XML, so each one is adjusted only when
             // present.
             if (m_CANSystem != null)
             {
-                fu.AdjustCanPaths(m_CANSystem.RTIList, processorName);
+                pathAdjuster.AdjustCanPaths(m_CANSystem.RTIList, processorName);
             }
             if (m_LINSystem != null)
             {
-                fu.AdjustLinPaths(m_LINSystem.LINBusSystem, processorName);
+                pathAdjuster.AdjustLinPaths(m_LINSystem.LINBusSystem, processorName);
             }
         }
 
