@@ -144,9 +144,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                // The configuration is found through the parent chain. It is cast through object
+                // The configuration is found through the parent chain. It is cast
                 // to the internal interface.
-                return (IBusConfigurationInternal)(object)ConfigurationHelper.GetBusConfiguration(this);
+                return (IBusConfigurationInternal)ConfigurationHelper.GetBusConfiguration(this);
             }
         }
 
@@ -320,7 +320,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             set
             {
-                ((IBusConfigurationBase)(object)this.BusConfiguration).Modified = value;
+                ((IBusConfigurationBase)this.BusConfiguration).Modified = value;
             }
         }
         /// <summary>
@@ -1136,7 +1136,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             {
                 // The algorithm names come from the communication matrix. A missing matrix throws
                 // and is caught below.
-                ArrayList checksumAlgorithms = ((object)ConfigurationHelper.GetCommunicationMatrix(this) as ICommunicationMatrixInternal).CommunicationMatrixCRC;
+                ArrayList checksumAlgorithms = (ConfigurationHelper.GetCommunicationMatrix(this) as ICommunicationMatrixInternal).CommunicationMatrixCRC;
                
                 string checksumAlgorithm = string.Empty;
                 int key = 0;
@@ -1278,7 +1278,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             CanAliasMessage canAliasMessage = obj as CanAliasMessage;
             if (canAliasMessage != null)
             {
-                return this.Equals((object)canAliasMessage.InternalMessage);
+                return this.Equals(canAliasMessage.InternalMessage);
             }
             return base.Equals(obj);
         }
