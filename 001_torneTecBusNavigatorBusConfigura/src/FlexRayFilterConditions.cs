@@ -42,11 +42,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                {
 
                   case Automation.FilterConditionBehavior.Pass:
-                     monitoringInfos = (FlexRayMonitoringInfos)(object)monitoringConfig.MonitoringPassInfos;
+                     monitoringInfos = (FlexRayMonitoringInfos)monitoringConfig.MonitoringPassInfos;
                      break;
 
                   case Automation.FilterConditionBehavior.Block:
-                     monitoringInfos = (FlexRayMonitoringInfos)(object)monitoringConfig.MonitoringBlockInfos;
+                     monitoringInfos = (FlexRayMonitoringInfos)monitoringConfig.MonitoringBlockInfos;
                      break;
                }
 
