@@ -303,8 +303,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         private string GetValueInMilliSeconds(string value)
         {
             string returnValue = string.Empty;
-            double multiplier = 0;
-            if (double.TryParse(value, NumberStyles.Any, NumberFormatInfo.InvariantInfo, out multiplier))
+            double milliseconds = 0;
+            if (double.TryParse(value, NumberStyles.Any, NumberFormatInfo.InvariantInfo, out milliseconds))
             {
                 NumberFormatInfo nfi = new NumberFormatInfo();
                 nfi.NumberDecimalSeparator = ".";
@@ -312,7 +312,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
                 // The value is converted to decimal before dividing, so the result avoids binary
                 // rounding. Example: 100 gives 0.1 exactly.
-                decimal val = Convert.ToDecimal((multiplier));
+                decimal val = Convert.ToDecimal((milliseconds));
                 returnValue = Convert.ToString(val / 1000, nfi);
             }
             return returnValue;
@@ -411,9 +411,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         private string GetVariablePathForHW(string variablePath)
         {
-            string hwVariablePath = string.Empty;
-            hwVariablePath = "\"" + variablePath.Replace("/", "\"/\"") + "\"";
-            return hwVariablePath;
+            return "\"" + variablePath.Replace("/", "\"/\"") + "\"";
         }
     }
 }
