@@ -43,13 +43,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                string trcPath = string.Empty;
-
                 // The parent chain must contain a CANUDDBMessage. If GetParent returns null, the
                 // next line throws NullReferenceException.
                 CANUDDBMessage msg = ConfigurationHelper.GetFirstParent<CANUDDBMessage>(this);
-                trcPath = msg.TrcBasePath;
-                return trcPath;
+                return msg.TrcBasePath;
             }
         }
         #endregion
