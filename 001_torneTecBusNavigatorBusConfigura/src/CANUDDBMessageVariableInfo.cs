@@ -39,8 +39,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 var message = ConfigurationHelper.GetFirstParent<CANUDDBMessage>(this);
                 // Enum.GetName gives the member name, so renaming a Direction member changes every
                 // path built from here.
-                string res = message.TrcBasePath + "/" + System.Enum.GetName(Direction.GetType(), Direction);
-                return res;
+                return message.TrcBasePath + "/" + System.Enum.GetName(Direction.GetType(), Direction);
             }
         }
         #endregion
