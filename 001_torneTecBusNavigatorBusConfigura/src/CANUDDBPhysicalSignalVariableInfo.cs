@@ -82,8 +82,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                Variable variable = new Variable(string.Empty, this);
-                return variable;
+                return new Variable(string.Empty, this);
             } 
             set { }
         }
@@ -93,8 +92,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                Variable variable = new Variable(string.Empty, this);
-                return variable;
+                return new Variable(string.Empty, this);
             }
             set { }
         }
@@ -103,8 +101,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                Variable variable = new Variable(string.Empty, this);
-                return variable;
+                return new Variable(string.Empty, this);
             }
             set { }
         }
@@ -113,8 +110,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                Variable variable = new Variable(string.Empty, this);
-                return variable;
+                return new Variable(string.Empty, this);
             }
             set { }
         }
@@ -135,8 +131,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                Variable variable = new Variable(string.Empty, this);
-                return variable;
+                return new Variable(string.Empty, this);
             }
             set { }
         }
@@ -145,8 +140,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                Variable variable = new Variable(string.Empty, this);
-                return variable;
+                return new Variable(string.Empty, this);
             }
             set { }
         }
@@ -155,8 +149,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                Variable variable = new Variable(string.Empty, this);
-                return variable;
+                return new Variable(string.Empty, this);
             }
             set { }
         }
