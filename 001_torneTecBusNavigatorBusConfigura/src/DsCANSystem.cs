@@ -564,14 +564,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
         private string AssignReceiveECU(string trcPrefix,string ecuName)
         {
-            string strReceiveECU = ecuName;
-            if (string.IsNullOrEmpty(strReceiveECU))
+            if (string.IsNullOrEmpty(ecuName))
             {
                 return trcPrefix;
             }
             // Only the first ECU in a comma-separated receiver list fills %ReceiveECU%. For
             // example, "A,,B" gives "A".
-            string[] arrECU = strReceiveECU.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] arrECU = ecuName.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             if ((arrECU == null) || (arrECU.Length < 1))
             {
                 return trcPrefix;
