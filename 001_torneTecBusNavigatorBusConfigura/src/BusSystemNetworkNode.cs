@@ -79,7 +79,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
         }
 
-        private TrcFeature sedWakeup;
+        private TrcFeature sendWakeup;
         /// <summary>
         /// Gets or sets the SendWakeup for the Network-Node
         /// </summary>
@@ -88,15 +88,15 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                return sedWakeup;
+                return sendWakeup;
             }
             set
             {
-                sedWakeup = value;
+                sendWakeup = value;
             }
         }
 
-        private TrcFeature seepReceived;
+        private TrcFeature sleepReceived;
         /// <summary>
         /// Gets or sets the SleepReceived for the Network-Node
         /// </summary>
@@ -105,11 +105,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                return seepReceived;
+                return sleepReceived;
             }
             set
             {
-                seepReceived = value;
+                sleepReceived = value;
             }
         }
 
