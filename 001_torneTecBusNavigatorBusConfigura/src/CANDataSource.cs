@@ -13,14 +13,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// asks the bus configuration instead.
         /// </summary>
         private bool isSelected;
-        private uint dataSouceValue;
+        private uint dataSourceValue;
         private string tracePath = String.Empty;
 
         public CANDataSource(string name, torneTec.BusNavigator.Data.Model.Base.Interfaces.IBnObject parent, int value, string trcPath) : base(name, parent)
         {
             // Convert.ToUInt32 throws OverflowException for a negative value, so data source
             // values must be zero or greater.
-            this.dataSouceValue = Convert.ToUInt32(value);
+            this.dataSourceValue = Convert.ToUInt32(value);
             this.tracePath = trcPath;
         }
 
@@ -31,17 +31,17 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 // Selection state is read live from the trace path each time, so it follows
                 // changes made elsewhere.
                 var busConfig = ConfigurationHelper.GetBusConfiguration(this) as IBusConfigurationInternal;
-                var dataSourceValue = busConfig.ReadValue(this.tracePath);
+                var storedValue = busConfig.ReadValue(this.tracePath);
                 // A missing value reads as not selected. The cast to int throws if the stored
                 // value is not boxed as int.
-                return (dataSourceValue != null && dataSouceValue == (int)dataSourceValue);
+                return (storedValue != null && dataSourceValue == (int)storedValue);
             }
             set
             {
                 var busConfig = ConfigurationHelper.GetBusConfiguration(this) as IBusConfigurationInternal;
                 // Assigning false writes nothing and does not deselect; only true triggers a write
                 // of this source's value.
-                bool OperationResult = value && busConfig.WriteValue(this.dataSouceValue, this.tracePath);
+                bool OperationResult = value && busConfig.WriteValue(this.dataSourceValue, this.tracePath);
                 if (OperationResult == true)
                 {
                     this.isSelected = value;
@@ -52,11 +52,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                return this.dataSouceValue;
+                return this.dataSourceValue;
             }
             set
             {
-                this.dataSouceValue = value;
+                this.dataSourceValue = value;
             }
         }
 
