@@ -9,24 +9,24 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 	/// </summary>
 	public class DSSignalVNPContainer
 	{
-		private List<DSSignalValueNamePair> vpnList;
+		private List<DSSignalValueNamePair> vnpList;
 		
 		public DSSignalVNPContainer()
 		{
-			vpnList = new List<DSSignalValueNamePair>();
+			vnpList = new List<DSSignalValueNamePair>();
 		}
 		
 		[XmlElement("VNP")]
 		public List<DSSignalValueNamePair> VNPList
 		{
-			get { return vpnList; }
+			get { return vnpList; }
 			set 
 			{
 				if (value == null)
 				{
 					return;
 				}
-				vpnList = value;
+				vnpList = value;
 			}
 		}
 	}
