@@ -487,7 +487,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <returns></returns>
         private bool IsFormControlsValid()
         {
-            if (HasItems(RightListBox))
+            if (IsEmpty(RightListBox))
             {
                 ShowError(RightListBox, "Please select atleast one message");
                 return false;
@@ -503,7 +503,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         /// <param name="lstBox"></param>
         /// <returns></returns>
-        private bool HasItems(ListBox lstBox)
+        private bool IsEmpty(ListBox lstBox)
         {
             return lstBox.Items.Count == 0;
         }
