@@ -1044,7 +1044,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 msg = m_PreviouslySelectedValidNode.Tag as IBnMessageInternal;
             }
             // Validate Cycle Time
-            if (!ValidateFormControls.IsControlValueEmpty(this._errNotifier, this.txtbxCycleTime, this.txtbxCycleTime.Text, "Please enter valid value, it can not be blank."))
+            if (!ValidateFormControls.IsControlValueFilled(this._errNotifier, this.txtbxCycleTime, this.txtbxCycleTime.Text, "Please enter valid value, it can not be blank."))
             {
                 messageControllersValid = false;
             }
@@ -1054,7 +1054,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
 
             // Validate Message ID
-            if (!ValidateFormControls.IsControlValueEmpty(this._errNotifier, this.txtbxMessageID, this.txtbxMessageID.Text, "Please enter valid value, it can not be blank."))
+            if (!ValidateFormControls.IsControlValueFilled(this._errNotifier, this.txtbxMessageID, this.txtbxMessageID.Text, "Please enter valid value, it can not be blank."))
             {
                 messageControllersValid = false;
             }
@@ -1126,7 +1126,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 }
             }
             // Validate Message Default
-            if (!ValidateFormControls.IsControlValueEmpty(this._errNotifier, this.txtbxMessageDefault, this.txtbxMessageDefault.Text, "Please enter valid value, it can not be blank."))
+            if (!ValidateFormControls.IsControlValueFilled(this._errNotifier, this.txtbxMessageDefault, this.txtbxMessageDefault.Text, "Please enter valid value, it can not be blank."))
             {
                 messageControllersValid = false;
             }
@@ -1516,7 +1516,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             m_IsGridCellValid = false;
             if (e.ColumnIndex != colErrorIndex)
             {
-                if (ValidateFormControls.IsGridCellValueEmpty(dgvRow.Cells[e.ColumnIndex],
+                if (ValidateFormControls.IsGridCellValueFilled(dgvRow.Cells[e.ColumnIndex],
                                                                     STR_VALUE_CANNOT_BE_BLANK))
                 {
                     if (IsNumericRegExMatch(dgvRow.Cells[e.ColumnIndex]))
@@ -1619,7 +1619,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
 
             // Validate, not empty
-            if (!ValidateFormControls.IsGridCellValueEmpty(dgvRow.Cells[columnIndx],
+            if (!ValidateFormControls.IsGridCellValueFilled(dgvRow.Cells[columnIndx],
                                                                 STR_VALUE_CANNOT_BE_BLANK))
             {
                 return false;
@@ -1691,8 +1691,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             if (currentColIndex == colDefaultVal)
             {
                 // Need to be sure about Min, Max and Default cells have proper value			
-                if (ValidateFormControls.IsGridCellValueEmpty(dgvRow.Cells[colMinIndex], STR_VALUE_CANNOT_BE_BLANK) &&
-                    ValidateFormControls.IsGridCellValueEmpty(dgvRow.Cells[colMaxIndex], STR_VALUE_CANNOT_BE_BLANK)
+                if (ValidateFormControls.IsGridCellValueFilled(dgvRow.Cells[colMinIndex], STR_VALUE_CANNOT_BE_BLANK) &&
+                    ValidateFormControls.IsGridCellValueFilled(dgvRow.Cells[colMaxIndex], STR_VALUE_CANNOT_BE_BLANK)
                     && ValidateFormControls.IsGridCellValid(dgvRow.Cells[colMinIndex], DATATYPE_DOUBLE)
                     && ValidateFormControls.IsGridCellValid(dgvRow.Cells[colMaxIndex], DATATYPE_DOUBLE))
                 {
@@ -1703,8 +1703,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             else if (currentColIndex == colMinIndex)
             {
                 // Need to be sure about Min and Default cells have proper value			
-                if (ValidateFormControls.IsGridCellValueEmpty(dgvRow.Cells[colDefaultVal], STR_VALUE_CANNOT_BE_BLANK) &&
-                    ValidateFormControls.IsGridCellValueEmpty(dgvRow.Cells[colMaxIndex], STR_VALUE_CANNOT_BE_BLANK)
+                if (ValidateFormControls.IsGridCellValueFilled(dgvRow.Cells[colDefaultVal], STR_VALUE_CANNOT_BE_BLANK) &&
+                    ValidateFormControls.IsGridCellValueFilled(dgvRow.Cells[colMaxIndex], STR_VALUE_CANNOT_BE_BLANK)
                     && ValidateFormControls.IsGridCellValid(dgvRow.Cells[colDefaultVal], DATATYPE_DOUBLE)
                     && ValidateFormControls.IsGridCellValid(dgvRow.Cells[colMaxIndex], DATATYPE_DOUBLE))
                 {
@@ -1715,8 +1715,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             else if (currentColIndex == colMaxIndex)
             {
                 // Need to be sure about Min and Default cells have proper value			
-                if (ValidateFormControls.IsGridCellValueEmpty(dgvRow.Cells[colDefaultVal], STR_VALUE_CANNOT_BE_BLANK) &&
-                    ValidateFormControls.IsGridCellValueEmpty(dgvRow.Cells[colMinIndex], STR_VALUE_CANNOT_BE_BLANK)
+                if (ValidateFormControls.IsGridCellValueFilled(dgvRow.Cells[colDefaultVal], STR_VALUE_CANNOT_BE_BLANK) &&
+                    ValidateFormControls.IsGridCellValueFilled(dgvRow.Cells[colMinIndex], STR_VALUE_CANNOT_BE_BLANK)
                     && ValidateFormControls.IsGridCellValid(dgvRow.Cells[colDefaultVal], DATATYPE_DOUBLE)
                     && ValidateFormControls.IsGridCellValid(dgvRow.Cells[colMinIndex], DATATYPE_DOUBLE))
                 {

@@ -526,7 +526,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <param name="sValue">StringValue to be validated</param>
         /// <param name="errorMessage">ErrorMessage to be set when the string value is empty</param>
         /// <returns>bool, true if not empty</returns>
-        public static bool IsControlValueEmpty(ErrorProvider errorNotifier, Control control, string sValue, string errorMessage)
+        public static bool IsControlValueFilled(ErrorProvider errorNotifier, Control control, string sValue, string errorMessage)
         {
             if (null != sValue)
             {
@@ -551,9 +551,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <param name="control">cell to be validated</param>
         /// <param name="errorMessage">ErrorMessage to be set when the cell value is empty</param>
         /// <returns>bool, true if not empty</returns>
-        public static bool IsGridCellValueEmpty(DataGridViewCell control, string errorMessage)
+        public static bool IsGridCellValueFilled(DataGridViewCell control, string errorMessage)
         {
-            // Unlike IsControlValueEmpty, the value is not trimmed here, so a cell holding only
+            // Unlike IsControlValueFilled, the value is not trimmed here, so a cell holding only
             // spaces counts as filled.
             if (null != control.EditedFormattedValue)
             {
