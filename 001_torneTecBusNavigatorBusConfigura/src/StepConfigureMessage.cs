@@ -55,7 +55,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         #region VARIABLE DECLARATION
 
         private Dictionary<IBnMessage, MessageDataHolder> m_MessageSettings = new Dictionary<IBnMessage, MessageDataHolder>();
-        private bool m_IsDefaultValueOutOfBound = true;
+        private bool m_IsDefaultValueWithinBounds = true;
         private bool m_IsGridCellValid = true;
 
         private SignalDefaultValueType m_defaultValueTypeComboPreviousIndex = SignalDefaultValueType.DBC;
@@ -1216,19 +1216,19 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
             if (checkComparison)
             {
-                m_IsDefaultValueOutOfBound = true;
+                m_IsDefaultValueWithinBounds = true;
                 // Validate Default Column must have values in range of min and max value
                 foreach (DataGridViewRow dgvrow in this.dGViewSignalDefault.Rows)
                 {
-                    if(!ValidateFormControls.IsDefaultValueOutOfBound(dgvrow.Cells[colDefaultVal],
+                    if(!ValidateFormControls.IsDefaultValueWithinBounds(dgvrow.Cells[colDefaultVal],
                                 dgvrow.Cells[colMinIndex], dgvrow.Cells[colMaxIndex]))
                     {
                         this.SetFocus(dgvrow.Index, colDefaultVal);
-                        m_IsDefaultValueOutOfBound = false;
+                        m_IsDefaultValueWithinBounds = false;
                     }
                 }
 
-                if (!m_IsDefaultValueOutOfBound)
+                if (!m_IsDefaultValueWithinBounds)
                 {
                     return false;
                 }
@@ -1533,7 +1533,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
                                 if (ValidateFormControls.CompareMinMax(dgvRow.Cells[colMinIndex], dgvRow.Cells[colMaxIndex]))
                                 {
-                                    if (ValidateFormControls.IsDefaultValueOutOfBound(dgvRow.Cells[colDefaultVal],
+                                    if (ValidateFormControls.IsDefaultValueWithinBounds(dgvRow.Cells[colDefaultVal],
                                                 dgvRow.Cells[colMinIndex], dgvRow.Cells[colMaxIndex]))
                                     {
                                         return;

@@ -900,7 +900,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// max. If any cell is null or empty, it returns false without setting or clearing
         /// ErrorText.
         /// </summary>
-        public static bool IsDefaultValueOutOfBound(DataGridViewCell defaultValueCell, DataGridViewCell minValueCell, DataGridViewCell maxValueCell)
+        public static bool IsDefaultValueWithinBounds(DataGridViewCell defaultValueCell, DataGridViewCell minValueCell, DataGridViewCell maxValueCell)
         {
             bool isValid = false;
 
