@@ -79,14 +79,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 // Null or unchanged names are ignored silently instead of raising an error.
                 if (name != value && value != null)
                 {
-                    string filterName;
+                    string errorMessage;
                     // A non-empty out text holds the validation message, and a non-empty message
                     // rejects the name.
-                    NameValidator.IsValidName(value, this, out filterName);
+                    NameValidator.IsValidName(value, this, out errorMessage);
 
-                    if (!String.IsNullOrEmpty(filterName))
+                    if (!String.IsNullOrEmpty(errorMessage))
                     {
-                        throw new ArgumentException(filterName);
+                        throw new ArgumentException(errorMessage);
                     }
                     else
                     {
