@@ -330,8 +330,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <returns></returns>
         private double GetOffset(BusSystemISignal busSystemISignal)
         {
-            double factor = GetCompuScale(busSystemISignal)?.Offset ?? 0;
-            return factor;
+            double offset = GetCompuScale(busSystemISignal)?.Offset ?? 0;
+            return offset;
         }
 
         /// <summary>
