@@ -295,9 +295,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <returns></returns>
         private int GetSignalStartBit(BusSystemISignal busSystemISignal)
         {
-            int signalStartBit = 0;
-            if (busSystemISignal.DbDsISignal != null) signalStartBit = (int)busSystemISignal.DbDsISignal.Startbit;
-            return signalStartBit;
+            return busSystemISignal.DbDsISignal != null ? (int)busSystemISignal.DbDsISignal.Startbit : 0;
         }
 
         /// <summary>
@@ -308,8 +306,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         private double GetMin(BusSystemISignal busSystemISignal)
         {
             // Min and Max fall back to 0 when the signal has no compu scale.
-            double minimum = GetCompuScale(busSystemISignal)?.LowerLimit ?? 0;
-            return minimum;
+            return GetCompuScale(busSystemISignal)?.LowerLimit ?? 0;
         }
 
         /// <summary>
@@ -319,8 +316,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <returns></returns>
         private double GetMax(BusSystemISignal busSystemISignal)
         {
-            double maximum = GetCompuScale(busSystemISignal)?.UpperLimit ?? 0;
-            return maximum;
+            return GetCompuScale(busSystemISignal)?.UpperLimit ?? 0;
         }
 
         /// <summary>
@@ -342,8 +338,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         private double GetFactor(BusSystemISignal busSystemISignal)
         {
             // The factor falls back to 1, not 0, so a signal without a scale keeps its raw value.
-            var factor = GetCompuScale(busSystemISignal)?.Scale ?? 1;
-            return factor;
+            return GetCompuScale(busSystemISignal)?.Scale ?? 1;
         }
 
         /// <summary>
