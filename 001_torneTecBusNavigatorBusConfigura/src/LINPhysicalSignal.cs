@@ -352,7 +352,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
 
         /// <summary>
-        /// Returns the Coompu Scale of the signal
+        /// Returns the COMPU scale of the signal
         /// </summary>
         /// <param name="signal"></param>
         /// <returns></returns>

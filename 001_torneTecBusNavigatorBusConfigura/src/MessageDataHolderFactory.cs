@@ -20,7 +20,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <summary>
         /// Gets the message data holder based on the messages.
         /// </summary>
-        /// <param name="message">The Ibnmesage passed.</param>
+        /// <param name="message">The IBnMessage passed.</param>
         /// <returns>Returns the interface of MessageDataHolder.</returns>
         public MessageDataHolder GetMessageDataHolder(IBnMessage message)
         {

@@ -33,7 +33,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
       /// Gets the monitoring configuration defined in parent
       /// </summary> 
       /// <param name="parent">can be bus configuartion or hardware or controller or monitoring filter</param>
-      /// <param name="protocolType">specifies whether the CAN/FLexray protocol</param>
+      /// <param name="protocolType">specifies whether the CAN/FlexRay protocol</param>
       /// <returns>Monitoring configuration</returns>
       /// \addtogroup pyenhmng
       /// \{
