@@ -632,8 +632,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             string iniValue = string.Empty;
             if (sgnData.IniVal == -1)
             {
-                double physicalSignal = (phySignal as IBnCANPhysicalSignal).IniVal;
-                iniValue = physicalSignal.ToString("r", CultureInfo.InvariantCulture);
+                double iniVal = (phySignal as IBnCANPhysicalSignal).IniVal;
+                iniValue = iniVal.ToString("r", CultureInfo.InvariantCulture);
             }
             else
             {
