@@ -160,15 +160,15 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         private void UpdateMessageID()
         {
-            IBnMessage m1_CAMDModel = GetSelectedMsg();
-            if (m1_CAMDModel != null)
+            IBnMessage selectedMsg = GetSelectedMsg();
+            if (selectedMsg != null)
             {
-                if (m1_CAMDModel.ID == Convert.ToUInt32(txtbxMessageID.Text, NumberFormatInfo.InvariantInfo))
+                if (selectedMsg.ID == Convert.ToUInt32(txtbxMessageID.Text, NumberFormatInfo.InvariantInfo))
                 {
                     return;
                 }
-                m1_CAMDModel.ID = Convert.ToInt32(txtbxMessageID.Text, NumberFormatInfo.InvariantInfo);
-                treeViewConfigMsg.SelectedNode.Name = m1_CAMDModel.ToString();
+                selectedMsg.ID = Convert.ToInt32(txtbxMessageID.Text, NumberFormatInfo.InvariantInfo);
+                treeViewConfigMsg.SelectedNode.Name = selectedMsg.ToString();
                 treeViewConfigMsg.SelectedNode.Text = treeViewConfigMsg.SelectedNode.Name;
             }
             else
