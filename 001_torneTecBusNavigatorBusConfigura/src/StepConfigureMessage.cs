@@ -187,8 +187,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             SaveMessageData();
 
-            List<TreeNode> lstMsgNodes = GetChildNodes();
-
             foreach (TreeNode node in treeViewConfigMsg.Nodes[0].Nodes)
             {
                 SaveToObjectModel(node);
@@ -315,7 +313,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
                 foreach (SignalDataHolder sgnData in msgData.Signals)
                 {
-                    string temp = sgnData.Name;
                     IBnCANPhysicalSignal physicalSgn = ((canMsg as IBnMessage).PhysicalSignals as IPhysicalSignalsInternal).Find(sgnData.Name) as IBnCANPhysicalSignal;
                     if (physicalSgn != null)
                     {
@@ -866,8 +863,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
             if (sgnVar == SignalVarNames.Min)
             {
-                double value = System.Double.MinValue;
-                sgnFitToBit = value.ToString("r", CultureInfo.InvariantCulture);
+                sgnFitToBit = System.Double.MinValue.ToString("r", CultureInfo.InvariantCulture);
             }
             else if (sgnVar == SignalVarNames.Max)
             {
@@ -1267,9 +1263,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         private bool DisplayErrorTab()
         {
-            bool isFormValid = true;
-            isFormValid = SetErrorTab();
-            return isFormValid;
+            return SetErrorTab();
         }
 
         /// <summary>
