@@ -266,22 +266,22 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 sgnData.Name = dGViewSignalDefault.Rows[grdRow].Cells[0].Value.ToString();
                 if (this.m_defaultValueTypeComboPreviousIndex == SignalDefaultValueType.USER)
                 {
-                    sgnData.IniVal = Convert.ToDouble(dGViewSignalDefault.Rows[grdRow].Cells[1].EditedFormattedValue, NumberFormatInfo.InvariantInfo);
+                    sgnData.IniVal = Convert.ToDouble(dGViewSignalDefault.Rows[grdRow].Cells[colDefaultVal].EditedFormattedValue, NumberFormatInfo.InvariantInfo);
                 }
                 if (this.m_rangeValueTypeComboPreviousIndex == SignalRangeValueType.USER)
                 {
-                    sgnData.Min = Convert.ToDouble(dGViewSignalDefault.Rows[grdRow].Cells[2].EditedFormattedValue, NumberFormatInfo.InvariantInfo);
-                    sgnData.Max = Convert.ToDouble(dGViewSignalDefault.Rows[grdRow].Cells[3].EditedFormattedValue, NumberFormatInfo.InvariantInfo);
+                    sgnData.Min = Convert.ToDouble(dGViewSignalDefault.Rows[grdRow].Cells[colMinIndex].EditedFormattedValue, NumberFormatInfo.InvariantInfo);
+                    sgnData.Max = Convert.ToDouble(dGViewSignalDefault.Rows[grdRow].Cells[colMaxIndex].EditedFormattedValue, NumberFormatInfo.InvariantInfo);
                 }
                 if (this.m_defaultValueTypeComboPreviousIndex == SignalDefaultValueType.USER || this.m_rangeValueTypeComboPreviousIndex == SignalRangeValueType.USER)
                 {
-                    if (dGViewSignalDefault.Rows[grdRow].Cells[4].EditedFormattedValue == null)
+                    if (dGViewSignalDefault.Rows[grdRow].Cells[colErrorIndex].EditedFormattedValue == null)
                     {
                         sgnData.SgnErrorVal = string.Empty;
                     }
                     else
                     {
-                        sgnData.SgnErrorVal = dGViewSignalDefault.Rows[grdRow].Cells[4].EditedFormattedValue.ToString();
+                        sgnData.SgnErrorVal = dGViewSignalDefault.Rows[grdRow].Cells[colErrorIndex].EditedFormattedValue.ToString();
                     }
                 }
             }
@@ -572,13 +572,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             if (gridRow != null && physicalSgn != null)
             {
                 gridRow.Cells[0].Value = physicalSgn.Name;
-                gridRow.Cells[1].Value = GetSgnDefaultVal(physicalSgn, defValType, sgnData);
-                gridRow.Cells[2].Value = GetSgnRangeVal(physicalSgn, rangeValType, SignalVarNames.Min, sgnData);
-                gridRow.Cells[3].Value = GetSgnRangeVal(physicalSgn, rangeValType, SignalVarNames.Max, sgnData);
-                gridRow.Cells[4].Value = GetSgnRangeVal(physicalSgn, rangeValType, SignalVarNames.SgnErrorValue, sgnData);
+                gridRow.Cells[colDefaultVal].Value = GetSgnDefaultVal(physicalSgn, defValType, sgnData);
+                gridRow.Cells[colMinIndex].Value = GetSgnRangeVal(physicalSgn, rangeValType, SignalVarNames.Min, sgnData);
+                gridRow.Cells[colMaxIndex].Value = GetSgnRangeVal(physicalSgn, rangeValType, SignalVarNames.Max, sgnData);
+                gridRow.Cells[colErrorIndex].Value = GetSgnRangeVal(physicalSgn, rangeValType, SignalVarNames.SgnErrorValue, sgnData);
                 if (defValType == SignalDefaultValueType.USER || rangeValType == SignalRangeValueType.USER)
                 {
-                    gridRow.Cells[4].Value = GetSgnRangeVal(physicalSgn, SignalRangeValueType.USER, SignalVarNames.SgnErrorValue, sgnData);
+                    gridRow.Cells[colErrorIndex].Value = GetSgnRangeVal(physicalSgn, SignalRangeValueType.USER, SignalVarNames.SgnErrorValue, sgnData);
                 }
                 gridRow.Tag = (physicalSgn as IBnCANPhysicalSignal).SgnDataType;
             }
