@@ -29,8 +29,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         public void ResyncFromControl()
         {
-            var monitor = BusNavigatorServiceProvider.GetService<ILoggerMonitorReplayService>();
-            monitor.ResyncFromControl((IMonitor)Parent);
+            var loggerMonitorReplayService = BusNavigatorServiceProvider.GetService<ILoggerMonitorReplayService>();
+            loggerMonitorReplayService.ResyncFromControl((IMonitor)Parent);
         }
 
         #region Implementation of IMonitoringViewSettings
