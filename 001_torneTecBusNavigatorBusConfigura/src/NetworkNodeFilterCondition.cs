@@ -73,12 +73,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         protected override void PopulateControllers()
         {
             m_Controllers = new Controllers();
-            IBnController net = ConfigurationHelper.
+            IBnController controller = ConfigurationHelper.
                         GetController(NetworkNode);
-            if (net != null)
+            if (controller != null)
             {
-                (m_Controllers as Controllers).Add(net);
-                this.AddControllerID(net);
+                (m_Controllers as Controllers).Add(controller);
+                this.AddControllerID(controller);
             }
         }
 
