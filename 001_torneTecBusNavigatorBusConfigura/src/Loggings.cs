@@ -216,13 +216,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// When a logger becomes enabled, every other logger of the same protocol is disabled;
         /// disabling one does nothing.
         /// </summary>
-        private void OnLoggerActiveStateChangedEvent(object senderO, EventArgs e)
+        private void OnLoggerActiveStateChangedEvent(object sender, EventArgs e)
         {
-            ILogging sender = (ILogging)senderO;
+            ILogging changedLogger = (ILogging)sender;
 
-            if(sender.Enabled)
+            if(changedLogger.Enabled)
             {
-                foreach (ILogging logger in this.Where(k => k != senderO && k.ProtocolType == sender.ProtocolType))
+                foreach (ILogging logger in this.Where(k => k != sender && k.ProtocolType == changedLogger.ProtocolType))
                 {
                     logger.Enabled = false;
                 }

@@ -61,9 +61,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// Fires whenever a replay's Active flag changes; only a change to true triggers
         /// deactivation, so setting false never cascades.
         /// </summary>
-        private void OnReplayActiveStateChangedEvent(object sender0, EventArgs e)
+        private void OnReplayActiveStateChangedEvent(object sender, EventArgs e)
         {
-            IReplay replay = (IReplay)sender0;
+            IReplay replay = (IReplay)sender;
             if (replay.Active == true)
             {
                 // Keeps at most one replay active across the whole controller, including the
