@@ -20,7 +20,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <summary>
         /// Tx message data structure from configuration document for generic settings
         /// </summary>
-        private readonly BusSystemTXLPDU txLDPU;
+        private readonly BusSystemTXLPDU txLPDU;
 
         /// <summary>
         /// Rx message data structure from configuration document for generic settings
@@ -112,7 +112,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // Assign the field before InitTX, because the enable population reached from InitTX
             // reads this field and not the parameter.
-            this.txLDPU = lpduTx;
+            this.txLPDU = lpduTx;
             this.InitTX(lpduTx);
         }
 
@@ -130,7 +130,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         public LINMessageVariableInfo(object parent, BusSystemRXLPDU lpduRx) :
             base(parent)
         {
-            // Only one of txLDPU and rxLPDU is ever set on an instance. Populate methods for the
+            // Only one of txLPDU and rxLPDU is ever set on an instance. Populate methods for the
             // other direction therefore return null, or an empty raw-byte collection.
             this.rxLPDU = lpduRx;
             this.InitRX(lpduRx);
@@ -183,11 +183,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             get
             {
                 // Unlike the other getters, this one checks the configuration path before
-                // populating, because PopulateCRCSw dereferences txLDPU.UserChecksum.Enable
+                // populating, because PopulateCRCSw dereferences txLPDU.UserChecksum.Enable
                 // without any null checks of its own.
                 if (this.crcSw == null &&
-                    this.txLDPU != null && this.txLDPU.UserChecksum != null &&
-                    this.txLDPU.UserChecksum.Enable != null)
+                    this.txLPDU != null && this.txLPDU.UserChecksum != null &&
+                    this.txLPDU.UserChecksum.Enable != null)
                 {
                     this.crcSw = this.PopulateCRCSw();
                 }
@@ -435,35 +435,35 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         private IVariable PopulateMessageEnable()
         {
             IVariable enable = new Variable("Enable", this.Parent) { Name = "MsgEn" };
-            enable.TrcPath = this.txLDPU.Enable.TrcFileHierarchy;
+            enable.TrcPath = this.txLPDU.Enable.TrcFileHierarchy;
             // Enable.CodingType is dereferenced without a null check, unlike most other variables.
             // Only the first CompuConst and the first CompuScale entries are used; any further
             // ranges are ignored.
-            if (this.txLDPU.Enable.CodingType.CompuConst != null &&
-                this.txLDPU.Enable.CodingType.CompuConst.Count > 0)
+            if (this.txLPDU.Enable.CodingType.CompuConst != null &&
+                this.txLPDU.Enable.CodingType.CompuConst.Count > 0)
             {
                 enable.CompuConst = new CompuConst();
                 enable.CompuConst.LowerLimit =
-                    this.txLDPU.Enable.CodingType.CompuConst[0].LowerLimit;
+                    this.txLPDU.Enable.CodingType.CompuConst[0].LowerLimit;
                 enable.CompuConst.UpperLimit =
-                    this.txLDPU.Enable.CodingType.CompuConst[0].UpperLimit;
+                    this.txLPDU.Enable.CodingType.CompuConst[0].UpperLimit;
                 // The VT value is copied only for the enable variable; the other CompuConst copies
                 // take the limits alone.
-                enable.CompuConst.VT = this.txLDPU.Enable.CodingType.CompuConst[0].VT;
+                enable.CompuConst.VT = this.txLPDU.Enable.CodingType.CompuConst[0].VT;
             }
-            if (this.txLDPU.Enable.CodingType.CompuScale != null &&
-                this.txLDPU.Enable.CodingType.CompuScale.Count > 0)
+            if (this.txLPDU.Enable.CodingType.CompuScale != null &&
+                this.txLPDU.Enable.CodingType.CompuScale.Count > 0)
             {
                 enable.CompuScale = new CompuScale();
                 enable.CompuScale.LowerLimit =
-                    this.txLDPU.Enable.CodingType.CompuScale[0].LowerLimit;
+                    this.txLPDU.Enable.CodingType.CompuScale[0].LowerLimit;
                 enable.CompuScale.UpperLimit =
-                    this.txLDPU.Enable.CodingType.CompuScale[0].UpperLimit;
+                    this.txLPDU.Enable.CodingType.CompuScale[0].UpperLimit;
             }
-            enable.Tunable = this.txLDPU.Enable.Tunable;
+            enable.Tunable = this.txLPDU.Enable.Tunable;
             // Tunable entries become Input variables and non-tunable ones become Display
             // variables. The same rule applies to every other single variable here.
-            enable.Type = this.txLDPU.Enable.Tunable ? LINVariableType.Input.ToString() :
+            enable.Type = this.txLPDU.Enable.Tunable ? LINVariableType.Input.ToString() :
                 LINVariableType.Display.ToString();
             return enable;
         }
@@ -481,29 +481,29 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IVariable checksum = new Variable("CRC", this.Parent) { Name = "LINCRC" };
             // The Enable node under UserChecksum supplies the trace path, limits and tunability
             // for the checksum switch variable.
-            checksum.TrcPath = this.txLDPU.UserChecksum.Enable.TrcFileHierarchy;
+            checksum.TrcPath = this.txLPDU.UserChecksum.Enable.TrcFileHierarchy;
             // CodingType is read without a null check. The guard in the CRCSw getter stops at
             // Enable, so a missing CodingType throws here.
-            if (this.txLDPU.UserChecksum.Enable.CodingType.CompuConst != null &&
-                this.txLDPU.UserChecksum.Enable.CodingType.CompuConst.Count > 0)
+            if (this.txLPDU.UserChecksum.Enable.CodingType.CompuConst != null &&
+                this.txLPDU.UserChecksum.Enable.CodingType.CompuConst.Count > 0)
             {
                 checksum.CompuConst = new CompuConst();
                 checksum.CompuConst.LowerLimit =
-                    this.txLDPU.UserChecksum.Enable.CodingType.CompuConst[0].LowerLimit;
+                    this.txLPDU.UserChecksum.Enable.CodingType.CompuConst[0].LowerLimit;
                 checksum.CompuConst.UpperLimit =
-                    this.txLDPU.UserChecksum.Enable.CodingType.CompuConst[0].UpperLimit;
+                    this.txLPDU.UserChecksum.Enable.CodingType.CompuConst[0].UpperLimit;
             }
-            if (this.txLDPU.UserChecksum.Enable.CodingType.CompuScale != null &&
-                this.txLDPU.UserChecksum.Enable.CodingType.CompuScale.Count > 0)
+            if (this.txLPDU.UserChecksum.Enable.CodingType.CompuScale != null &&
+                this.txLPDU.UserChecksum.Enable.CodingType.CompuScale.Count > 0)
             {
                 checksum.CompuScale = new CompuScale();
                 checksum.CompuScale.LowerLimit =
-                    this.txLDPU.UserChecksum.Enable.CodingType.CompuScale[0].LowerLimit;
+                    this.txLPDU.UserChecksum.Enable.CodingType.CompuScale[0].LowerLimit;
                 checksum.CompuScale.UpperLimit =
-                    this.txLDPU.UserChecksum.Enable.CodingType.CompuScale[0].UpperLimit;
+                    this.txLPDU.UserChecksum.Enable.CodingType.CompuScale[0].UpperLimit;
             }
-            checksum.Tunable = this.txLDPU.UserChecksum.Enable.Tunable;
-            checksum.Type = this.txLDPU.UserChecksum.Enable.Tunable ?
+            checksum.Tunable = this.txLPDU.UserChecksum.Enable.Tunable;
+            checksum.Type = this.txLPDU.UserChecksum.Enable.Tunable ?
                 LINVariableType.Input.ToString() :
                 LINVariableType.Display.ToString();
             return checksum;
@@ -518,36 +518,36 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IVariable checksumAlg = null;
             // The algorithm variable exists only for sent frames that configure
             // UserChecksum.Algorithm.
-            if (this.txLDPU != null && this.txLDPU.UserChecksum != null &&
-                this.txLDPU.UserChecksum.Algorithm != null)
+            if (this.txLPDU != null && this.txLPDU.UserChecksum != null &&
+                this.txLPDU.UserChecksum.Algorithm != null)
             {
                 checksumAlg = new Variable("CRCAlgorithm", this.Parent) { Name = "CRCAlg" };
-                checksumAlg.TrcPath = this.txLDPU.UserChecksum.Algorithm.TrcFileHierarchy;
-                if (this.txLDPU.UserChecksum.Algorithm.CodingType != null)
+                checksumAlg.TrcPath = this.txLPDU.UserChecksum.Algorithm.TrcFileHierarchy;
+                if (this.txLPDU.UserChecksum.Algorithm.CodingType != null)
                 {
-                    if (this.txLDPU.UserChecksum.Algorithm.CodingType.CompuConst != null &&
-                        this.txLDPU.UserChecksum.Algorithm.CodingType.CompuConst.Count > 0)
+                    if (this.txLPDU.UserChecksum.Algorithm.CodingType.CompuConst != null &&
+                        this.txLPDU.UserChecksum.Algorithm.CodingType.CompuConst.Count > 0)
                     {
                         checksumAlg.CompuConst = new CompuConst();
                         checksumAlg.CompuConst.UpperLimit =
-                            this.txLDPU.UserChecksum.Algorithm.CodingType.CompuConst[0].UpperLimit;
+                            this.txLPDU.UserChecksum.Algorithm.CodingType.CompuConst[0].UpperLimit;
                         checksumAlg.CompuConst.LowerLimit =
-                            this.txLDPU.UserChecksum.Algorithm.CodingType.CompuConst[0].LowerLimit;
+                            this.txLPDU.UserChecksum.Algorithm.CodingType.CompuConst[0].LowerLimit;
                     }
-                    if (this.txLDPU.UserChecksum.Algorithm.CodingType.CompuScale != null &&
-                        this.txLDPU.UserChecksum.Algorithm.CodingType.CompuScale.Count > 0)
+                    if (this.txLPDU.UserChecksum.Algorithm.CodingType.CompuScale != null &&
+                        this.txLPDU.UserChecksum.Algorithm.CodingType.CompuScale.Count > 0)
                     {
                         checksumAlg.CompuScale = new CompuScale();
                         checksumAlg.CompuScale.LowerLimit =
-                            this.txLDPU.UserChecksum.Algorithm.CodingType.CompuScale[0].
+                            this.txLPDU.UserChecksum.Algorithm.CodingType.CompuScale[0].
                             LowerLimit;
                         checksumAlg.CompuScale.UpperLimit =
-                            this.txLDPU.UserChecksum.Algorithm.CodingType.CompuScale[0].
+                            this.txLPDU.UserChecksum.Algorithm.CodingType.CompuScale[0].
                             UpperLimit;
                     }
                 }
-                checksumAlg.Tunable = this.txLDPU.UserChecksum.Algorithm.Tunable;
-                checksumAlg.Type = this.txLDPU.UserChecksum.Algorithm.Tunable ?
+                checksumAlg.Tunable = this.txLPDU.UserChecksum.Algorithm.Tunable;
+                checksumAlg.Type = this.txLPDU.UserChecksum.Algorithm.Tunable ?
                     LINVariableType.Input.ToString() : LINVariableType.Display.ToString();
             }
             return checksumAlg;
@@ -562,41 +562,41 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IVariable crcDynCount = null;
             // The dynamic countdown exists only for sent frames that configure
             // UserChecksum.DynamicCountdown.
-            if (this.txLDPU != null && this.txLDPU.UserChecksum != null &&
-                this.txLDPU.UserChecksum.DynamicCountdown != null)
+            if (this.txLPDU != null && this.txLPDU.UserChecksum != null &&
+                this.txLPDU.UserChecksum.DynamicCountdown != null)
             {
                 crcDynCount = new Variable("Dynamic CRC", this.Parent) { Name = "CRCDyCnt" };
                 crcDynCount.TrcPath =
-                    this.txLDPU.UserChecksum.DynamicCountdown.TrcFileHierarchy;
-                if (this.txLDPU.UserChecksum.DynamicCountdown.CodingType != null)
+                    this.txLPDU.UserChecksum.DynamicCountdown.TrcFileHierarchy;
+                if (this.txLPDU.UserChecksum.DynamicCountdown.CodingType != null)
                 {
-                    if (this.txLDPU.UserChecksum.DynamicCountdown.CodingType.CompuConst !=
-                        null && this.txLDPU.UserChecksum.DynamicCountdown.CodingType.
+                    if (this.txLPDU.UserChecksum.DynamicCountdown.CodingType.CompuConst !=
+                        null && this.txLPDU.UserChecksum.DynamicCountdown.CodingType.
                         CompuConst.Count > 0)
                     {
                         crcDynCount.CompuConst = new CompuConst();
                         crcDynCount.CompuConst.UpperLimit =
-                            this.txLDPU.UserChecksum.DynamicCountdown.CodingType.CompuConst[0].
+                            this.txLPDU.UserChecksum.DynamicCountdown.CodingType.CompuConst[0].
                             UpperLimit;
                         crcDynCount.CompuConst.LowerLimit =
-                            this.txLDPU.UserChecksum.DynamicCountdown.CodingType.CompuConst[0].
+                            this.txLPDU.UserChecksum.DynamicCountdown.CodingType.CompuConst[0].
                             LowerLimit;
                     }
-                    if (this.txLDPU.UserChecksum.DynamicCountdown.CodingType.
-                        CompuScale != null && this.txLDPU.UserChecksum.
+                    if (this.txLPDU.UserChecksum.DynamicCountdown.CodingType.
+                        CompuScale != null && this.txLPDU.UserChecksum.
                         DynamicCountdown.CodingType.CompuScale.Count > 0)
                     {
                         crcDynCount.CompuScale = new CompuScale();
                         crcDynCount.CompuScale.LowerLimit =
-                            this.txLDPU.UserChecksum.DynamicCountdown.CodingType.
+                            this.txLPDU.UserChecksum.DynamicCountdown.CodingType.
                             CompuScale[0].LowerLimit;
                         crcDynCount.CompuScale.UpperLimit =
-                            this.txLDPU.UserChecksum.DynamicCountdown.CodingType.
+                            this.txLPDU.UserChecksum.DynamicCountdown.CodingType.
                             CompuScale[0].UpperLimit;
                     }
                 }
-                crcDynCount.Tunable = this.txLDPU.UserChecksum.DynamicCountdown.Tunable;
-                crcDynCount.Type = this.txLDPU.UserChecksum.DynamicCountdown.Tunable ?
+                crcDynCount.Tunable = this.txLPDU.UserChecksum.DynamicCountdown.Tunable;
+                crcDynCount.Type = this.txLPDU.UserChecksum.DynamicCountdown.Tunable ?
                     LINVariableType.Input.ToString() : LINVariableType.Display.ToString();
             }
             return crcDynCount;
@@ -614,33 +614,33 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IVariable timeout = null;
             // When no Timeout entry is configured the result is null, so a receive frame always
             // gets null here.
-            if (this.txLDPU != null && this.txLDPU.Timeout != null)
+            if (this.txLPDU != null && this.txLPDU.Timeout != null)
             {
                 timeout = new Variable("TimeOut", this.Parent) { Name = "Tout" };
-                timeout.TrcPath = this.txLDPU.Timeout.TrcFileHierarchy;
-                if (this.txLDPU.Timeout.CodingType != null)
+                timeout.TrcPath = this.txLPDU.Timeout.TrcFileHierarchy;
+                if (this.txLPDU.Timeout.CodingType != null)
                 {
-                    if (this.txLDPU.Timeout.CodingType.CompuConst != null &&
-                        this.txLDPU.Timeout.CodingType.CompuConst.Count > 0)
+                    if (this.txLPDU.Timeout.CodingType.CompuConst != null &&
+                        this.txLPDU.Timeout.CodingType.CompuConst.Count > 0)
                     {
                         timeout.CompuConst = new CompuConst();
                         timeout.CompuConst.UpperLimit =
-                            this.txLDPU.Timeout.CodingType.CompuConst[0].UpperLimit;
+                            this.txLPDU.Timeout.CodingType.CompuConst[0].UpperLimit;
                         timeout.CompuConst.LowerLimit =
-                            this.txLDPU.Timeout.CodingType.CompuConst[0].LowerLimit;
+                            this.txLPDU.Timeout.CodingType.CompuConst[0].LowerLimit;
                     }
-                    if (this.txLDPU.Timeout.CodingType.CompuScale != null &&
-                        this.txLDPU.Timeout.CodingType.CompuScale.Count > 0)
+                    if (this.txLPDU.Timeout.CodingType.CompuScale != null &&
+                        this.txLPDU.Timeout.CodingType.CompuScale.Count > 0)
                     {
                         timeout.CompuScale = new CompuScale();
                         timeout.CompuScale.LowerLimit =
-                            this.txLDPU.Timeout.CodingType.CompuScale[0].LowerLimit;
+                            this.txLPDU.Timeout.CodingType.CompuScale[0].LowerLimit;
                         timeout.CompuScale.UpperLimit =
-                            this.txLDPU.Timeout.CodingType.CompuScale[0].UpperLimit;
+                            this.txLPDU.Timeout.CodingType.CompuScale[0].UpperLimit;
                     }
                 }
-                timeout.Tunable = this.txLDPU.Timeout.Tunable;
-                timeout.Type = this.txLDPU.Timeout.Tunable ?
+                timeout.Tunable = this.txLPDU.Timeout.Tunable;
+                timeout.Type = this.txLPDU.Timeout.Tunable ?
                     LINVariableType.Input.ToString() : LINVariableType.Display.ToString();
             }
             return timeout;
@@ -656,34 +656,34 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IVariable dynVal = null;
             // The dynamic length value needs both DynamicDLC and its Value node; otherwise the
             // result is null.
-            if (this.txLDPU != null && this.txLDPU.DynamicDLC != null &&
-                this.txLDPU.DynamicDLC.Value != null)
+            if (this.txLPDU != null && this.txLPDU.DynamicDLC != null &&
+                this.txLPDU.DynamicDLC.Value != null)
             {
                 dynVal = new Variable("Dyn. Length", this.Parent) { Name = "MsgLenDynVal" };
-                dynVal.TrcPath = this.txLDPU.DynamicDLC.Value.TrcFileHierarchy;
-                if (this.txLDPU.DynamicDLC.Value.CodingType != null)
+                dynVal.TrcPath = this.txLPDU.DynamicDLC.Value.TrcFileHierarchy;
+                if (this.txLPDU.DynamicDLC.Value.CodingType != null)
                 {
-                    if (this.txLDPU.DynamicDLC.Value.CodingType.CompuConst != null &&
-                        this.txLDPU.DynamicDLC.Value.CodingType.CompuConst.Count > 0)
+                    if (this.txLPDU.DynamicDLC.Value.CodingType.CompuConst != null &&
+                        this.txLPDU.DynamicDLC.Value.CodingType.CompuConst.Count > 0)
                     {
                         dynVal.CompuConst = new CompuConst();
                         dynVal.CompuConst.UpperLimit =
-                            this.txLDPU.DynamicDLC.Value.CodingType.CompuConst[0].UpperLimit;
+                            this.txLPDU.DynamicDLC.Value.CodingType.CompuConst[0].UpperLimit;
                         dynVal.CompuConst.LowerLimit =
-                            this.txLDPU.DynamicDLC.Value.CodingType.CompuConst[0].LowerLimit;
+                            this.txLPDU.DynamicDLC.Value.CodingType.CompuConst[0].LowerLimit;
                     }
-                    if (this.txLDPU.DynamicDLC.Value.CodingType.CompuScale != null &&
-                        this.txLDPU.DynamicDLC.Value.CodingType.CompuScale.Count > 0)
+                    if (this.txLPDU.DynamicDLC.Value.CodingType.CompuScale != null &&
+                        this.txLPDU.DynamicDLC.Value.CodingType.CompuScale.Count > 0)
                     {
                         dynVal.CompuScale = new CompuScale();
                         dynVal.CompuScale.LowerLimit =
-                            this.txLDPU.DynamicDLC.Value.CodingType.CompuScale[0].LowerLimit;
+                            this.txLPDU.DynamicDLC.Value.CodingType.CompuScale[0].LowerLimit;
                         dynVal.CompuScale.UpperLimit =
-                            this.txLDPU.DynamicDLC.Value.CodingType.CompuScale[0].UpperLimit;
+                            this.txLPDU.DynamicDLC.Value.CodingType.CompuScale[0].UpperLimit;
                     }
                 }
-                dynVal.Tunable = this.txLDPU.DynamicDLC.Value.Tunable;
-                dynVal.Type = this.txLDPU.DynamicDLC.Value.Tunable ?
+                dynVal.Tunable = this.txLPDU.DynamicDLC.Value.Tunable;
+                dynVal.Type = this.txLPDU.DynamicDLC.Value.Tunable ?
                     LINVariableType.Input.ToString() : LINVariableType.Display.ToString();
             }
             return dynVal;
@@ -699,34 +699,34 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IVariable dynCount = null;
             // The countdown needs both DynamicDLC and its Countdown node; otherwise the result is
             // null.
-            if (this.txLDPU != null && this.txLDPU.DynamicDLC != null &&
-                this.txLDPU.DynamicDLC.Countdown != null)
+            if (this.txLPDU != null && this.txLPDU.DynamicDLC != null &&
+                this.txLPDU.DynamicDLC.Countdown != null)
             {
                 dynCount = new Variable("Countdown: ", this.Parent) { Name = "MsgLenDynCd" };
-                dynCount.TrcPath = this.txLDPU.DynamicDLC.Countdown.TrcFileHierarchy;
-                if (this.txLDPU.DynamicDLC.Countdown.CodingType != null)
+                dynCount.TrcPath = this.txLPDU.DynamicDLC.Countdown.TrcFileHierarchy;
+                if (this.txLPDU.DynamicDLC.Countdown.CodingType != null)
                 {
-                    if (this.txLDPU.DynamicDLC.Countdown.CodingType.CompuConst != null &&
-                        this.txLDPU.DynamicDLC.Countdown.CodingType.CompuConst.Count > 0)
+                    if (this.txLPDU.DynamicDLC.Countdown.CodingType.CompuConst != null &&
+                        this.txLPDU.DynamicDLC.Countdown.CodingType.CompuConst.Count > 0)
                     {
                         dynCount.CompuConst = new CompuConst();
                         dynCount.CompuConst.UpperLimit =
-                            this.txLDPU.DynamicDLC.Countdown.CodingType.CompuConst[0].UpperLimit;
+                            this.txLPDU.DynamicDLC.Countdown.CodingType.CompuConst[0].UpperLimit;
                         dynCount.CompuConst.LowerLimit =
-                            this.txLDPU.DynamicDLC.Countdown.CodingType.CompuConst[0].LowerLimit;
+                            this.txLPDU.DynamicDLC.Countdown.CodingType.CompuConst[0].LowerLimit;
                     }
-                    if (this.txLDPU.DynamicDLC.Countdown.CodingType.CompuScale != null &&
-                        this.txLDPU.DynamicDLC.Countdown.CodingType.CompuScale.Count > 0)
+                    if (this.txLPDU.DynamicDLC.Countdown.CodingType.CompuScale != null &&
+                        this.txLPDU.DynamicDLC.Countdown.CodingType.CompuScale.Count > 0)
                     {
                         dynCount.CompuScale = new CompuScale();
                         dynCount.CompuScale.LowerLimit =
-                            this.txLDPU.DynamicDLC.Countdown.CodingType.CompuScale[0].LowerLimit;
+                            this.txLPDU.DynamicDLC.Countdown.CodingType.CompuScale[0].LowerLimit;
                         dynCount.CompuScale.UpperLimit =
-                            this.txLDPU.DynamicDLC.Countdown.CodingType.CompuScale[0].UpperLimit;
+                            this.txLPDU.DynamicDLC.Countdown.CodingType.CompuScale[0].UpperLimit;
                     }
                 }
-                dynCount.Tunable = this.txLDPU.DynamicDLC.Countdown.Tunable;
-                dynCount.Type = this.txLDPU.DynamicDLC.Countdown.Tunable ?
+                dynCount.Tunable = this.txLPDU.DynamicDLC.Countdown.Tunable;
+                dynCount.Type = this.txLPDU.DynamicDLC.Countdown.Tunable ?
                     LINVariableType.Input.ToString() : LINVariableType.Display.ToString();
             }
             return dynCount;
@@ -743,39 +743,39 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // The two results carry different names, "CRC" and "LinFrameChecksum".
             if (this.direction == Direction.Tx)
             {
-                if (this.txLDPU != null && this.txLDPU.DynamicLinFrameChecksum != null)
+                if (this.txLPDU != null && this.txLPDU.DynamicLinFrameChecksum != null)
                 {
                     crc = new Variable("ChecksumManipulation", this.Parent) { Name = "CRC" };
-                    crc.TrcPath = this.txLDPU.DynamicLinFrameChecksum.TrcFileHierarchy;
-                    if (this.txLDPU.DynamicLinFrameChecksum.CodingType != null)
+                    crc.TrcPath = this.txLPDU.DynamicLinFrameChecksum.TrcFileHierarchy;
+                    if (this.txLPDU.DynamicLinFrameChecksum.CodingType != null)
                     {
-                        if (this.txLDPU.DynamicLinFrameChecksum.CodingType.
-                            CompuConst != null && this.txLDPU.DynamicLinFrameChecksum.
+                        if (this.txLPDU.DynamicLinFrameChecksum.CodingType.
+                            CompuConst != null && this.txLPDU.DynamicLinFrameChecksum.
                             CodingType.CompuConst.Count > 0)
                         {
                             crc.CompuConst = new CompuConst();
                             crc.CompuConst.UpperLimit =
-                                this.txLDPU.DynamicLinFrameChecksum.CodingType.CompuConst[0].
+                                this.txLPDU.DynamicLinFrameChecksum.CodingType.CompuConst[0].
                                 UpperLimit;
                             crc.CompuConst.LowerLimit =
-                                this.txLDPU.DynamicLinFrameChecksum.CodingType.CompuConst[0].
+                                this.txLPDU.DynamicLinFrameChecksum.CodingType.CompuConst[0].
                                 LowerLimit;
                         }
-                        if (this.txLDPU.DynamicLinFrameChecksum.CodingType.CompuScale != null
-                            && this.txLDPU.DynamicLinFrameChecksum.CodingType.
+                        if (this.txLPDU.DynamicLinFrameChecksum.CodingType.CompuScale != null
+                            && this.txLPDU.DynamicLinFrameChecksum.CodingType.
                             CompuScale.Count > 0)
                         {
                             crc.CompuScale = new CompuScale();
                             crc.CompuScale.LowerLimit =
-                                this.txLDPU.DynamicLinFrameChecksum.CodingType.CompuScale[0].
+                                this.txLPDU.DynamicLinFrameChecksum.CodingType.CompuScale[0].
                                 LowerLimit;
                             crc.CompuScale.UpperLimit =
-                                this.txLDPU.DynamicLinFrameChecksum.CodingType.CompuScale[0].
+                                this.txLPDU.DynamicLinFrameChecksum.CodingType.CompuScale[0].
                                 UpperLimit;
                         }
                     }
-                    crc.Tunable = this.txLDPU.DynamicLinFrameChecksum.Tunable;
-                    crc.Type = this.txLDPU.DynamicLinFrameChecksum.Tunable ?
+                    crc.Tunable = this.txLPDU.DynamicLinFrameChecksum.Tunable;
+                    crc.Type = this.txLPDU.DynamicLinFrameChecksum.Tunable ?
                         LINVariableType.Input.ToString() : LINVariableType.Display.ToString();
                 }
             }
@@ -870,33 +870,33 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
             else if (this.direction == Direction.Tx)
             {
-                if (this.txLDPU != null && this.txLDPU.StaticDLC != null)
+                if (this.txLPDU != null && this.txLPDU.StaticDLC != null)
                 {
                     msgLen = new Variable("Frame Length", this.Parent) { Name = "FrameLen" };
-                    msgLen.TrcPath = this.txLDPU.StaticDLC.TrcFileHierarchy;
-                    if (this.txLDPU.StaticDLC.CodingType != null)
+                    msgLen.TrcPath = this.txLPDU.StaticDLC.TrcFileHierarchy;
+                    if (this.txLPDU.StaticDLC.CodingType != null)
                     {
-                        if (this.txLDPU.StaticDLC.CodingType.CompuConst != null &&
-                            this.txLDPU.StaticDLC.CodingType.CompuConst.Count > 0)
+                        if (this.txLPDU.StaticDLC.CodingType.CompuConst != null &&
+                            this.txLPDU.StaticDLC.CodingType.CompuConst.Count > 0)
                         {
                             msgLen.CompuConst = new CompuConst();
                             msgLen.CompuConst.LowerLimit =
-                                this.txLDPU.StaticDLC.CodingType.CompuConst[0].LowerLimit;
+                                this.txLPDU.StaticDLC.CodingType.CompuConst[0].LowerLimit;
                             msgLen.CompuConst.UpperLimit =
-                                this.txLDPU.StaticDLC.CodingType.CompuConst[0].UpperLimit;
+                                this.txLPDU.StaticDLC.CodingType.CompuConst[0].UpperLimit;
                         }
-                        if (this.txLDPU.StaticDLC.CodingType.CompuScale != null &&
-                            this.txLDPU.StaticDLC.CodingType.CompuScale.Count > 0)
+                        if (this.txLPDU.StaticDLC.CodingType.CompuScale != null &&
+                            this.txLPDU.StaticDLC.CodingType.CompuScale.Count > 0)
                         {
                             msgLen.CompuScale = new CompuScale();
                             msgLen.CompuScale.LowerLimit =
-                                this.txLDPU.StaticDLC.CodingType.CompuScale[0].LowerLimit;
+                                this.txLPDU.StaticDLC.CodingType.CompuScale[0].LowerLimit;
                             msgLen.CompuScale.UpperLimit =
-                                this.txLDPU.StaticDLC.CodingType.CompuScale[0].UpperLimit;
+                                this.txLPDU.StaticDLC.CodingType.CompuScale[0].UpperLimit;
                         }
                     }
-                    msgLen.Tunable = this.txLDPU.StaticDLC.Tunable;
-                    msgLen.Type = this.txLDPU.StaticDLC.Tunable ? LINVariableType.Input.ToString() :
+                    msgLen.Tunable = this.txLPDU.StaticDLC.Tunable;
+                    msgLen.Type = this.txLPDU.StaticDLC.Tunable ? LINVariableType.Input.ToString() :
                         LINVariableType.Display.ToString();
                 }
             }
@@ -912,34 +912,34 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             IVariable rawDatSw = null;
             // The raw data switch exists only for sent frames that configure
             // RawData.ManipulationSwitch.
-            if (this.txLDPU != null && this.txLDPU.RawData != null &&
-                this.txLDPU.RawData.ManipulationSwitch != null)
+            if (this.txLPDU != null && this.txLPDU.RawData != null &&
+                this.txLPDU.RawData.ManipulationSwitch != null)
             {
                 rawDatSw = new Variable("RAWDATASwitch", this.Parent) { Name = "RawDataSw" };
-                rawDatSw.TrcPath = this.txLDPU.RawData.ManipulationSwitch.TrcFileHierarchy;
-                if (this.txLDPU.RawData.ManipulationSwitch.CodingType != null)
+                rawDatSw.TrcPath = this.txLPDU.RawData.ManipulationSwitch.TrcFileHierarchy;
+                if (this.txLPDU.RawData.ManipulationSwitch.CodingType != null)
                 {
-                    if (this.txLDPU.RawData.ManipulationSwitch.CodingType.CompuConst != null &&
-                        this.txLDPU.RawData.ManipulationSwitch.CodingType.CompuConst.Count > 0)
+                    if (this.txLPDU.RawData.ManipulationSwitch.CodingType.CompuConst != null &&
+                        this.txLPDU.RawData.ManipulationSwitch.CodingType.CompuConst.Count > 0)
                     {
                         rawDatSw.CompuConst = new CompuConst();
                         rawDatSw.CompuConst.UpperLimit =
-                            this.txLDPU.RawData.ManipulationSwitch.CodingType.CompuConst[0].UpperLimit;
+                            this.txLPDU.RawData.ManipulationSwitch.CodingType.CompuConst[0].UpperLimit;
                         rawDatSw.CompuConst.LowerLimit =
-                            this.txLDPU.RawData.ManipulationSwitch.CodingType.CompuConst[0].LowerLimit;
+                            this.txLPDU.RawData.ManipulationSwitch.CodingType.CompuConst[0].LowerLimit;
                     }
-                    if (this.txLDPU.RawData.ManipulationSwitch.CodingType.CompuScale != null &&
-                        this.txLDPU.RawData.ManipulationSwitch.CodingType.CompuScale.Count > 0)
+                    if (this.txLPDU.RawData.ManipulationSwitch.CodingType.CompuScale != null &&
+                        this.txLPDU.RawData.ManipulationSwitch.CodingType.CompuScale.Count > 0)
                     {
                         rawDatSw.CompuScale = new CompuScale();
                         rawDatSw.CompuScale.LowerLimit =
-                            this.txLDPU.RawData.ManipulationSwitch.CodingType.CompuScale[0].LowerLimit;
+                            this.txLPDU.RawData.ManipulationSwitch.CodingType.CompuScale[0].LowerLimit;
                         rawDatSw.CompuScale.UpperLimit =
-                            this.txLDPU.RawData.ManipulationSwitch.CodingType.CompuScale[0].UpperLimit;
+                            this.txLPDU.RawData.ManipulationSwitch.CodingType.CompuScale[0].UpperLimit;
                     }
                 }
-                rawDatSw.Tunable = this.txLDPU.RawData.ManipulationSwitch.Tunable;
-                rawDatSw.Type = this.txLDPU.RawData.ManipulationSwitch.Tunable ?
+                rawDatSw.Tunable = this.txLPDU.RawData.ManipulationSwitch.Tunable;
+                rawDatSw.Type = this.txLPDU.RawData.ManipulationSwitch.Tunable ?
                     LINVariableType.Input.ToString() : LINVariableType.Display.ToString();
             }
             return rawDatSw;
@@ -1021,12 +1021,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // Manipulations is dereferenced without a null check; only RawData itself is checked
             // for null.
-            if (this.txLDPU != null && this.txLDPU.RawData != null &&
-                this.txLDPU.RawData.Manipulations.Count > 0)
+            if (this.txLPDU != null && this.txLPDU.RawData != null &&
+                this.txLPDU.RawData.Manipulations.Count > 0)
             {
-                for (int j = 0; j < this.txLDPU.RawData.Manipulations.Count; j++)
+                for (int j = 0; j < this.txLPDU.RawData.Manipulations.Count; j++)
                 {
-                    BusSystemManipulation mp = this.txLDPU.RawData.Manipulations[j];
+                    BusSystemManipulation mp = this.txLPDU.RawData.Manipulations[j];
                     IVariable mpv = new Variable("Byte " + mp.Byte, this.Parent) { Name = "Byte " + mp.Byte };
                     mpv.TrcPath = mp.TrcFileHierarchy;
                     if (mp.CodingType != null)
@@ -1064,12 +1064,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // Read-only bytes are added to the same collection after the manipulation bytes. An
             // index that appears in both lists therefore gives two entries with the same name, the
             // Input one first.
-            if (this.txLDPU != null && this.txLDPU.RawData != null &&
-                this.txLDPU.RawData.Displays.Count > 0)
+            if (this.txLPDU != null && this.txLPDU.RawData != null &&
+                this.txLPDU.RawData.Displays.Count > 0)
             {
-                for (int j = 0; j < this.txLDPU.RawData.Displays.Count; j++)
+                for (int j = 0; j < this.txLPDU.RawData.Displays.Count; j++)
                 {
-                    BusSystemRawDataDisplay rd = this.txLDPU.RawData.Displays[j];
+                    BusSystemRawDataDisplay rd = this.txLPDU.RawData.Displays[j];
                     IVariable rdv = new Variable("Byte " + rd.Byte, this.Parent) { Name = "Byte " + rd.Byte };
                     rdv.TrcPath = rd.TrcFileHierarchy;
                     if (rd.CodingType != null)
@@ -1105,14 +1105,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         private IVariable PopulateCRCDynamicAlgorithm()
         {
             IVariable crcDynAlg = null;
-            if (this.txLDPU != null && this.txLDPU.UserChecksum != null &&
-                this.txLDPU.UserChecksum.DynamicAlgorithm != null)
+            if (this.txLPDU != null && this.txLPDU.UserChecksum != null &&
+                this.txLPDU.UserChecksum.DynamicAlgorithm != null)
             {
                 // The label and the name both keep the leading space, and this variable gets no
                 // coding limits, Tunable flag or Type, unlike every other populated variable.
                 crcDynAlg = new Variable(" Dyn Algorithm", this.Parent) { Name = " Dyn Algorithm" };
                 crcDynAlg.TrcPath =
-                    this.txLDPU.UserChecksum.DynamicAlgorithm.TrcFileHierarchy;
+                    this.txLPDU.UserChecksum.DynamicAlgorithm.TrcFileHierarchy;
             }
             return crcDynAlg;
         }
@@ -1251,8 +1251,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // throwing.
             if (lpduTx != null && lpduTx.Enable != null)
             {
-                // PopulateMessageEnable reads txLDPU rather than its argument, so this relies on
-                // txLDPU already being assigned. The constructor sets the field before calling
+                // PopulateMessageEnable reads txLPDU rather than its argument, so this relies on
+                // txLPDU already being assigned. The constructor sets the field before calling
                 // InitTX, and that order must be kept.
                 enable = this.PopulateMessageEnable();
             }
