@@ -903,7 +903,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             object[] list = new object[RightListBox.Items.Count];
 
             GetMsgListInArray(list);
-            MessageComaper comparer = new MessageComaper();
+            MessageComparer comparer = new MessageComparer();
             Array.Sort(list, comparer);
 
             RightListBox.Items.Clear();

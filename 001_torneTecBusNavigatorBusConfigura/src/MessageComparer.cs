@@ -9,7 +9,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// Sorts messages by their ToString text using culture-sensitive CompareTo. Null or non-message
     /// items sort last.
     /// </summary>
-    class MessageComaper : System.Collections.IComparer
+    class MessageComparer : System.Collections.IComparer
     {
         public int Compare(object x, object y)
         {
