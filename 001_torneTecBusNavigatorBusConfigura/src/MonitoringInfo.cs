@@ -9,11 +9,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// </summary>
     public class MonitoringInfo : IBnMonitoringInfo, Internal.IBnMonitoringInfo
     {
-        public int MaxId { get; set; } = 0x7fffffff;
-        public int MinId { get; set; } = 0x7fffffff;
+        public int MaxId { get; set; } = int.MaxValue;
+        public int MinId { get; set; } = int.MaxValue;
         public Direction MsgDirection { get; set; } = Direction.Invalid;
         public MessageFormat MsgFormat { get; } = (MessageFormat)~0;
-        public uint UniqueId { get; set; } = 0xffffffff;
+        public uint UniqueId { get; set; } = uint.MaxValue;
 
         uint Internal.IBnMonitoringInfo.UniqueID
         {
