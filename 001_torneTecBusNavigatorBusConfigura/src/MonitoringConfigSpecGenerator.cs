@@ -89,7 +89,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
          List<IBnHardware> targets = new List<IBnHardware>();
 
          // Only hardware on the bus type derived from protocolType is collected.
-         ConfigurationHelper.GetHardwareObjects(busConfiguration as IBnBusConfiguration, ConfigurationHelper.ProtocolType2BusType(protocolType), ref targets);
+         ConfigurationHelper.GetHardwareObjects(busConfiguration, ConfigurationHelper.ProtocolType2BusType(protocolType), ref targets);
          int count = 0;
 
          foreach (IBnHardware hardware in targets)
@@ -244,7 +244,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
          if (((IBnObject)monitoringFilter).Parent is IBnBusConfiguration)
          {
             IBnBusConfiguration busConfiguration = ((IBnObject)monitoringFilter).Parent as IBnBusConfiguration;
-            msg = new MonitoringConfigSpecGenerator().CreateMonitoringConfig(busConfiguration, (((IMonitoringFilterInternal)(object)monitoringFilter)).ProtocolType);
+            msg = new MonitoringConfigSpecGenerator().CreateMonitoringConfig(busConfiguration, ((IMonitoringFilterInternal)monitoringFilter).ProtocolType);
          }
          else if (((IBnObject)monitoringFilter).Parent is IBnHardware)
          {
