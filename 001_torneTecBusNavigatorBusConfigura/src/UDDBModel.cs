@@ -73,7 +73,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // Check if the message is an alias bus msg
             IBnMessage msg = bnMessage as IAliasBusMessage != null
                                     ? (bnMessage as IAliasBusMessage).InternalMessage as IBnMessage
-                                    : bnMessage as IBnMessage;
+                                    : bnMessage;
             if (msg != null)
             {
                 // Removing before adding keeps each message in the list once and moves a message
