@@ -188,7 +188,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // SyncMonitoringWithParent is set.
             if (BusType != BusType.CAN && hostMonitoringOptions.SyncMonitoringWithParent)
             {
-                ((IMonitor)this).IsMonitoring = isMonitoring;
+                IsMonitoring = isMonitoring;
             }
         }
 
