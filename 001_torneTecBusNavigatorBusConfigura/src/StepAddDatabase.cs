@@ -424,7 +424,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
       if (DialogResult.OK == openFileDialog.ShowDialog(this))
       {
         // The full path is stored so the later Add receives an absolute path.
-        m_sFileDialogFilePath = Convert.ToString(Path.GetFullPath(openFileDialog.FileName));
+        m_sFileDialogFilePath = Path.GetFullPath(openFileDialog.FileName);
         txtDBCFile.Text = m_sDBCFileName = m_sFileDialogFilePath;
       }
     }
@@ -437,7 +437,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
       openFileDialog.Filter = STR_XML_FILE;
       if (DialogResult.OK == openFileDialog.ShowDialog(this))
       {
-        m_sFileDialogFilePath = Convert.ToString(Path.GetFullPath(openFileDialog.FileName));
+        m_sFileDialogFilePath = Path.GetFullPath(openFileDialog.FileName);
         txtXmlFile.Text = m_sXmlFileName = m_sFileDialogFilePath;
       }
     }
