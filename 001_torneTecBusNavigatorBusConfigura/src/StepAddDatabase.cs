@@ -400,9 +400,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
     private string GetCmbVariationIndexEntry(IBnCommunicationMatrix commMatrix)
     {
-      string cmbEntry = string.Empty;
-      cmbEntry = commMatrix.Name + STR_OPEN_SQUARE_BRACKET + commMatrix.VariationValue.ToString() + STR_CLOSE_SQUARE_BRACKET;
-      return cmbEntry;
+      return commMatrix.Name + STR_OPEN_SQUARE_BRACKET + commMatrix.VariationValue.ToString() + STR_CLOSE_SQUARE_BRACKET;
     }
 
     private void LoadVarIndexOnUpdateDatabase()
