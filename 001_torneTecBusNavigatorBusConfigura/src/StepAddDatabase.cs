@@ -347,16 +347,16 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
       int variationInd = -1;
       if (value != null)
       {
-        string retVal = value.ToString();
-        int firstBracIndex = retVal.IndexOf(STR_OPEN_SQUARE_BRACKET);
-        int lastBracIndex = retVal.IndexOf(STR_CLOSE_SQUARE_BRACKET);
+        string entryText = value.ToString();
+        int firstBracIndex = entryText.IndexOf(STR_OPEN_SQUARE_BRACKET);
+        int lastBracIndex = entryText.IndexOf(STR_CLOSE_SQUARE_BRACKET);
         // The entry is built as "Name[value]", so for "RT1[3]" the brackets are at 3 and 5 and the
         // text between them, "3", gives 3. A name that itself contains "[" or "]" would break this
         // lookup.
         int totalBracLenght = lastBracIndex - firstBracIndex;
 
         //extract variation index from the combobox entry
-        string strVarInx = retVal.Substring(firstBracIndex + 1, totalBracLenght - 1);
+        string strVarInx = entryText.Substring(firstBracIndex + 1, totalBracLenght - 1);
         variationInd = Convert.ToInt32(strVarInx);
       }
       return variationInd;
