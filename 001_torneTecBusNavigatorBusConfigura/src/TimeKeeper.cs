@@ -79,7 +79,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 if(m_RemainingDuration > Int32.MaxValue)
                 {
                     m_Timer.Interval = Int32.MaxValue;
-                    m_RemainingDuration -= Convert.ToDouble(Int32.MaxValue);
+                    m_RemainingDuration -= Int32.MaxValue;
                 }
                 else
                 {
