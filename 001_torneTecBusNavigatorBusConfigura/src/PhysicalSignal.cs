@@ -20,10 +20,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // Both limits start at -1, so a fresh signal has Min equal to Max until real values
             // are set.
-            double minimumDefault = -1;
-            Min = minimumDefault;
-            double maximumDefault = -1;
-            Max = maximumDefault;
+            Min = -1;
+            Max = -1;
 
             // Default decoding is identity scaling (factor 1, offset 0, assuming that argument
             // order), start bit 0 and mode index -1, i.e. not mode dependent. Raw 5 then shows as
