@@ -412,8 +412,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
 
             // While isEditing is set, the Enabled setter passes modifyExperiment false, so the
-            // temporary disable and the re-enable below do not call ConfigurationUpdated; line 646
-            // does so once, and only when the dialog reports changes.
+            // temporary disable and the re-enable below do not call ConfigurationUpdated; the
+            // ConfigurationUpdated call after the dialog does so once, and only when the dialog
+            // reports changes.
             this.isEditing = true;
             bool wasEnabled = this.Enabled;
 
