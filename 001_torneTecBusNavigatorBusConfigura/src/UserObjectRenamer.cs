@@ -44,14 +44,14 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // Numbering starts at one more than the count of objects with the same protocol, e.g.
             // two CAN objects give index 3.
             int index = userObjectList.Count(j => j.ProtocolType == protocolType) + 1;
-            string parentName1 = GetAppendedParentName(parent);
-            string nameToGenerate1 = GenerateNameInternal(index, parentName1);
+            string appendedParentName = GetAppendedParentName(parent);
+            string generatedName = GenerateNameInternal(index, appendedParentName);
             // The index grows until no existing name matches ignoring case, e.g. when
             // "Replay3_Ctrl" exists the next try is "Replay4_Ctrl".
-            while (!IsNameUnique(userObjectList, nameToGenerate1))
+            while (!IsNameUnique(userObjectList, generatedName))
             {
                 index = ++index;
-                nameToGenerate1 = GenerateNameInternal(index, parentName1);
+                generatedName = GenerateNameInternal(index, appendedParentName);
             }
 
             string GenerateNameInternal(int i, string parentName)
@@ -66,7 +66,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 }
                 return name;
             }
-            return nameToGenerate1;
+            return generatedName;
         }
 
         private static bool IsNameUnique(List<IUserObject> userObjectsList, string name)
