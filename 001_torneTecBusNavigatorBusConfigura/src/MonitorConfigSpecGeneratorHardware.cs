@@ -29,15 +29,15 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         m_MonitoringUnsupportedController = 0;
         IBnMonitoringConfig monitoringConfig = new MonitoringConfig();
         System.Collections.Generic.List<IBnMonitoringConfig> cfgList = new System.Collections.Generic.List<IBnMonitoringConfig>();
-        foreach (IBnController con in m_Hardware.Controllers)
+        foreach (IBnController controller in m_Hardware.Controllers)
         {
           // A controller without a monitoring configuration counts as unsupported; one with a
           // configuration but missing pass or block lists is skipped without being counted.
-          if (((con.Monitor as IBnMonitoringConfigurationProvider).MonitoringConfig != null) )
+          if (((controller.Monitor as IBnMonitoringConfigurationProvider).MonitoringConfig != null) )
           {
-            if (((con.Monitor as IBnMonitoringConfigurationProvider).MonitoringConfig.MonitoringBlockInfos != null) && ((con.Monitor as IBnMonitoringConfigurationProvider).MonitoringConfig.MonitoringPassInfos != null))
+            if (((controller.Monitor as IBnMonitoringConfigurationProvider).MonitoringConfig.MonitoringBlockInfos != null) && ((controller.Monitor as IBnMonitoringConfigurationProvider).MonitoringConfig.MonitoringPassInfos != null))
             {
-              cfgList.Add((con.Monitor as IBnMonitoringConfigurationProvider).MonitoringConfig);
+              cfgList.Add((controller.Monitor as IBnMonitoringConfigurationProvider).MonitoringConfig);
             }
           }
           else
@@ -69,25 +69,25 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             {
               // Each entry is copied into a new object so the merged lists do not share items with
               // the controller configurations.
-              IBnMonitoringInfo temp = new MonitoringInfo();
-              temp.UniqueID = newInfo.UniqueID;
-              temp.MaxId = newInfo.MaxId;
-              temp.MinId = newInfo.MinId;
-              temp.MsgDirection = newInfo.MsgDirection;
+              IBnMonitoringInfo infoCopy = new MonitoringInfo();
+              infoCopy.UniqueID = newInfo.UniqueID;
+              infoCopy.MaxId = newInfo.MaxId;
+              infoCopy.MinId = newInfo.MinId;
+              infoCopy.MsgDirection = newInfo.MsgDirection;
 
-              ((System.Collections.IList)monitoringConfig.MonitoringPassInfos).Add(temp);
+              ((System.Collections.IList)monitoringConfig.MonitoringPassInfos).Add(infoCopy);
 
             }
 
             foreach (IBnMonitoringInfo newInfo in cfgList[index].MonitoringBlockInfos)
             {
-              IBnMonitoringInfo temp = new MonitoringInfo();
-              temp.UniqueID = newInfo.UniqueID;
-              temp.MaxId = newInfo.MaxId;
-              temp.MinId = newInfo.MinId;
-              temp.MsgDirection = newInfo.MsgDirection;
+              IBnMonitoringInfo infoCopy = new MonitoringInfo();
+              infoCopy.UniqueID = newInfo.UniqueID;
+              infoCopy.MaxId = newInfo.MaxId;
+              infoCopy.MinId = newInfo.MinId;
+              infoCopy.MsgDirection = newInfo.MsgDirection;
 
-              ((System.Collections.IList)monitoringConfig.MonitoringBlockInfos).Add(temp);
+              ((System.Collections.IList)monitoringConfig.MonitoringBlockInfos).Add(infoCopy);
 
             }
 
