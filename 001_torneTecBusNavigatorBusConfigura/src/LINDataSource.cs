@@ -14,7 +14,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     public class LINDataSource : BnNamedObject, IDataSource
     {
         private bool selected;
-        private uint dataSouceValue;
+        private uint dataSourceValue;
         private string trcPath = string.Empty;
 
         public LINDataSource(object parent, string name, double value, string trcPath)
@@ -22,7 +22,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // The cast truncates the double toward zero, so 3.9 becomes 3. Negative or too-large
             // inputs do not give a meaningful uint.
-            dataSouceValue = (uint)value;
+            dataSourceValue = (uint)value;
             this.trcPath = trcPath;
         }
 
@@ -32,11 +32,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                return dataSouceValue;
+                return dataSourceValue;
             }
             set
             {
-                dataSouceValue = value;
+                dataSourceValue = value;
             }
         }
 
@@ -47,13 +47,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 object value = (ConfigurationHelper.GetBusConfiguration(this) as IBusConfigurationInternal).ReadValue(trcPath);
                 // The read value is unboxed as int, so the configuration must return a boxed int
                 // for this to work. Null means not selected.
-                return (value != null) && (dataSouceValue == (int)value);
+                return (value != null) && (dataSourceValue == (int)value);
             }
             set
             {
                 // Writing false does nothing. Only a successful write of true is recorded, and the
                 // getter never reads that stored flag.
-                if (value && (ConfigurationHelper.GetBusConfiguration(this) as IBusConfigurationInternal).WriteValue(dataSouceValue, trcPath))
+                if (value && (ConfigurationHelper.GetBusConfiguration(this) as IBusConfigurationInternal).WriteValue(dataSourceValue, trcPath))
                 {
                     selected = value;
                 }
