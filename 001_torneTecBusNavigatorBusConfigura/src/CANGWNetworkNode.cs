@@ -183,7 +183,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
             //Checking if the Filter List contains the Unspecified Filter
             if (gatewayFilter.Message != null &&
-                 FirstEntryIsEmpty(gatewayFilter.Message.TXECUList))
+                 gatewayFilter.Message.TXECUList.Count > 0 &&
+                 string.IsNullOrEmpty(gatewayFilter.Message.TXECUList[0]))
             {
                 if (gatewayFilter.IsFilterJ1939)//////////Checks if the Filter is J1939 or CAN 2.0.
                 {
@@ -197,22 +198,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     (this.gatewayFilters as GatewayFilters).Add(gatewayCANFilter);
                 }                        
             }
-        }
-
-        /// <summary>
-        /// Returns true if the list has a first entry and that entry is null or empty.
-        /// </summary>
-        private static bool FirstEntryIsEmpty(System.Collections.IEnumerable list)
-        {
-            if (list == null)
-            {
-                return false;
-            }
-            foreach (object entry in list)
-            {
-                return string.IsNullOrEmpty(entry as string);
-            }
-            return false;
         }
         #endregion
 
