@@ -32,15 +32,7 @@ namespace BusNavigator.Tests.Configuration
                 "</ELEMENTS></VARIATION>";
             string flexRay = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example", "flexray.xml"));
             flexRay = Regex.Replace(flexRay, "<CONTROLLERS>.*</CONTROLLERS>", "<CONTROLLERS />", RegexOptions.Singleline).Replace("<VARIATIONS>", "<VARIATIONS>" + variation);
-            string folder = Path.Combine(Path.GetTempPath(), "bn-flexray-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "flexray.xml"), flexRay);
-            File.WriteAllText(Path.Combine(folder, "base.xml"),
-                "<BNVBaseConfig MainPlatformName=\"ds1006\" MainPlatformDisplayName=\"DS1006\" DestinationPath=\".\" DestinationFileName=\"flx.bnv\">" +
-                "<Processor ID=\"[1]\" PlatformName=\"ds1006\" PlatformDisplayName=\"DS1006\" ServiceId=\"1\" ApplicationProcessName=\"flx\" ModelName=\"Model Root\" isMaster=\"true\">" +
-                "<Configuration BusType=\"FLX\" SourcePath=\"\" SourceFileName=\"flexray.xml\" /></Processor></BNVBaseConfig>");
-
-            var configuration = new BusConfiguration(null, Path.Combine(folder, "base.xml"));
+            var configuration = SingleBusConfiguration.Load("flx", "FLX", "flexray.xml", flexRay);
 
             IController controller = configuration.Processors.Single().Hardwares.Single().Controllers.Single();
             Assert.Equal(string.Empty, controller.Name);

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -72,15 +71,7 @@ namespace BusNavigator.Tests.Configuration
         [Fact]
         public void BuildsValueNamePairsOfLinSignals()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "bn-lin-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "lin.xml"), LinConfigurationXml);
-            string file = Path.Combine(folder, "base.xml");
-            File.WriteAllText(file,
-                "<BNVBaseConfig MainPlatformName=\"ds1006\" MainPlatformDisplayName=\"DS1006\" DestinationPath=\".\" DestinationFileName=\"lin.bnv\">" +
-                "<Processor ID=\"[1]\" PlatformName=\"ds1006\" PlatformDisplayName=\"DS1006\" ServiceId=\"1\" ApplicationProcessName=\"lin\" ModelName=\"Model Root\" isMaster=\"true\">" +
-                "<Configuration BusType=\"LIN\" SourcePath=\"\" SourceFileName=\"lin.xml\" /></Processor></BNVBaseConfig>");
-            var configuration = new BusConfiguration(null, file);
+            var configuration = SingleBusConfiguration.Load("lin", "LIN", "lin.xml", LinConfigurationXml);
 
             // The matrix build reaches every signal; Heater has a value table but no COMPU_SCALE.
             var signals = configuration.Processors.Single().Hardwares.Single().Controllers.Single()

@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using System.IO;
+using BusNavigator.Tests.Configuration;
 using System.Linq;
 using torneTec.BusNavigator.BusConfigurationDocument;
 using torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet;
@@ -18,17 +18,7 @@ namespace BusNavigator.Tests.EthernetFilters
         /// <summary>
         /// A bus configuration whose one processor has an Ethernet configuration.
         /// </summary>
-        internal static BusConfiguration EthernetConfiguration()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "bn-ethernet-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            string file = Path.Combine(folder, "base.xml");
-            File.WriteAllText(file,
-                "<BNVBaseConfig MainPlatformName=\"ds1006\" MainPlatformDisplayName=\"DS1006\" DestinationPath=\".\" DestinationFileName=\"eth.bnv\">" +
-                "<Processor ID=\"[1]\" PlatformName=\"ds1006\" PlatformDisplayName=\"DS1006\" ServiceId=\"1\" ApplicationProcessName=\"eth\" ModelName=\"Model Root\" isMaster=\"true\">" +
-                "<Configuration BusType=\"ETH\" SourcePath=\"\" SourceFileName=\"eth1.xml\" /></Processor></BNVBaseConfig>");
-            return new BusConfiguration(null, file);
-        }
+        internal static BusConfiguration EthernetConfiguration() => SingleBusConfiguration.Load("eth", "ETH", "eth1.xml");
 
         [Fact]
         public void FilterTakesAValidExpressionAndRefusesAnInvalidOne()
