@@ -339,15 +339,15 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
       }
       /// \}
 
-      public void UpdateFlexRayMonitoringPassAndBlockInfos(IBnController p0, IBnFlexRayMonitoringConfig monitoringConfig)
+      public void UpdateFlexRayMonitoringPassAndBlockInfos(IBnController controller, IBnFlexRayMonitoringConfig monitoringConfig)
       {
       }
 
-      public void UpdateFlexRayMonitoringPassAndBlockInfos(IBnBusConfiguration p0, IBnFlexRayMonitoringConfig monitoringConfig)
+      public void UpdateFlexRayMonitoringPassAndBlockInfos(IBnBusConfiguration busConfiguration, IBnFlexRayMonitoringConfig monitoringConfig)
       {
       }
 
-      public void UpdateFlexRayMonitoringPassAndBlockInfos(IBnHardware p0, IBnFlexRayMonitoringConfig monitoringConfig)
+      public void UpdateFlexRayMonitoringPassAndBlockInfos(IBnHardware hardware, IBnFlexRayMonitoringConfig monitoringConfig)
       {
       }
 
@@ -393,47 +393,47 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
       /// FlexRay configs start with host service id 0 and empty pass and block lists; only
       /// SystemType comes from the owning bus configuration.
       /// </summary>
-      public IBnFlexRayMonitoringConfig CreateFlexRayMonitoringConfig(IBnController p0)
+      public IBnFlexRayMonitoringConfig CreateFlexRayMonitoringConfig(IBnController controller)
       {
          return new FlexRayMonitoringConfig()
             {
                HostServiceId = 0,
                MonitoringBlockInfos = new FlexRayMonitoringInfos(),
                MonitoringPassInfos = new FlexRayMonitoringInfos(),
-               SystemType = ConfigurationHelper.GetFirstParent<IBnBusConfiguration>(p0).SystemType
+               SystemType = ConfigurationHelper.GetFirstParent<IBnBusConfiguration>(controller).SystemType
             };
       }
 
-      public IBnFlexRayMonitoringConfig CreateFlexRayMonitoringConfig(IBnHardware p0)
+      public IBnFlexRayMonitoringConfig CreateFlexRayMonitoringConfig(IBnHardware hardware)
       {
          return new FlexRayMonitoringConfig()
             {
                HostServiceId = 0,
                MonitoringBlockInfos = new FlexRayMonitoringInfos(),
                MonitoringPassInfos = new FlexRayMonitoringInfos(),
-               SystemType = ConfigurationHelper.GetFirstParent<IBnBusConfiguration>(p0).SystemType
+               SystemType = ConfigurationHelper.GetFirstParent<IBnBusConfiguration>(hardware).SystemType
             };
       }
 
-      public IBnFlexRayMonitoringConfig CreateFlexRayMonitoringConfig(IBnBusConfiguration p0, Automation.ProtocolType protocolType)
+      public IBnFlexRayMonitoringConfig CreateFlexRayMonitoringConfig(IBnBusConfiguration busConfiguration, Automation.ProtocolType protocolType)
       {
          return new FlexRayMonitoringConfig()
             {
                HostServiceId = 0,
                MonitoringBlockInfos = new FlexRayMonitoringInfos(),
                MonitoringPassInfos = new FlexRayMonitoringInfos(),
-               SystemType = p0.SystemType
+               SystemType = busConfiguration.SystemType
             };
       }
 
-      public IBnFlexRayMonitoringConfig CreateFlexRayMonitoringConfig(IBnMonitoringFilter p0)
+      public IBnFlexRayMonitoringConfig CreateFlexRayMonitoringConfig(IBnMonitoringFilter monitoringFilter)
       {
          return new FlexRayMonitoringConfig()
             {
                HostServiceId = 0,
                MonitoringBlockInfos = new FlexRayMonitoringInfos(),
                MonitoringPassInfos = new FlexRayMonitoringInfos(),
-               SystemType = ConfigurationHelper.GetFirstParent<IBnBusConfiguration>(p0).SystemType
+               SystemType = ConfigurationHelper.GetFirstParent<IBnBusConfiguration>(monitoringFilter).SystemType
             };
       }
    }
