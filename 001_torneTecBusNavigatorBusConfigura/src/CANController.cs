@@ -31,9 +31,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         private string trcPath;
         /// <summary>
-        /// _cannmmController field contains DSRTI CAN MM Control Board.
+        /// _canmmController field contains DSRTI CAN MM Control Board.
         /// </summary>
-        private DSRTICANMMControllerSettings cannmmController;
+        private DSRTICANMMControllerSettings canmmController;
         /// <summary>
         /// Holds the setting-derived value; the IsCanFdEnabled getter may return a platform answer
         /// instead.
@@ -74,7 +74,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         public CANController(object parent, DSRTICANMMControllerSettings rtiCANMMControllerSettings)
             : this(parent, rtiCANMMControllerSettings.Name)
         {
-            this.cannmmController = rtiCANMMControllerSettings;
+            this.canmmController = rtiCANMMControllerSettings;
             Initialize(rtiCANMMControllerSettings);
         }
         #endregion Constructor
@@ -331,7 +331,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             get
             {
-                return this.cannmmController;
+                return this.canmmController;
             }
         }
         #endregion
