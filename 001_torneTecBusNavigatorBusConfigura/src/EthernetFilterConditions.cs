@@ -37,9 +37,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             EthernetFilterConditions clone = new(Parent);
             // Casts every item to the concrete EthernetFilterCondition, so an item of another
             // IEthernetFilterCondition type throws InvalidCastException here.
-            foreach (EthernetFilterCondition ethernetConditon in this)
+            foreach (EthernetFilterCondition ethernetCondition in this)
             {
-                clone.Add((IEthernetFilterCondition)((ICloneable)ethernetConditon).Clone());
+                clone.Add((IEthernetFilterCondition)((ICloneable)ethernetCondition).Clone());
             }
             return clone;
         }
