@@ -353,10 +353,10 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         // The entry is built as "Name[value]", so for "RT1[3]" the brackets are at 3 and 5 and the
         // text between them, "3", gives 3. A name that itself contains "[" or "]" would break this
         // lookup.
-        int totalBracLenght = lastBracIndex - firstBracIndex;
+        int totalBracLength = lastBracIndex - firstBracIndex;
 
         //extract variation index from the combobox entry
-        string strVarInx = entryText.Substring(firstBracIndex + 1, totalBracLenght - 1);
+        string strVarInx = entryText.Substring(firstBracIndex + 1, totalBracLength - 1);
         variationInd = Convert.ToInt32(strVarInx);
       }
       return variationInd;
