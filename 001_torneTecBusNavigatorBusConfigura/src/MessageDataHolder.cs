@@ -34,11 +34,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     /// <summary>
     /// Constructor
     /// </summary>
-    /// <param name="orginalID">int</param>
-    public MessageDataHolder(int orginalID)
+    /// <param name="originalID">int</param>
+    public MessageDataHolder(int originalID)
     {
       m_SignalList = new List<SignalDataHolder>();
-      m_OrgId = orginalID;
+      m_OrgId = originalID;
     }
 
     /// <summary>
