@@ -28,7 +28,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             int messageCode,
             Severity severity,
             DialogFormat dlgFormat,
-            string[] messageParamenter)
+            string[] messageParameter)
         {
             DialogResultCode resultCode = 0;
             if (m_Errorhandler != null)
@@ -39,7 +39,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 error.MessageCode = messageCode;
                 error.DialogInfo = dlgFormat;
                 error.Severity = severity;
-                error.MessageParameter = messageParamenter;
+                error.MessageParameter = messageParameter;
 
                 resultCode = m_Errorhandler.CommitMessage(error);
 
