@@ -1291,7 +1291,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <summary>
         /// not required
         /// </summary>
-        public void On_BA_DEF_REL_STRING_Found(int iRelationKeyword, string bstrName, string bstrSting)
+        public void On_BA_DEF_REL_STRING_Found(int iRelationKeyword, string bstrName, string bstrString)
         {
 
         }
