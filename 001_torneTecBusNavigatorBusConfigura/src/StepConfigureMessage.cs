@@ -816,7 +816,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                         break;
 
                     case DATATYPE_DOUBLE:
-                        fitToBitVal = GetDoubleVaue(sgnVarName);
+                        fitToBitVal = GetDoubleValue(sgnVarName);
                         break;
 
                     case DATATYPE_UINT16:
@@ -857,7 +857,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             return sgnFitToBit;
         }
 
-        private string GetDoubleVaue(SignalVarNames sgnVar)
+        private string GetDoubleValue(SignalVarNames sgnVar)
         {
             string sgnFitToBit = string.Empty;
 
@@ -1419,7 +1419,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         private void OnStepConfigureMessageShowStep(object sender, EventArgs e)
         {
 #if USECM
-            SetFormTilte();
+            SetFormTitle();
 #endif
             treeViewConfigMsg.Nodes.Clear();
             CreateTree();
@@ -1433,7 +1433,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         }
 
 #if USECM
-        private void SetFormTilte()
+        private void SetFormTitle()
         {
             string sourceInfo = m_UDDBModel.GetWizardTitlePrefix(m_Controller.Name);
             this.Wizard.Text = sourceInfo + STR_COLON + STR_CONFIGURE_MESSAGE;
