@@ -54,7 +54,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             m_OriginalMessage = message;
             // A second typed reference to the same object, used for the common message members; it
             // is null if the original does not implement IBnMessage.
-            m_OriginalInternalMessage = m_OriginalMessage as IBnMessage;
+            m_OriginalInternalMessage = m_OriginalMessage;
             // Kept on the alias so that each network node can see the same message with its own
             // direction.
             m_MsgDirForNetworkNode = msgDirForNetworkNode;
@@ -1226,7 +1226,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             {
                 // Returns the wrapped original itself, not this alias, so callers can reach the
                 // shared message directly.
-                return m_OriginalMessage as IBnCANMessage;
+                return m_OriginalMessage;
             }
         }
 

@@ -84,26 +84,26 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 		public IMessages SubPDUs { get; set; }
 		public IPhysicalSignals PhysicalSignals { get; set; }
 		public Direction Direction { get; set; }
-		public MessageType MessageType => ((IMessage)internalMessage).MessageType;
-		public ProtocolType ProtocolType => ((IMessage)internalMessage).ProtocolType;
+		public MessageType MessageType => internalMessage.MessageType;
+		public ProtocolType ProtocolType => internalMessage.ProtocolType;
 
 		public int ID
 		{
-			get { return ((IMessage)internalMessage).ID; }
-			set { ((IMessage)internalMessage).ID = value; }
+			get { return internalMessage.ID; }
+			set { internalMessage.ID = value; }
 		}
 
 		public int Length
 		{
-			get { return ((IMessage)internalMessage).Length; }
-			set { ((IMessage)internalMessage).Length = value; }
+			get { return internalMessage.Length; }
+			set { internalMessage.Length = value; }
 		}
 
-		public System.Collections.Generic.IList<string> RECUs => ((IMessage)internalMessage).RECUs;
-		public System.Collections.Generic.IList<string> SendECU => ((IMessage)internalMessage).SendECU;
-		public bool IsEnableTXReadOnlyRawBytes => ((IMessage)internalMessage).IsEnableTXReadOnlyRawBytes;
-		public bool IsEnableTXReadWriteRawBytes => ((IMessage)internalMessage).IsEnableTXReadWriteRawBytes;
-		public bool IsEnableRXReadOnlyRawBytes => ((IMessage)internalMessage).IsEnableRXReadOnlyRawBytes;
+		public System.Collections.Generic.IList<string> RECUs => internalMessage.RECUs;
+		public System.Collections.Generic.IList<string> SendECU => internalMessage.SendECU;
+		public bool IsEnableTXReadOnlyRawBytes => internalMessage.IsEnableTXReadOnlyRawBytes;
+		public bool IsEnableTXReadWriteRawBytes => internalMessage.IsEnableTXReadWriteRawBytes;
+		public bool IsEnableRXReadOnlyRawBytes => internalMessage.IsEnableRXReadOnlyRawBytes;
 
 		public bool Configured
 		{
