@@ -494,7 +494,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                                     // The node is accepted when any of its channel messages has
                                     // the same name (case ignored) and ID, and the searched
                                     // message is Tx or RxTx.
-                                    if (ConfigurationHelper.IsMessageValidforSendECU(busMessage, message as IMessage))
+                                    if (ConfigurationHelper.IsMessageValidforSendECU(busMessage, message))
                                     {
                                         return networkNode;
                                     }
@@ -707,9 +707,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             {
                 foreach (var matrix in controller.CommunicationMatrices)
                 {
-                    foreach (var message in matrix.BusMessages)
+                    foreach (var busMessage in matrix.BusMessages)
                     {
-                        var busMessage = message as IMessage;
                         // Compared as long after numeric promotion, so a negative messageID never
                         // matches. Only configured messages are returned, and the first one found
                         // ends both loops.
@@ -1910,11 +1909,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     {
                         foreach (var busMessage in channel.BusMessages)
                         {
-                            if (message.ID == (busMessage as IMessage).ID)
+                            if (message.ID == busMessage.ID)
                             {
                                 // Dictionary.Add throws ArgumentException when one node holds two
                                 // messages with this ID, for example on two channels.
-                                networkNodes.Add(networkNode, (busMessage as IMessage));
+                                networkNodes.Add(networkNode, busMessage);
                             }
                         }
                     }
