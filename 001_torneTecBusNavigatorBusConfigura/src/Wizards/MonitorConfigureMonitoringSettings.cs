@@ -181,7 +181,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards
                     monitorConfigSettings.NameResolutionMap = mappings;
                     break;
                 }
-                ((IBnNamedObject)monitorConfig).Name = txtMonitorName.Text.Trim();
+                monitorConfig.Name = txtMonitorName.Text.Trim();
                 Close();
                 DialogResult = DialogResult.OK;
             }

@@ -367,7 +367,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.CAN
             string info;
             // The name is validated after trimming, but ApplySettings stores viewModel.FilterName,
             // which is set from the untrimmed text.
-            if (!NameValidator.IsValidName(textBoxFilterName.Text.Trim(), monitorFilter as IBnUniqueNamedObject, out info))
+            if (!NameValidator.IsValidName(textBoxFilterName.Text.Trim(), monitorFilter, out info))
             {
                 BusNavigatorServiceProvider.GetService<IErrorMessageService>().ShowError(2058,
                     DialogFormat.OK, new[] { textBoxFilterName.Text.Trim(), info });

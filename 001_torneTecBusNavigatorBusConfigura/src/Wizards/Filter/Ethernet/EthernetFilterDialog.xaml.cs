@@ -129,13 +129,13 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
       {
         string errorMessage;
         // FilterName must not be null here, because Trim is called on it.
-        bool validName = NameValidator.IsValidName(this.FilterName.Trim(), this.Model.Filter as IBnUniqueNamedObject, out errorMessage);
+        bool validName = NameValidator.IsValidName(this.FilterName.Trim(), this.Model.Filter, out errorMessage);
         this.NameError = errorMessage;
         return validName;
       }
     }
 
-    public bool CheckName(out string errorMessage) => NameValidator.IsValidName(this.FilterName.Trim(), this.Model.Filter as IBnUniqueNamedObject, out errorMessage);
+    public bool CheckName(out string errorMessage) => NameValidator.IsValidName(this.FilterName.Trim(), this.Model.Filter, out errorMessage);
 
     public bool IsValidExpression => this.isValidFilterExpression;
 
@@ -188,7 +188,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Ethernet
     public bool ValidateForm()
     {
       string errorMessage;
-      if (NameValidator.IsValidName(this.FilterName.Trim(), this.Model.Filter as IBnUniqueNamedObject, out errorMessage))
+      if (NameValidator.IsValidName(this.FilterName.Trim(), this.Model.Filter, out errorMessage))
         return true;
       BusNavigatorServiceProvider.GetService<IErrorMessageService>().ShowError(2058, DialogFormat.MessageWindow, this.FilterName.Trim(), errorMessage);
       return false;

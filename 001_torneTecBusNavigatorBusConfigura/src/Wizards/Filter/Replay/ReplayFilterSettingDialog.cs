@@ -214,7 +214,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
         private bool ValidateForm()
         {
             // Checkes whether the given filter name is valid or not
-            if (NameValidator.IsValidName(txtFilterName.Text.Trim(), monitorFilter as IBnUniqueNamedObject, out var invalidString) == false)
+            if (NameValidator.IsValidName(txtFilterName.Text.Trim(), monitorFilter, out var invalidString) == false)
             {
                 var errorMessageService = BusNavigatorServiceProvider.GetService<IErrorMessageService>();
                 errorMessageService.ShowError(2058, DialogFormat.BoxWithHelpContext, new[] { txtFilterName.Text.Trim(), invalidString });
@@ -335,7 +335,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
             {
                 // To preserve the Order of data which is stored in the logview format
                 // data is preserved in order
-                gridRows.Insert((int)row.FilterPriority, row);
+                gridRows.Insert(row.FilterPriority, row);
             }
 
             foreach (var gridRow in gridRows)
@@ -883,7 +883,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
             {
                 // 2147483647 is the largest int. AddRangeCondition takes int values, so
                 // "0-0x7FFFFFFF" is accepted and "0-0x80000000" is rejected.
-                if (GetUIntValue(identifierStrings[1]) > (uint)int.MaxValue)
+                if (GetUIntValue(identifierStrings[1]) > int.MaxValue)
                 {
                     if (rowLevelValidations.ContainsKey(rowIndex))
                     {

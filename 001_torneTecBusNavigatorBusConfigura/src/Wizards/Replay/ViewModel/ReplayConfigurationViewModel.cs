@@ -544,7 +544,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Replay.ViewMode
                 // Leading and trailing spaces are ignored when checking the name; the replay
                 // itself is passed so its own name is not seen as a duplicate.
                 return NameValidator.IsValidName(
-                    this.Name.Trim(), this.replaySettings as IBnUniqueNamedObject, out string error);
+                    this.Name.Trim(), this.replaySettings, out string error);
             }
         }
 
@@ -711,7 +711,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Replay.ViewMode
         public string ValidateName(object objectInstance, string memberName)
         {
             NameValidator.IsValidName(
-                this.Name.Trim(), this.replaySettings as IBnUniqueNamedObject, out string error);
+                this.Name.Trim(), this.replaySettings, out string error);
 
             this.NameError = error;
 
