@@ -823,7 +823,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 }
                 using (new torneTec.Common.Automation.AutomationFlag(true))
                 {
-                    return (torneTec.BusNavigator.Automation.Internal.IBnVariable)((IBnCANMessage)(this)).FreeRawMessagePath;
+                    return ((IBnCANMessage)(this)).FreeRawMessagePath;
                 }
             }
         }

@@ -296,12 +296,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             string strParentMsgName = treeNode.Name;
             //Comments: Saving message properties.
             IBnCANMessage canMsg = treeNode.Tag as IBnCANMessage;
-            if (canMsg != null && m_MessageSettings.ContainsKey(canMsg as IBnMessage))
+            if (canMsg != null && m_MessageSettings.ContainsKey(canMsg))
             {
-                MessageDataHolder msgData = m_MessageSettings[canMsg as IBnMessage];
+                MessageDataHolder msgData = m_MessageSettings[canMsg];
                 canMsg.CycleT = msgData.CycleTime;
                 canMsg.MsgStartValue = msgData.MessageStartVal;
-                (canMsg as IBnMessage).Length = msgData.Length;
+                canMsg.Length = msgData.Length;
                 canMsg.Cyclic = msgData.Cyclic;
                 canMsg.MessageEnable = msgData.MessageEnable;
                 (canMsg as IBnMessageInternal).SignalDefaultValType = (SignalDefaultValueType)msgData.DefaultValueType;
@@ -313,7 +313,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
                 foreach (SignalDataHolder sgnData in msgData.Signals)
                 {
-                    IBnCANPhysicalSignal physicalSgn = ((canMsg as IBnMessage).PhysicalSignals as IPhysicalSignalsInternal).Find(sgnData.Name) as IBnCANPhysicalSignal;
+                    IBnCANPhysicalSignal physicalSgn = (canMsg.PhysicalSignals as IPhysicalSignalsInternal).Find(sgnData.Name) as IBnCANPhysicalSignal;
                     if (physicalSgn != null)
                     {
                         if (selectedDefaultValue == SignalDefaultValueType.USER)
@@ -464,7 +464,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             {
                 txtbxCycleTime.Text = selectedMsg.CycleT.ToString("r", CultureInfo.InvariantCulture);
                 txtbxMessageDefault.Text = selectedMsg.MsgStartValue;
-                SetComboBoxLength((selectedMsg as IBnMessage).Length.ToString(CultureInfo.InvariantCulture));
+                SetComboBoxLength(selectedMsg.Length.ToString(CultureInfo.InvariantCulture));
                 chkbxPeriodicalOn.Checked = selectedMsg.Cyclic;
                 chkbxMessageEnable.Checked = selectedMsg.MessageEnable;
 

@@ -184,27 +184,27 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         public void ResetMessage(IBnCANMessage bnMessage)
         {
-            MessageDataHolder dataHolder = m_MessageDataHolderFactory.GetMessageDataHolder(bnMessage as IBnMessage);
+            MessageDataHolder dataHolder = m_MessageDataHolderFactory.GetMessageDataHolder(bnMessage);
             if (dataHolder != null)
             {
                 bnMessage.CycleT = dataHolder.CycleTime;
                 bnMessage.Cyclic = dataHolder.Cyclic;
                 (bnMessage as IBnMessageInternal).SignalDefaultValType = (SignalDefaultValueType)dataHolder.DefaultValueType;
                 (bnMessage as IBnMessageInternal).SignalRangeValType = (SignalRangeValueType)dataHolder.RangeValueType;
-                (bnMessage as IBnMessage).Length = dataHolder.Length;
+                bnMessage.Length = dataHolder.Length;
                 // The ID is restored from OriginalID, not from the ID field that AddMessageData
                 // recorded.
-                if ((bnMessage as IBnMessage).ID != dataHolder.OriginalID)
+                if (bnMessage.ID != dataHolder.OriginalID)
                 {
                     // Some validations could be rejected. Hence checking if the ID is already present will result in improper resets.
                     // Hence directly setting the old ID.
-                    (bnMessage as IBnMessage).ID = dataHolder.OriginalID;
+                    bnMessage.ID = dataHolder.OriginalID;
                 }
                 bnMessage.MessageEnable = dataHolder.MessageEnable;
                 bnMessage.MsgStartValue = dataHolder.MessageStartVal;
                 // Only signals whose names match a snapshot entry are restored. Signals added
                 // since the snapshot keep their current values.
-                foreach(IBnPhysicalSignal physicalSignal in (bnMessage as IBnMessage).PhysicalSignals)
+                foreach(IBnPhysicalSignal physicalSignal in bnMessage.PhysicalSignals)
                 {                    
                     ResetSignal(physicalSignal, dataHolder);
                 }
