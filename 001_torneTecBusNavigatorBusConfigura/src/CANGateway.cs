@@ -36,7 +36,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
         public CANGateway(IBnObject parent, DSCANMMGatewayBlockSettings gatewayRow) : base(gatewayRow.Name, parent)
         {
-            gateWayRow = gatewayRow as DSCANMMGatewayBlockSettings;
+            gateWayRow = gatewayRow;
         }
 
         /// <summary>

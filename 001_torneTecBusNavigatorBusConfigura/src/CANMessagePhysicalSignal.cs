@@ -68,7 +68,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             {
                 Name = signal.Name;
                 DecodingInfo.ByteLayout = MessageEndianess.Intel;
-                DecodingInfo.SignalStartBit = (int)signal.StartBit;
+                DecodingInfo.SignalStartBit = signal.StartBit;
                 DecodingInfo.Length = 8;
                 DecodingInfo.DataType = SignalDecodingInfo.SignalDataType.Unsigned;
                 DecodingInfo.MonitoringScalingInfo.Offset = 0;

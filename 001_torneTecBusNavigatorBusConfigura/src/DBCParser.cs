@@ -97,7 +97,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             DBCHandlerServerAssembly.DsCDBCHandlerServerParserClass dbcHandlerServerParser = new DBCHandlerServerAssembly.DsCDBCHandlerServerParserClass();
             m_DbcParser = dbcHandlerServerParser;
-            m_DbcParser.RegisterClient((IBnDBCParserEvents)this);
+            m_DbcParser.RegisterClient(this);
         }
 
         /// <summary>
@@ -681,7 +681,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             j = InverseCount(startBit);
             // The checked arithmetic throws instead of wrapping if the start bit plus the length
             // overflows a uint.
-            j = checked((uint)(j + bitLen));
+            j = checked(j + bitLen);
             // Step back one so the result points at the last bit the signal covers, not the bit
             // after it.
             j = checked(j - 1);

@@ -390,7 +390,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument {
             // in this order is returned.
             IEnumerable<IMessage> messages = communicationMatrices.SelectMany(communicationMatrix => communicationMatrix.BusMessages, (communicationMatrix, busMessage) => new {communicationMatrix, busMessage})
                                                                   .Where(a => a.busMessage.ID == frameId && (messageFormat == MessageFormat.Unknown || messageFormat == ((ICanMessage)a.busMessage).MessageFormat))
-                                                                  .Select(a => (IMessage)a.busMessage);
+                                                                  .Select(a => a.busMessage);
 
 
             if (messages.Any()) {

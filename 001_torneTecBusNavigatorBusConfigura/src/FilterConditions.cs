@@ -268,7 +268,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
       }
       else
       {
-        ModelBusEnums.ProtocolType protocolType = ((ModelInterfaces.IUserObject)monitoringFilter).ProtocolType;
+        ModelBusEnums.ProtocolType protocolType = monitoringFilter.ProtocolType;
         IEnumerable<ModelConfInterfaces.IHardware> hwObjects = ConfigurationHelper.GetHardwareObjects((ModelBaseInterfaces.IBnObject)Parent, ConfigurationHelper.ToBusType(protocolType));
 
         foreach (var hardware in hwObjects)

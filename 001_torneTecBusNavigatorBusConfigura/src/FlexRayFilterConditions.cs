@@ -234,7 +234,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
          foreach (ICloneable data in this)
          {
-            blockInfos.Add((internal_Interface.IBnFlexRayFilterCondition)((ICloneable)data).Clone());
+            blockInfos.Add((internal_Interface.IBnFlexRayFilterCondition)data.Clone());
          }
 
          return blockInfos;

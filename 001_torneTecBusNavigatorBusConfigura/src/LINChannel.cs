@@ -70,7 +70,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// </summary>
         private LINMessage GetOriginalMessage(string messageName)
         {
-            return (LINMessage)((IBnCollection<IMessage>)this.GetParent<LINCommunicationMatrix>().BusMessages).Item(messageName);
+            return (LINMessage)this.GetParent<LINCommunicationMatrix>().BusMessages.Item(messageName);
         }
 
         #endregion IChannel Members

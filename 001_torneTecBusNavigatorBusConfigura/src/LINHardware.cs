@@ -80,7 +80,7 @@ public class LINHardware : BnNamedObject, IHardware, IHardwareInternal, IBnUniqu
         VariableInfo = new LINHardwareVariableInfo(linSystem.LINBusSystem.BusSystemLINDetails.Monitoring, this);
         // Asks the monitor access service for the task id of this unit, so the service has to be
         // registered before any LIN system is loaded.
-        MonitoringHostServiceId = (int)BusNavigatorServiceProvider
+        MonitoringHostServiceId = BusNavigatorServiceProvider
             .GetService<ILoggerMonitorReplayService>()
             .MonitorAccessService.GetMonitoringTaskId(
                 this,

@@ -43,7 +43,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument {
                         if (canLines != null) return
                             from cl in canLines.Cast<IGenericLogFileLineContainer>()
                             where cl.ContainsBusData(BusNavigatorCommonTypes.Data.BusType.CanLin)
-                            group cl by ((ICANLINLogFileLineData)cl.CanLinContainer).CANUniqueID into g
+                            group cl by cl.CanLinContainer.CANUniqueID into g
                             select new ReplayData(g.Key, (from c2 in g
                                                           select new FrameData(c2.FrameID, !c2.DirectionRx ? 1 : 0, (int)((ICANLINLogFileLineData)c2).CANUniqueID)).Distinct().OrderBy(x => x.Id)) 
                             into cn

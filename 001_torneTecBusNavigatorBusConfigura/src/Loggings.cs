@@ -87,7 +87,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                     OverwriteEnabled = logging.HostLoggingOptions.OverwriteEnabled,
                     ExportBusStatistics = logging.HostLoggingOptions.EnableBusStatistics,
                     BusType = ConfigurationHelper.ToBusType(protocolType),
-                    UnderlyingNode = (IBnUniqueNamedObject)logging
+                    UnderlyingNode = logging
                 };
                 // The result of the Create operation request decides whether the dialog offers the
                 // print event option.

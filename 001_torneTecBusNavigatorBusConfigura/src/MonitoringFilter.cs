@@ -106,7 +106,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         {
             // Throws InvalidCastException if Parent does not implement IMonitoringFilterSupport or
             // its Filters is not IMonitoringFilters.
-            return ((IMonitoringFilters)((IMonitoringFilterSupport)Parent).Filters).IsNameUnique(newName);
+            return ((IMonitoringFilterSupport)Parent).Filters.IsNameUnique(newName);
         }
 
 

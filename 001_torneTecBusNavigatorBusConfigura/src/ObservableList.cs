@@ -67,7 +67,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             innerList.AddRange(added);
             // Listeners get a single Add event whose new-items list holds the added elements and
             // the index of the first of them.
-            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, (IList)added, startIndex));
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, added, startIndex));
         }
 
         /// <summary>

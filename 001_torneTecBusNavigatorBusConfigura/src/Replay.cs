@@ -65,7 +65,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // FlexRay replays read the source log directly. Every other protocol first builds an
             // intermediate file, see CreateReplayLogFile.
             replayFileStrategy = protocolType == ProtocolType.FlexRay
-                ? (IReplayFileStrategy)new ReplayFromSameFileStrategy()
+                ? new ReplayFromSameFileStrategy()
                 : new ReplayFromIntermediateFileStrategy();
         }
 

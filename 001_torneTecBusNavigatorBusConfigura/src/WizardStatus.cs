@@ -8,8 +8,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         private string m_UpdateDBString = "Update Database";
         private string m_AddDatabaseString = "Add Database";
 
-        private Font m_RegularFont = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-        private Font m_BoldFont = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        private Font m_RegularFont = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
+        private Font m_BoldFont = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
 
         public WizardStatus()
         {
