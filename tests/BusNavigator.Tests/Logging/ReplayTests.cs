@@ -187,6 +187,12 @@ namespace BusNavigator.Tests.Logging
                     TreeNode nodes = Get<TreeView>(form, "treeFilterView").Nodes[0].Nodes["Nodes"];
                     Assert.Equal(new[] { "Controller 1: 0x100 0x101", "Controller 2: 0x200" },
                         nodes.Nodes.Cast<TreeNode>().Select(n => n.Text + ": " + string.Join(" ", n.Nodes.Cast<TreeNode>().Select(f => f.Text))));
+                    // A range dropped below the rows adds no row and throws nothing.
+                    var grid = Get<DataGridView>(form, "dgvFilterSettings");
+                    int rows = grid.RowCount;
+                    var drop = new DragEventArgs(new DataObject("Range"), 0, 100000, 100000, DragDropEffects.All, DragDropEffects.All);
+                    typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { drop });
+                    Assert.Equal(rows, grid.RowCount);
                     Get<Button>(form, "btnOk").PerformClick();
                 });
                 IMonitoringFilter filter = controller.Filters.Single();

@@ -438,6 +438,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.Wizards.Filter.Replay
         /// </summary>
         private void DoRangeDragging()
         {
+            if (droppedRowIndex == -1)
+            {
+                return;
+            }
+
             InsertNewRow();
             SetGridCellsReadOnlyStatus();
             AddRangeNodeInfo();
