@@ -35,7 +35,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 		/// lookup on the next get.
 		/// </summary>
 		private IVariable time, deltaTime, crc, messageStatus, messageEcuEnable, cyclic, preCrc, postCrc, cycleTime, delay, kout, baseTime, adjustPrio;
-		private IVariable id, format, switchMember, stdId, adjustPrioSwitch, ps, sa, da, dppf, pgn, snidx, dnidx, var, uTime, uTimeNum, cEn, counter, prio, error = null;
+		private IVariable id, format, switchMember, idSwitch, stdId, adjustPrioSwitch, ps, sa, da, dppf, pgn, snidx, dnidx, var, uTime, uTimeNum, cEn, counter, prio, error = null;
 		#endregion
 
 		#endregion
@@ -239,8 +239,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 		{
 			get
 			{
-				// Shares the switchMember field with IDSwitch, so whichever of Switch or IDSwitch
-				// is read first fixes the value both return.
 				if (this.switchMember == null && intializedViaCanmm)
 				{
 					// Only TX raw-edit settings are consulted here, so an RX message yields null.
@@ -535,17 +533,15 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 		{
 			get
 			{
-				// Same backing field as Switch; if Switch was read first, this returns the raw
-				// switch instead of the IDSwitch generic.
-				if (this.switchMember == null && intializedViaCanmm)
+				if (this.idSwitch == null && intializedViaCanmm)
 				{
-					this.switchMember = GetMsgVariableInfo(MessageVarNames.IDSwitch.ToString());
+					this.idSwitch = GetMsgVariableInfo(MessageVarNames.IDSwitch.ToString());
 				}
-				return this.switchMember;
+				return this.idSwitch;
 			}
 			set
 			{
-				this.switchMember = value;
+				this.idSwitch = value;
 			}
 		}
 
@@ -947,12 +943,12 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
 		/// <summary>
 		/// Case-insensitive "ON" check; the second alternative is evaluated when the RX raw data
-		/// settings are absent or inactive.
+		/// settings are present but inactive.
 		/// </summary>
 		private bool IsRXSettingsValid()
 		{
-			return (this.message != null && this.message.RXSettings != null && this.message.RXSettings.RawDataSettings != null &&
-					String.Compare(this.message.RXSettings.RawDataSettings.IsActive, "ON", true) == 0) || IsRDDValid();
+			return this.message != null && this.message.RXSettings != null && this.message.RXSettings.RawDataSettings != null &&
+					(String.Compare(this.message.RXSettings.RawDataSettings.IsActive, "ON", true) == 0 || IsRDDValid());
 		}
 		private bool IsTXSettingsValid()
 		{

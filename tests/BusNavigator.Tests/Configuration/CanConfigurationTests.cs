@@ -99,6 +99,31 @@ namespace BusNavigator.Tests.Configuration
         }
 
         [Fact]
+        public void MessageVariablesComeFromTheirOwnSettings()
+        {
+            // TX: the raw data switch is on and the ID switch generic is there. RX: no raw data
+            // settings, while the TX raw data display is on.
+            var idSwitch = new DSRTIGenericVariableTemplate { Name = "IDSwitch" };
+            var rtiMessage = new DSRTIMessage
+            {
+                Name = "EngineData",
+                Direction = 2,
+                TXSettings = new DSRTIMessageTXSettings
+                {
+                    Generics = new DSRTITXGenericSettingsContainer { GlobalVariableList = new[] { idSwitch } },
+                    EditRawData = new DSRTIEditRawDataSettings { Switch = new DSRTIMessageVariable { IsActive = "ON" } },
+                    RawDataDisplay = new DSRTIMessageVariable { IsActive = "ON" },
+                },
+            };
+            var message = new CANMessage(null, rtiMessage);
+
+            var tx = (CANMessageVariableInfo)message.TXVariableInfo;
+            Assert.Equal("RawSw", tx.Switch.Name);
+            Assert.Equal("IDSwitch", tx.IDSwitch.Name);
+            Assert.Null(((CANMessageVariableInfo)message.RXVariableInfo).RawBytes);
+        }
+
+        [Fact]
         public void ControllersWithoutVariationBlockLoadAndMessagesKeepTheirFormat()
         {
             // The example configuration, its controllers without a variation block.
