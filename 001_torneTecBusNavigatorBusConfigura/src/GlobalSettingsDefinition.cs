@@ -68,8 +68,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         #endregion
 
         /// <summary>
-        /// Column sets are cloned one by one, but SomeIpSdPorts is shared by reference, so changing
-        /// the ports on the copy also changes the source.
+        /// Column sets are cloned one by one, and the SomeIpSdPorts are copied into the copy's own list.
         /// </summary>
         public object Clone()
         {
@@ -83,15 +82,17 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 NameResolutionType = this.NameResolutionType,
                 BusStatisticsVisible = this.BusStatisticsVisible,
                 BusStatisticsWindowSize = this.BusStatisticsWindowSize,
+                UseWireSharkDissectors = this.UseWireSharkDissectors,
                 DecodingWindowVisible = this.DecodingWindowVisible,
                 DecodingWindowSize = this.DecodingWindowSize,
                 DecodingWindowByteViewSize = this.DecodingWindowByteViewSize,
                 GuidOfActiveColumnSet = this.GuidOfActiveColumnSet,
-                SomeIpSdPorts = this.SomeIpSdPorts,
                 ProtocolType = this.ProtocolType,
                 Version = this.Version
                
             };
+
+            copy.SomeIpSdPorts.AddRange(this.SomeIpSdPorts);
 
             // New lists replace the empty ones the constructor made, so the copy never shares
             // column set lists with the source.

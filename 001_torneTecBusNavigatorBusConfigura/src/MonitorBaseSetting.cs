@@ -68,7 +68,6 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
         /// <returns>copy of the settings</returns>
         public object Clone()
         {
-            // UseWireSharkDissectors is not copied, so a clone has it false.
             return new MonitorBaseSetting()
             {
                 KernelViewMode = KernelViewMode,
@@ -79,6 +78,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                 NameResolutionType = NameResolutionType,
                 BusStatisticsVisible = BusStatisticsVisible,
                 BusStatisticsWindowSize = BusStatisticsWindowSize,
+                UseWireSharkDissectors = UseWireSharkDissectors,
                 DecodingWindowVisible = DecodingWindowVisible,
                 DecodingWindowSize = DecodingWindowSize,
                 DecodingWindowByteViewSize = DecodingWindowByteViewSize

@@ -5,12 +5,15 @@ using System.Reflection;
 using System.Windows.Forms;
 using torneTec.BusNavigator.BusConfigurationDocument;
 using torneTec.BusNavigator.BusConfigurationDocument.Wizards.CommonControls;
+using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.Data.Model.Base.Interfaces;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Data.Model.Bus.Interfaces;
 using torneTec.BusNavigator.Data.Model.Configuration.Interfaces;
 using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 using torneTec.BusNavigator.Data.Model.UserObjects.Interfaces;
+using torneTec.BusNavigator.Internal.MonitoringViewSettings;
+using torneTec.BusNavigator.Services.GlobalSettingsService;
 using Xunit;
 
 namespace BusNavigator.Tests.Monitoring
@@ -64,7 +67,31 @@ namespace BusNavigator.Tests.Monitoring
             Assert.Equal(new[] { "1124 Engine monitor" }, messages.Shown);
             Assert.Equal(new[] { "changed", "changed", "changed", "deleted" }, events);
         }
-    
+
+        /// <summary>
+        /// A copy of the monitor settings keeps the dissector option, and ports added to a copy of
+        /// the defaults stay out of the defaults.
+        /// </summary>
+        [Fact]
+        public void CopiedSettingsAreWholeAndIndependent()
+        {
+            BusConfiguration configuration = Example.Load(new MessageRecorder());
+            IMonitorDefaultSettings defaults = BusNavigatorServiceProvider.GetService<IGlobalSettingsService>().MonitorDefaultSettings;
+            IMonitorDefaultSetting ethernet = defaults.MonitoringViewSettings.Single(s => s.ProtocolType == ProtocolType.Ethernet);
+            ethernet.UseWireSharkDissectors = true;
+            ethernet.SomeIpSdPorts.Add(30490);
+
+            IMonitorDefaultSetting copy = ((IMonitorDefaultSettings)defaults.Clone()).MonitoringViewSettings.Single(s => s.ProtocolType == ProtocolType.Ethernet);
+            copy.SomeIpSdPorts.Add(30491);
+            Assert.True(copy.UseWireSharkDissectors);
+            Assert.Equal(new ushort[] { 30490 }, ethernet.SomeIpSdPorts);
+            Assert.Equal(new ushort[] { 30490, 30491 }, copy.SomeIpSdPorts);
+
+            IMonitor monitor = ((IMonitorSupport)Example.CanHardware(configuration).Controllers.Item(0)).Monitors.Add(ProtocolType.CAN);
+            monitor.MonitorSetting.UseWireSharkDissectors = true;
+            Assert.True(((IMonitorBaseSetting)((ICloneable)monitor.MonitorSetting).Clone()).UseWireSharkDissectors);
+        }
+
         /// <summary>
         /// A LIN monitor on a controller that syncs with its parent follows the monitor on its
         /// hardware; a CAN one does not.
