@@ -114,10 +114,11 @@ namespace torneTec.BusNavigator.BusConfigurationDocument.FLEXRAY
                 
             if (includedpdutype2.ADDITIONALINFORMATION.ABSOLUTELYSCHEDULEDTIMINGREF != null)
             {
-                // This query is never enumerated or assigned, so it has no effect; the referenced
-                // timing is not stored on the message.
-                channeltype1.ABSOLUTELYSCHEDULEDTIMINGS
-                    .Where(at => at.ID == includedpdutype2.ADDITIONALINFORMATION.ABSOLUTELYSCHEDULEDTIMINGREF.IDREF);
+                // The referenced timing of the channel is stored on the message.
+                this.FlexRayTiming = channeltype1.ABSOLUTELYSCHEDULEDTIMINGS
+                    .Where(at => at.ID == includedpdutype2.ADDITIONALINFORMATION.ABSOLUTELYSCHEDULEDTIMINGREF.IDREF)
+                    .Select(at => new FlexRayFrameTiming(this, string.Empty) { BaseCycle = at.BASECYCLE, CycleRepetition = at.CYCLEREPETITION, ID = at.ID, SlotId = System.Convert.ToInt32(at.SLOTID) })
+                    .FirstOrDefault();
             }
             // Any timing type other than DYNAMIC, including values added later, falls back to
             // Static.
