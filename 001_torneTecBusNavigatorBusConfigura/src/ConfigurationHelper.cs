@@ -1834,11 +1834,9 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
                                 filterName = filterName.Replace(StrFilterToken.ToLower(), string.Empty);
                                 filterName.Trim();
                                 // Only the text before the first underscore is read as the number.
-                                // A name with no underscore, such as "Filter5", gives an empty
-                                // string, fails to parse and does not count toward the highest
-                                // number.
+                                // A name with no underscore, such as "Filter5", is read whole.
                                 var idx = filterName.IndexOf(Underscore);
-                                var obtainedNumber = string.Empty;
+                                var obtainedNumber = filterName;
                                 if (idx > -1)
                                 {
                                     obtainedNumber = filterName.Substring(0, idx);

@@ -84,6 +84,23 @@ namespace BusNavigator.Tests.Monitoring
         }
 
         /// <summary>
+        /// A generated filter name follows the highest number in use, whether a name has a suffix
+        /// after its number or is a generated name itself.
+        /// </summary>
+        [Fact]
+        public void GeneratedFilterNamesFollowTheHighestNumber()
+        {
+            BusConfiguration configuration = Example.Load(new MessageRecorder());
+            IMonitoringFilters filters = ((IMonitoringFilterSupport)Example.CanHardware(configuration).Controllers.Item(0)).Filters;
+            IMonitoringFilter first = filters.Add(ProtocolType.CAN);
+            Assert.Equal("Filter2", ConfigurationHelper.GenerateFilterName(filters, null));
+
+            ((IBnNamedObject)first).Name = ConfigurationHelper.GenerateFilterName(filters, first);
+            Assert.Equal("Filter1", first.Name);
+            Assert.Equal("Filter2", ConfigurationHelper.GenerateFilterName(filters, null));
+        }
+
+        /// <summary>
         /// The grid's model: stored conditions become rows and rows become conditions again; an
         /// identifier range that the validator refuses marks its row and falls back to the whole
         /// range.
