@@ -181,8 +181,8 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
 
       if (m_IsValidationSuccess)
       {
-        // Handlers are attached before SaveState so that file errors and parse progress raised by
-        // the Add call reach this page. Each successful validation attaches them again.
+        // Handlers are attached before SaveState so that file errors, parse errors and progress
+        // raised by the Add call reach this page. Each successful validation attaches them again.
         RegisterEvents();
         // Validation of the name alone is not enough: the step is cancelled if the file could not
         // be loaded or holds no messages.
@@ -196,6 +196,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
     {
       ((ICommunicationMatricesInternal)m_Controller.CommunicationMatrices).FileValidationFailedEvent += OnFileValidationFailedEvent;
       ((ICommunicationMatricesInternal)m_Controller.CommunicationMatrices).DBCProgress += SetPercentage;
+      ((ICommunicationMatricesInternal)m_Controller.CommunicationMatrices).DBCFileParsingFailedEvent += OnDBCFileParsingFailedEvent;
     }
 
     private void OnDBCFileParsingFailedEvent(object sender, DBCFileParsingErrorEventArgs e)

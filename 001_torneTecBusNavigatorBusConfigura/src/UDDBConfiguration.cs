@@ -119,6 +119,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             }
             catch (Exception)
             {
+                throw;
             }
             return m_rtiCANMMMainBlock;
         }
@@ -184,8 +185,7 @@ namespace torneTec.BusNavigator.BusConfigurationDocument
             // With no ECUs the container keeps its default count and list.
             if (rtiEcus != null)
             {
-                // Convert.ToInt16 throws an overflow above 32767 ECUs, and the outer catch would
-                // then drop the rest of the block.
+                // Convert.ToInt16 throws an overflow above 32767 ECUs, which fails the whole block.
                 m_rtiCANMMMainBlock.Settings.ECUs.Count = Convert.ToInt16(rtiEcus.Count);
                 m_rtiCANMMMainBlock.Settings.ECUs.ECUList = rtiEcus;
             }

@@ -45,6 +45,22 @@ namespace BusNavigator.Tests.Dbc
             Assert.Equal(new[] { 36, 25 }, new[] { engine[2].SignalStartBit, diagnosis[2].SignalStartBit });
         }
 
+        [Fact]
+        public void BlockGenerationThatFailsIsNotReturnedAsABlock()
+        {
+            var configuration = new UDDBConfiguration(new NoMatrices());
+
+            Assert.Throws<NullReferenceException>(() => configuration.GenerateCANMMBlockSettings(new DSDatabase { ECUList = null }));
+        }
+
+        private class NoMatrices : torneTec.BusNavigator.Automation.Internal.IBnCommunicationMatrices
+        {
+            public int Count => 0;
+            public torneTec.BusNavigator.Automation.Internal.IBnCommunicationMatrix Add(string FilePath) => null;
+            public System.Collections.IEnumerator GetEnumerator() => Enumerable.Empty<object>().GetEnumerator();
+            public void Remove(object Item) { }
+        }
+
         private static List<CANUDDBPhysicalSignal> Signals(CANUDDBMessage message)
         {
             return ((UDDBPhysicalSignals)message.PhysicalSignals).Cast<CANUDDBPhysicalSignal>().ToList();
